@@ -1,0 +1,101 @@
+using System.Collections.Generic;
+using System.Linq;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using PlayObjects;
+using Renderer;
+
+namespace PlayObjects
+{
+    public static class PropGeneratorMall
+    {
+        public static void CreateCoffeeCashier(PhysicsOutfit outfit)
+        {
+            List<List<List<Vector2>>> physzOutfit = new List<List<List<Vector2>>>();
+            List<List<SpriteInstance>> picsOutfit = new List<List<SpriteInstance>>();
+            List<int> jointToOutfit = new List<int>();
+            List<Vector2> pivotToOutfit = new List<Vector2>();
+            List<PhysicsJointType> standToOutfit = new List<PhysicsJointType>();
+            List<int> bigThingsOutfit = new List<int>();
+            List<MassTypes> massTypes = new List<MassTypes>();
+
+            picsOutfit.Add(new List<SpriteInstance>());
+            physzOutfit.Add(new List<List<Vector2>>());
+
+            picsOutfit.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet4", new Rectangle(15, 19, 167, 225), new Vector2(0, 0), .01f));
+            picsOutfit.Last().Last().Origin = new Vector2(0, 99.19994f);
+            massTypes.Add(MassTypes.FLESH_MASS);
+            physzOutfit.Last().Add(new List<Vector2>());
+            physzOutfit.Last().Last().Add(new Vector2(-72, -205));
+            physzOutfit.Last().Last().Add(new Vector2(66, -205));
+            physzOutfit.Last().Last().Add(new Vector2(60, -2));
+            physzOutfit.Last().Last().Add(new Vector2(-70, -3));
+            bigThingsOutfit.Add(0);
+
+            physzOutfit.Add(new List<List<Vector2>>());
+            picsOutfit.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet1", new Rectangle(532, 260, 105, 104), new Vector2(0, 0), .02f));
+            picsOutfit.Last().Last().Origin =  new Vector2(6.4f, 244.8004f); 
+            massTypes.Add(MassTypes.FLESH_MASS);
+            physzOutfit.Last().Add(new List<Vector2>());
+            physzOutfit.Last().Last().Add(new Vector2(33, -208));
+            physzOutfit.Last().Last().Add(new Vector2(-42, -209));
+            physzOutfit.Last().Last().Add(new Vector2(-42, -284));
+            physzOutfit.Last().Last().Add(new Vector2(-29, -285));
+            physzOutfit.Last().Last().Add(new Vector2(31, -223));
+            bigThingsOutfit.Add(1);
+
+            physzOutfit.Add(new List<List<Vector2>>());
+            picsOutfit.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet5", new Rectangle(684, 141, 116, 321), new Vector2(0, 0), .05999999f));
+            picsOutfit.Last().Last().Origin = new Vector2(-152, 150.4f); 
+            massTypes.Add(MassTypes.FLESH_MASS);
+            physzOutfit.Last().Add(new List<Vector2>());
+            physzOutfit.Last().Last().Add(new Vector2(190, -1));
+            physzOutfit.Last().Last().Add(new Vector2(125, -3));
+            physzOutfit.Last().Last().Add(new Vector2(119, -262));
+            physzOutfit.Last().Last().Add(new Vector2(142, -303));
+            physzOutfit.Last().Last().Add(new Vector2(174, -304));
+            physzOutfit.Last().Last().Add(new Vector2(199, -164));
+            bigThingsOutfit.Add(2);
+
+            physzOutfit.Add(new List<List<Vector2>>());
+            picsOutfit.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet5", new Rectangle(584, 470, 166, 96), new Vector2(0, 0), .06999999f));
+            picsOutfit.Last().Last().Origin = new Vector2(-113.5999f, 252.8004f); 
+            massTypes.Add(MassTypes.FLESH_MASS);
+            physzOutfit.Last().Add(new List<Vector2>());
+            physzOutfit.Last().Last().Add(new Vector2(60, -244));
+            physzOutfit.Last().Last().Add(new Vector2(160, -292));
+            physzOutfit.Last().Last().Add(new Vector2(176, -267));
+            physzOutfit.Last().Last().Add(new Vector2(69, -220));
+            bigThingsOutfit.Add(2);
+
+            physzOutfit.Add(new List<List<Vector2>>());
+            picsOutfit.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet5", new Rectangle(690, 16, 106, 118), new Vector2(0, 0), .05f));
+            picsOutfit.Last().Last().Origin = new Vector2(-148.8f, 334.4007f);  
+            massTypes.Add(MassTypes.FLESH_MASS);
+            physzOutfit.Last().Add(new List<Vector2>());
+            physzOutfit.Last().Last().Add(new Vector2(179, -287));
+            physzOutfit.Last().Last().Add(new Vector2(120, -310));
+            physzOutfit.Last().Last().Add(new Vector2(113, -367));
+            physzOutfit.Last().Last().Add(new Vector2(146, -389));
+            physzOutfit.Last().Last().Add(new Vector2(187, -364));
+            bigThingsOutfit.Add(2);
+
+            picsOutfit.Add(new List<SpriteInstance>());
+            picsOutfit.Last().Add(null);
+            picsOutfit.Last().Add(null);
+            picsOutfit.Last().Add(null);
+            picsOutfit.Last().Add(null);
+            picsOutfit.Last().Add(null);
+            jointToOutfit.Add(2);
+            jointToOutfit.Add(3);
+            pivotToOutfit.Add(new Vector2(159, -270));
+            standToOutfit.Add(PhysicsJointType.NORM_JOINT);
+            jointToOutfit.Add(2);
+            jointToOutfit.Add(4);
+            pivotToOutfit.Add(new Vector2(158, -303));
+            standToOutfit.Add(PhysicsJointType.NORM_JOINT);
+
+            outfit.Initialize(physzOutfit, picsOutfit[0], picsOutfit[1], jointToOutfit, pivotToOutfit, standToOutfit, massTypes, bigThingsOutfit);
+        }
+    }
+}

@@ -1,0 +1,101 @@
+using System.Collections.Generic;
+using Microsoft.Xna.Framework;
+using System.Linq;
+using Microsoft.Xna.Framework.Graphics;
+using Renderer;
+namespace PlayObjects
+{
+    public static class PropGeneratorMall
+    {
+        public static void CreateClothTable1(PhysicsOutfit outfit)
+        {
+            List<List<List<Vector2>>> CollisionData = new List<List<List<Vector2>>>();
+            List<List<SpriteInstance>> Sprites = new List<List<SpriteInstance>>();
+            List<int> drawOrder = new List<int>();
+            List<Vector2> jointOffsets = new List<Vector2>();
+            List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
+            List<int> jointParents = new List<int>();
+            List<MassTypes> jointMass = new List<MassTypes>();
+            Sprites.Add(new List<SpriteInstance>());
+            CollisionData.Add(new List<List<Vector2>>());
+            Sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(7, 129, 372, 216), Vector2.Zero, .01f));
+            Sprites.Last().Last().Origin = new Vector2(0, 94.39995f);
+            jointMass.Add(MassTypes.FLESH_MASS);
+            CollisionData.Last().Add(new List<Vector2>());
+            CollisionData.Last().Last().Add(new Vector2(-173, -198));
+            CollisionData.Last().Last().Add(new Vector2(167, -197));
+            CollisionData.Last().Last().Add(new Vector2(167, -4));
+            CollisionData.Last().Last().Add(new Vector2(-175, -3));
+            drawOrder.Add(0);
+            CollisionData.Add(new List<List<Vector2>>());
+            Sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(5, 3, 121, 54), Vector2.Zero, .02f));
+            Sprites.Last().Last().Origin = new Vector2(86.39996f, 206.4002f);
+            jointMass.Add(MassTypes.FLESH_MASS);
+            CollisionData.Last().Add(new List<Vector2>());
+            CollisionData.Last().Last().Add(new Vector2(-139, -221));
+            CollisionData.Last().Last().Add(new Vector2(-55, -223));
+            CollisionData.Last().Last().Add(new Vector2(-42, -199));
+            CollisionData.Last().Last().Add(new Vector2(-144, -202));
+            drawOrder.Add(1);
+            CollisionData.Add(new List<List<Vector2>>());
+            Sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(133, 4, 125, 56), Vector2.Zero, .03f));
+            Sprites.Last().Last().Origin = new Vector2(-14.4f, 208.0002f);
+            jointMass.Add(MassTypes.FLESH_MASS);
+            CollisionData.Last().Add(new List<Vector2>());
+            CollisionData.Last().Last().Add(new Vector2(-33, -222));
+            CollisionData.Last().Last().Add(new Vector2(-38, -202));
+            CollisionData.Last().Last().Add(new Vector2(59, -202));
+            CollisionData.Last().Last().Add(new Vector2(62, -226));
+            drawOrder.Add(2);
+            CollisionData.Add(new List<List<Vector2>>());
+            Sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(8, 71, 125, 55), Vector2.Zero, .04f));
+            Sprites.Last().Last().Origin = new Vector2(-121.5999f, 208.0002f);
+            jointMass.Add(MassTypes.FLESH_MASS);
+            CollisionData.Last().Add(new List<Vector2>());
+            CollisionData.Last().Last().Add(new Vector2(76, -228));
+            CollisionData.Last().Last().Add(new Vector2(66, -205));
+            CollisionData.Last().Last().Add(new Vector2(155, -199));
+            CollisionData.Last().Last().Add(new Vector2(153, -223));
+            drawOrder.Add(3);
+            CollisionData.Add(new List<List<Vector2>>());
+            Sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(132, 62, 120, 57), Vector2.Zero, .05f));
+            Sprites.Last().Last().Origin = new Vector2(43.19999f, 241.6003f);
+            jointMass.Add(MassTypes.FLESH_MASS);
+            CollisionData.Last().Add(new List<Vector2>());
+            CollisionData.Last().Last().Add(new Vector2(-88, -228));
+            CollisionData.Last().Last().Add(new Vector2(-84, -250));
+            CollisionData.Last().Last().Add(new Vector2(0, -255));
+            CollisionData.Last().Last().Add(new Vector2(4, -231));
+            drawOrder.Add(4);
+            CollisionData.Add(new List<List<Vector2>>());
+            Sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(267, 12, 114, 50), Vector2.Zero, .05999999f));
+            Sprites.Last().Last().Origin = new Vector2(-59.19998f, 235.2003f);
+            jointMass.Add(MassTypes.FLESH_MASS);
+            CollisionData.Last().Add(new List<Vector2>());
+            CollisionData.Last().Last().Add(new Vector2(13, -232));
+            CollisionData.Last().Last().Add(new Vector2(16, -254));
+            CollisionData.Last().Last().Add(new Vector2(98, -257));
+            CollisionData.Last().Last().Add(new Vector2(107, -233));
+            drawOrder.Add(5);
+            CollisionData.Add(new List<List<Vector2>>());
+            Sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(3, 5, 114, 52), Vector2.Zero, .06999999f));
+            Sprites.Last().Last().Origin = new Vector2(-8, 265.6004f);
+            jointMass.Add(MassTypes.FLESH_MASS);
+            CollisionData.Last().Add(new List<Vector2>());
+            CollisionData.Last().Last().Add(new Vector2(-41, -258));
+            CollisionData.Last().Last().Add(new Vector2(51, -258));
+            CollisionData.Last().Last().Add(new Vector2(47, -281));
+            CollisionData.Last().Last().Add(new Vector2(-37, -288));
+            drawOrder.Add(6);
+            Sprites.Add(new List<SpriteInstance>());
+            Sprites.Last().Add(null);
+            Sprites.Last().Add(null);
+            Sprites.Last().Add(null);
+            Sprites.Last().Add(null);
+            Sprites.Last().Add(null);
+            Sprites.Last().Add(null);
+            Sprites.Last().Add(null);
+            outfit.Initialize(CollisionData, Sprites[0], Sprites[1], jointParents, jointOffsets, jointTypes, jointMass, drawOrder, 1f);
+        }
+    }
+}

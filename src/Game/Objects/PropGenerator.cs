@@ -1,0 +1,232 @@
+using System.Collections.Generic;
+using System.Linq;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+
+using PhysicsHandler;
+using Renderer;
+
+namespace PlayObjects
+{
+    public static class PropGenerator
+    {
+        public static void CreateGlassPanel(PhysicsOutfit outfit)
+        {
+            float x, y;
+            x = 10;
+            y = 890f;
+
+            var jointPoints = new List<List<List<Vector2>>>();
+
+            //body
+            var sprites1 = new List<List<SpriteInstance>>();
+            var springConstants = new List<int>();
+            var jointLocations = new List<Vector2>();
+            var jointTypes = new List<PhysicsJointType>();
+            var attachments = new List<int>();
+            var types = new List<MassTypes>();
+
+            sprites1.Add(new List<SpriteInstance>());
+            jointPoints.Add(new List<List<Vector2>>());
+
+            //glass panel
+            sprites1.Last().Add(TextureContainer.GetSprite("images/SpriteSheets/glassShards", new Rectangle(15, 4, 10, 239),
+                                                           default(Vector2), 0.01f));
+
+            sprites1.Last().Last().SurfaceScale = new Vector2(x, y);
+            sprites1.Last().Last().Origin = new Vector2(0, y / 2f);
+            sprites1.Last().Last().Color = new Color(56, 108, 255, 1);
+            types.Add(MassTypes.FLESH_MASS);
+
+            jointPoints.Last().Add(new List<Vector2>()); //panel
+            jointPoints.Last().Last().Add(new Vector2(x / 2.0f, -y));
+            jointPoints.Last().Last().Add(new Vector2(-x / 2.0f, -y));
+            jointPoints.Last().Last().Add(new Vector2(-x / 2.0f, 0));
+            jointPoints.Last().Last().Add(new Vector2(x / 2.0f, 0));
+            attachments.Add(0);
+
+            //shadow
+            sprites1.Add(new List<SpriteInstance>());
+
+            sprites1.Last().Add(TextureContainer.GetSprite("images/SpriteSheets/glassShards", new Rectangle(137, 0, 23, 249),
+                                                           default(Vector2), -0.99f));
+            sprites1.Last().Last().SurfaceScale = new Vector2(x + 20, y + 20);
+            sprites1.Last().Last().Origin = new Vector2(0, y / 2f + 10);
+            sprites1.Last().Last().FlatColor = true;
+
+            outfit.Initialize(jointPoints, sprites1[0], sprites1[1], springConstants, jointLocations, jointTypes, types,
+                              attachments, 1);
+        }
+
+        public static void CreateBaby(PhysicsOutfit outfit)
+        {
+            CreateSpecialBaby(outfit, 0.75f);
+        }
+
+        public static void CreateBabyMini(PhysicsOutfit outfit)
+        {
+            CreateSpecialBaby(outfit, 0.55f);
+        }
+
+        public static void CreateBabyBig(PhysicsOutfit outfit)
+        {
+            CreateSpecialBaby(outfit, 1.1f);
+        }
+
+        public static void CreateBabyBallLauncher(PhysicsOutfit outfit)
+        {
+            CreateSpecialBaby(outfit, 0.75f);
+            List<SpriteInstance> sprites = outfit.GetSprites();
+            for (int i = 0; i < sprites.Count; i++)
+            {
+                sprites[i].Color = Color.White;
+            }
+        }
+
+        public static void CreateBabyFairy(PhysicsOutfit outfit)
+        {
+            CreateSpecialBaby(outfit, 0.6f);
+            List<SpriteInstance> sprites = outfit.GetSprites();
+            for (int i = 0; i < sprites.Count; i++)
+            {
+                sprites[i].Color = Color.Red;
+            }
+        }
+
+        public static void CreateBabyJetter(PhysicsOutfit outfit)
+        {
+            CreateSpecialBaby(outfit, 0.75f);
+
+            List<SpriteInstance> sprites = outfit.GetSprites();
+            for (int i = 0; i < sprites.Count; i++)
+            {
+                sprites[i].Color = Color.White;
+            }
+        }
+
+        public static void CreateBabyTripleBoost(PhysicsOutfit outfit)
+        {
+            CreateSpecialBaby(outfit, 0.75f);
+            List<SpriteInstance> sprites = outfit.GetSprites();
+            for (int i = 0; i < sprites.Count; i++)
+            {
+                sprites[i].Color = Color.Cyan;
+            }
+            sprites[1].GetSpriteImage().X += 300;
+            sprites[1].RecalcTexCoordinates();
+        }
+
+        public static void CreateSpecialBaby(PhysicsOutfit outfit, float scale)
+        {
+            var jointPoints = new List<List<List<Vector2>>>();
+
+            //body
+            var sprites1 = new List<List<SpriteInstance>>();
+            var springConstants = new List<int>();
+            var jointLocations = new List<Vector2>();
+            var jointTypes = new List<PhysicsJointType>();
+            var attachments = new List<int>();
+            var types = new List<MassTypes>();
+
+            sprites1.Add(new List<SpriteInstance>());
+            jointPoints.Add(new List<List<Vector2>>());
+
+            sprites1.Last().Add(TextureContainer.GetSprite("images/spritesheets/outfitpieces", new Rectangle(32, 782, 104, 118),
+                                                           default(Vector2), .01f)); //torso
+
+            sprites1.Last().Last().Origin = new Vector2(-3.2f, 4.8f);
+            types.Add(MassTypes.FLESH_MASS);
+
+            jointPoints.Last().Add(new List<Vector2>()); //torso
+            jointPoints.Last().Last().Add(new Vector2(-43, -39));
+            jointPoints.Last().Last().Add(new Vector2(-29f, 13));
+            jointPoints.Last().Last().Add(new Vector2(9, 42));
+            jointPoints.Last().Last().Add(new Vector2(40, 19));
+            jointPoints.Last().Last().Add(new Vector2(-11, -50f));
+
+            attachments.Add(0);
+
+            jointPoints.Add(new List<List<Vector2>>());
+
+            sprites1.Last().Add(TextureContainer.GetSprite("images/spritesheets/outfitpieces", new Rectangle(39, 900, 98, 104),
+                                                           default(Vector2), .02f));
+
+            sprites1.Last().Last().Origin = new Vector2(0, 51.99999f * .8f);
+            types.Add(MassTypes.FLESH_MASS);
+
+            jointPoints.Last().Add(new List<Vector2>());
+            jointPoints.Last().Last().Add(new Vector2(-35, -78));
+            jointPoints.Last().Last().Add(new Vector2(-32f, -27f));
+            jointPoints.Last().Last().Add(new Vector2(6, -8));
+            jointPoints.Last().Last().Add(new Vector2(39, -56));
+            jointPoints.Last().Last().Add(new Vector2(5f, -88));
+            attachments.Add(0);
+
+            jointPoints.Add(new List<List<Vector2>>());
+
+            sprites1.Last().Add(TextureContainer.GetSprite("images/spritesheets/outfitpieces",
+                                                           new Rectangle(148, 788, 96, 100), default(Vector2), .03f));
+            sprites1.Last().Last().Origin = new Vector2(-59.99999f * .8f, -8);
+            types.Add(MassTypes.FLESH_MASS);
+
+            jointPoints.Last().Add(new List<Vector2>());
+            jointPoints.Last().Last().Add(new Vector2(18, 35));
+            jointPoints.Last().Last().Add(new Vector2(9, -26));
+            jointPoints.Last().Last().Add(new Vector2(77, -4));
+            jointPoints.Last().Last().Add(new Vector2(35, 45));
+            attachments.Add(0);
+
+            jointPoints.Add(new List<List<Vector2>>());
+
+            sprites1.Last().Add(TextureContainer.GetSprite("images/spritesheets/outfitpieces",
+                                                           new Rectangle(136, 911, 105, 91), default(Vector2), .04f));
+            sprites1.Last().Last().Origin = new Vector2(-12.8f, -3.2f);
+            types.Add(MassTypes.FLESH_MASS);
+
+            jointPoints.Last().Add(new List<Vector2>());
+            jointPoints.Last().Last().Add(new Vector2(-30, -23));
+            jointPoints.Last().Last().Add(new Vector2(5, 24));
+            jointPoints.Last().Last().Add(new Vector2(46, -19));
+
+            attachments.Add(0);
+
+            sprites1.Add(new List<SpriteInstance>());
+            sprites1.Last().Add(null);
+            sprites1.Last().Add(null);
+            sprites1.Last().Add(null);
+
+            sprites1.Last().Add(null);
+
+            //connect base sprite to face, left arm and right arm
+
+            //Hip to face
+            springConstants.Add(0);
+            //body
+            springConstants.Add(1);
+            //face
+            jointLocations.Add(new Vector2(-20, -37));
+            //location in body/face
+            jointTypes.Add(PhysicsJointType.FIRM_JOINT);
+
+            //Hip to left arm
+            springConstants.Add(0);
+            //body
+            springConstants.Add(2);
+            //body
+            jointLocations.Add(new Vector2(23, 28)); //body
+            jointTypes.Add(PhysicsJointType.FIRM_JOINT);
+
+            //Hip to right arm
+            springConstants.Add(0);
+            //body
+            springConstants.Add(3);
+            //body
+            jointLocations.Add(new Vector2(-16, -15));
+            //body
+            jointTypes.Add(PhysicsJointType.FIRM_JOINT);
+
+            outfit.Initialize(jointPoints, sprites1[0], sprites1[1], springConstants, jointLocations, jointTypes, types, attachments,
+                              scale);
+        }
+    }
+}
