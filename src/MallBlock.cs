@@ -2,11 +2,10 @@ using System.Collections.Generic;
 using System.Linq;
 using Renderer;
 using Microsoft.Xna.Framework;
-using PhysicsHandler;
 
 namespace PlayObjects
 {
-    public static class PropGeneratorMall
+    public static partial class PropGeneratorMall
     {
         public static void CreateTrainSet(PhysicsOutfit outfit)
         {

@@ -1,4 +1,3 @@
-using PhysicsHandler;
 using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Xna.Framework;
@@ -6,7 +5,7 @@ using Renderer;
 
 namespace PlayObjects
 {
-    public static class PropGenerator
+    public static partial class PropGenerator
     {
         public static void CreateProctologyPatient(PhysicsOutfit outfit)
         {

@@ -9,7 +9,7 @@ using System.Xml.Serialization;
 
 namespace PlayObjects
 {
-    public static class PropGenerator
+    public static partial class PropGenerator
     {
         public static void CreateFullWaitChair(PhysicsOutfit outfit)
         {

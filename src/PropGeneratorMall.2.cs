@@ -2,12 +2,10 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Xna.Framework;
 using Renderer;
-using FarseerPhysics;
-using PhysicsHandler;
 
 namespace PlayObjects
 {
-    public static class PropGeneratorMall
+    public static partial class PropGeneratorMall
     {
         public static void CreateCoffeeChairTable2(PhysicsOutfit outfit)
         {

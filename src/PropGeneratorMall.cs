@@ -6,7 +6,7 @@ using Renderer;
 namespace PlayObjects
 {
 
-    public static class PropGeneratorMall
+    public static partial class PropGeneratorMall
     {
 
         public static void CreateToyRack(PhysicsOutfit outfit)

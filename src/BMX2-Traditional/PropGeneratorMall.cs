@@ -3,14 +3,12 @@ using System.Linq;
 
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using Microsoft.Xna.Framework.Storage;
 
-using PlayObjects.PhysicsEntities;
 using Renderer;
 
 namespace PlayObjects
 {
-    public static class PropGeneratorMall
+    public static partial class PropGeneratorMall
     {
         static public void CreateGiantTV(PhysicsOutfit outfit)
         {

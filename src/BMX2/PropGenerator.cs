@@ -2,14 +2,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using Renderer;
-using PhysicsHandler;
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Storage;
 using Microsoft.Xna.Framework.Graphics;
 
 namespace PlayObjects
 {
-	public static class PropGenerator
+	public static partial class PropGenerator
 	{
 		public static void CreateLamp(PhysicsOutfit outfit)
 		{

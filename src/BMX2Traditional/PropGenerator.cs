@@ -2,11 +2,10 @@ using System.Collections.Generic;
 using System.Linq;
 using Renderer;
 using Microsoft.Xna.Framework;
-using PhysicsHandler;
 
 namespace PlayObjects
 {
-    public static class PropGenerator
+    public static partial class PropGenerator
     {
         public static void CreateChangingTable(PhysicsOutfit outfit)
         {

@@ -4,7 +4,7 @@ using Microsoft.Xna.Framework;
 using Renderer;
 
 namespace PlayObjects {
-    public static class PropGeneratorMall {
+    public static partial class PropGeneratorMall {
 
         #region Creates a New Coffee Stool Table Assembly
         public static void CreateCoffeeStoolTable2(PhysicsOutfit outfit) {

@@ -1,13 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
-using FarseerPhysics.Dynamics;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Renderer;
 
 namespace PlayObjects
 {
-    public static class PropGeneratorMall
+    public static partial class PropGeneratorMall
     {
 
         public static void CreateComputerDesk2(PhysicsOutfit outfit)

@@ -5,7 +5,7 @@ using Microsoft.Xna.Framework;
 
 namespace PlayObjects
 {
-    public static class PropGeneratorMall
+    public static partial class PropGeneratorMall
     {
         public static void CreatePunkRight(PhysicsOutfit outfit)
         {

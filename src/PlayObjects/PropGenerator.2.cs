@@ -2,16 +2,13 @@ using Microsoft.Xna.Framework;
 using System.Collections.Generic;
 using System.Linq;
 
-using FarseerPhysics.Dynamics;
-using FarseerPhysics.Dynamics.Contacts;
 
 using Renderer;
 
-using FarseerPhysics.Factories;
 
 namespace PlayObjects
 {
-    public static class PropGenerator
+    public static partial class PropGenerator
     {
         public static void CreateDirector(PhysicsOutfit outfit)
         {

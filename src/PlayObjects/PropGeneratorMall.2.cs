@@ -1,7 +1,7 @@
 using System;using Microsoft.Xna.Framework;using Renderer;using System.Collections.Generic;using System.Linq;
 namespace PlayObjects
 {
-    public static class PropGeneratorMall
+    public static partial class PropGeneratorMall
     {
         public static void CreateWoodChair(PhysicsOutfit outfit)
         {

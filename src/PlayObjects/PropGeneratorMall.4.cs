@@ -1,15 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Xna.Framework;
-using FarseerPhysics.Factories;
-using FarseerPhysics.Dynamics;
-using PhysicsHandler;
 using Renderer;
 
 namespace PlayObjects
 {
      // handles generating PhysicsOutfits specific to the mall props.
-    public static class PropGeneratorMall
+    public static partial class PropGeneratorMall
     {
         public static void CreateSoftwareShelf(PhysicsOutfit outfit)
         {

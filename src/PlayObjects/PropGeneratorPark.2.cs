@@ -1,6 +1,4 @@
-using BMX2Traditional;
 using Microsoft.Xna.Framework;
-using PhysicsHandler;
 using Renderer;
 using System.Collections.Generic;
 using System.Linq;

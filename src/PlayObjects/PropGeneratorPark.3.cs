@@ -5,7 +5,7 @@ using Renderer;
 
 namespace PlayObjects
 {
-    public static class PropGeneratorPark
+    public static partial class PropGeneratorPark
     {
         public static void CreateBench3(PhysicsOutfit outfit)
         {

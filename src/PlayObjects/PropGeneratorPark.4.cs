@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace PlayObjects
 {
-    public static class PropGeneratorPark
+    public static partial class PropGeneratorPark
     {
         public static void CreateBike(PhysicsOutfit outfit)
         {                   

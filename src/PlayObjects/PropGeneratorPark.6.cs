@@ -1,18 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
-using FarseerPhysics.Dynamics;
 using Renderer;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using FarseerPhysics.Dynamics.Joints;
-using FarseerPhysics.Collision.Shapes;
-using FarseerPhysics.Common;
-using FarseerPhysics.Factories;
-using PhysicsHandler;
 
 namespace PlayObjects
 {
-    public static class PropGeneratorPark
+    public static partial class PropGeneratorPark
     {
         public static void CreateGarbageBagPile(PhysicsOutfit outfit)
         {

@@ -4,7 +4,7 @@ using System.Linq;
 using Microsoft.Xna.Framework;
 
 namespace PlayObjects {
-    public static class PropGeneratorPark {
+    public static partial class PropGeneratorPark {
 		public static void CreateDog (PhysicsOutfit outfit) {
 			List<List<List<Vector2>>> vertices = new List<List<List<Vector2>>>();
 			List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();

@@ -2,12 +2,10 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Xna.Framework;
 using Renderer;
-using FarseerPhysics.Dynamics.Joints;
-using PhysicsHandler;
 
 namespace PlayObjects
 {
-    public static class PropGeneratorPark
+    public static partial class PropGeneratorPark
     {
         public static void CreateVolleyBall(PhysicsOutfit outfit)
         {

@@ -1,6 +1,3 @@
-using BMX2Ktools;
-using FarseerPhysics.Dynamics;
-using FarseerPhysics.Dynamics.Joints;
 using Microsoft.Xna.Framework;
 using Renderer;
 using System.Collections.Generic;
@@ -8,7 +5,7 @@ using System.Linq;
 
 namespace PlayObjects
 {
-    public static class PropGeneratorPark
+    public static partial class PropGeneratorPark
     {
         public static void CreatePicnicTable1(PhysicsOutfit outfit)
         {

@@ -9,7 +9,7 @@ namespace PlayObjects
     /// This static class constructs propOutfits.
     /// </summary>
 
-    public static class PropGenerator
+    public static partial class PropGenerator
     {
         /// <summary>
         /// Creates the doctor.

@@ -4,7 +4,7 @@ using Renderer;
 using Microsoft.Xna.Framework;
 namespace PlayObjects
 {
- public static class PropGeneratorMall
+ public static partial class PropGeneratorMall
   {
         
         public static void CreateCoffeeCouchTable1(PhysicsOutfit outfit)

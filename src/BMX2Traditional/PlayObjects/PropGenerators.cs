@@ -2,12 +2,11 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using Microsoft.Xna.Framework.Storage;
 using Renderer;
 
 namespace PlayObjects
 {
-    public static class PropGeneratorMall
+    public static partial class PropGeneratorMall
     {
         public static void CreateCoffeePress(PhysicsOutfit outfit)
         {

@@ -4,12 +4,10 @@ using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 
-using PhysicsHandler;
 using Renderer;
 
 namespace PlayObjects
@@ -17,7 +15,7 @@ namespace PlayObjects
     /// <summary>
     /// Self-explanatory.
     /// </summary>
-    public static class PropGeneratorMall
+    public static partial class PropGeneratorMall
     {
         /// <summary>
         /// Generates blood pressure.

@@ -5,7 +5,7 @@ using Renderer;
 
 namespace PlayObjects
 {
-    public static class PropGeneratorMall
+    public static partial class PropGeneratorMall
     {
         public static void CreateClothTable2(PhysicsOutfit outfit)
         {
@@ -19,7 +19,7 @@ namespace PlayObjects
 
             spritess.Add(new List<SpriteInstance>());
             verticess.Add(new List<List<Vector2>>());
-            spritess.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(395, 11, 280, 192), zOrder : .01f));
+            spritess.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(395, 11, 280, 192), depth : .01f));
             spritess.Last().Last().Origin = new Vector2(0f, 83.19996f);
             masstypes.Add(MassTypes.FLESH_MASS);
 
@@ -31,7 +31,7 @@ namespace PlayObjects
             jointsToNext.Add(0);
 
             verticess.Add(new List<List<Vector2>>());
-            spritess.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(841, 7, 147, 144), zOrder : .02f));
+            spritess.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(841, 7, 147, 144), depth : .02f));
             spritess.Last().Last().Origin = new Vector2(-65.59998f, 227.2003f);
             masstypes.Add(MassTypes.FLESH_MASS);
 
@@ -42,7 +42,7 @@ namespace PlayObjects
             jointsToNext.Add(1);
 
             verticess.Add(new List<List<Vector2>>());
-            spritess.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(753, 84, 72, 71), zOrder : .03f));
+            spritess.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(753, 84, 72, 71), depth : .03f));
             spritess.Last().Last().Origin = new Vector2(-86.39996f, 262.4004f);
             masstypes.Add(MassTypes.FLESH_MASS);
 
@@ -54,7 +54,7 @@ namespace PlayObjects
             jointsToNext.Add(2);
 
             verticess.Add(new List<List<Vector2>>());
-            spritess.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(746, 14, 67, 58), zOrder : .04f));
+            spritess.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(746, 14, 67, 58), depth : .04f));
             spritess.Last().Last().Origin = new Vector2(-52.79998f, 236.8003f);
             masstypes.Add(MassTypes.FLESH_MASS);
 
@@ -66,7 +66,7 @@ namespace PlayObjects
             jointsToNext.Add(3);
 
             verticess.Add(new List<List<Vector2>>());
-            spritess.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(676, 86, 74, 55), zOrder : .05f));
+            spritess.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(676, 86, 74, 55), depth : .05f));
             spritess.Last().Last().Origin = new Vector2(0f, 192.0002f);
             masstypes.Add(MassTypes.FLESH_MASS);
 
@@ -78,7 +78,7 @@ namespace PlayObjects
             jointsToNext.Add(4);
 
             verticess.Add(new List<List<Vector2>>());
-            spritess.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(138, 70, 107, 53), zOrder : .05999999f));
+            spritess.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(138, 70, 107, 53), depth : .05999999f));
             spritess.Last().Last().Origin = new Vector2(81.59996f, 182.4001f);
             masstypes.Add(MassTypes.FLESH_MASS);
 

@@ -5,7 +5,7 @@ using Microsoft.Xna.Framework;
 
 namespace PlayObjects
 {
-  public static class PropGeneratorPark
+  public static partial class PropGeneratorPark
   {
     public static void CreateBlock(PhysicsOutfit outfit)
     {

@@ -5,7 +5,7 @@ using Renderer;
 
 namespace PlayObjects
 {
-    public static class PropGeneratorMall
+    public static partial class PropGeneratorMall
     {
         public static void CreateMallShrub(PhysicsOutfit outfit)
         {

@@ -8,7 +8,7 @@ using Renderer;
 
 namespace PlayObjects
 {
-    public static class PropGenerator
+    public static partial class PropGenerator
     {
 
         //body cast breaking

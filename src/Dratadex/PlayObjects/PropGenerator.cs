@@ -1,10 +1,3 @@
-using BMX2;
-using FarseerPhysics;
-using FarseerPhysics.Collision.Shapes;
-using FarseerPhysics.Common;
-using FarseerPhysics.Dynamics;
-using FarseerPhysics.Dynamics.Contacts;
-using FarseerPhysics.Dynamics.Joints;
 using Microsoft.Xna.Framework;
 using Renderer;
 using System.Collections.Generic;
@@ -12,7 +5,7 @@ using System.Linq;
 
 namespace PlayObjects
 {
-    public static class PropGenerator
+    public static partial class PropGenerator
     {
 
         public static void CreateOtherMother(PhysicsOutfit outfit)

@@ -3,12 +3,11 @@ using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
-using PhysicsHandler;
 using Renderer;
 
 namespace PlayObjects
 {
-    public static class PropGenerator
+    public static partial class PropGenerator
     {
         public static void CreateGlassPanel(PhysicsOutfit outfit)
         {

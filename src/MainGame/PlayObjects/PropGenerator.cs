@@ -2,13 +2,10 @@ using Microsoft.Xna.Framework;
 using Renderer;
 using System.Linq;
 using System.Collections.Generic;
-using FarseerPhysics.Factories;
-using FarseerPhysics.Dynamics;
-using PhysicsHandler;
 
 namespace PlayObjects
 {
-    public static class PropGenerator
+    public static partial class PropGenerator
     {
         public static void CreateMother(PhysicsOutfit outfit)
         {

@@ -1,12 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
 using Renderer;
-using PhysicsHandler;
 using Microsoft.Xna.Framework;
 
 namespace PlayObjects
 {
-    public static class PropGeneratorMall
+    public static partial class PropGeneratorMall
     {
         public static void CreateClothingCashier(PhysicsOutfit outfit)
         {

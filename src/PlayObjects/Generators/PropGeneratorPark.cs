@@ -1,20 +1,14 @@
 using System.Collections.Generic;
 using System.Linq;
-using FarseerPhysics.Dynamics;
-using FarseerPhysics.Dynamics.Joints;
 using Renderer;
-using FarseerPhysics.Collision.Shapes;
-using FarseerPhysics.Factories;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using FarseerPhysics.Dynamics.Contacts;
-using BMX2.GameObjects;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Input;
 
 namespace PlayObjects
 {
-    public static class PropGeneratorPark
+    public static partial class PropGeneratorPark
     {
         public static void CreatePortaPotty(PhysicsOutfit outfit)
         {

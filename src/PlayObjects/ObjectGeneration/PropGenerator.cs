@@ -2,12 +2,11 @@ using System.Collections.Generic;
 using System.Linq;
 using Renderer;
 using Microsoft.Xna.Framework;
-using FarseerPhysics.Dynamics.Joints;
 using Microsoft.Xna.Framework.Content;
 
 namespace PlayObjects
 {
-    public static class PropGenerator
+    public static partial class PropGenerator
     {
         public static void CreateFlowerTable(PhysicsOutfit outfit){
             List<List<List<Vector2>>> verts = new List<List<List<Vector2>>>();

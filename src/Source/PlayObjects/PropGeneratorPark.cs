@@ -10,7 +10,7 @@ namespace PlayObjects
     /// <summary>
     /// Class structure used to generate different equipment used for the Park Stage
     /// </summary>
-    public static class PropGeneratorPark
+    public static partial class PropGeneratorPark
     {
         /// <summary>
         /// Creates all the physical and visual components of a Teeter Totter Ramp

@@ -1,15 +1,12 @@
-using FarseerPhysics.Dynamics.Joints;
 using Microsoft.Xna.Framework;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using Renderer;
-using Renderer.PostProcess;
-using Helper;
 
 namespace PlayObjects
 {
-    public static class PropGeneratorPark
+    public static partial class PropGeneratorPark
     {
         public static void CreateGrassCutter(PhysicsOutfit outfit)
         {

@@ -3,14 +3,10 @@ using System.Linq;
 using Renderer;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using InputHandler;
-using Audio;
-using Transitions;
-using PhysicsHandler;
 
 namespace PlayObjects
 {
-    public static class PropGenerator
+    public static partial class PropGenerator
     {
         public static void CreateBabyBag(PhysicsOutfit outfit)
         {

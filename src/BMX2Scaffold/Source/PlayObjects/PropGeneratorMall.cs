@@ -1,12 +1,11 @@
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
-using RenderLibrary;
 using Renderer;
 using System.Linq;
 
 namespace PlayObjects
 {
-    public static class PropGeneratorMall
+    public static partial class PropGeneratorMall
     {
 
         public static void CreateJewelTable2(PhysicsOutfit outfit)

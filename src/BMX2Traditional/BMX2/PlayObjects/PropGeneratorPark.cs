@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace PlayObjects
 {
-    public static class PropGeneratorPark
+    public static partial class PropGeneratorPark
     {
         // CLOWN
         public static void CreateClown(PhysicsOutfit outfit)

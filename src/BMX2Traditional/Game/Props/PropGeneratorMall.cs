@@ -5,7 +5,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Renderer;
 namespace PlayObjects
 {
-    public static class PropGeneratorMall
+    public static partial class PropGeneratorMall
     {
         public static void CreateClothTable1(PhysicsOutfit outfit)
         {

@@ -3,11 +3,9 @@ using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Renderer;
-using PhysicsHandler;
-using FarseerPhysics.Dynamics.Joints;
 namespace PlayObjects {
     /* The PropGenerator handles physical prop generations */
-    public static class PropGenerator {
+    public static partial class PropGenerator {
         public static void CreateCheckupDeskSkull(PhysicsOutfit outfit)
         {
             /* ungenerated parts of prop */

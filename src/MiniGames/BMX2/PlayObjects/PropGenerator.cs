@@ -5,7 +5,7 @@ using Renderer;
 
 namespace PlayObjects
 {
-	public static class PropGenerator
+	public static partial class PropGenerator
 	{
 		#region Bottle_Table
 

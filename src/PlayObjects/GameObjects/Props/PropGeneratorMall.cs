@@ -6,7 +6,7 @@ using PlayObjects;
 
 namespace PlayObjects
 {
-    public static class PropGeneratorMall
+    public static partial class PropGeneratorMall
     {
         public static void CreateCoffeeCouchTable2(PhysicsOutfit outfit)
         {

@@ -3,30 +3,15 @@ using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Media;
-using FarseerPhysics;
-using FarseerPhysics.Dynamics;
-using FarseerPhysics.Collision.Shapes;
-using FarseerPhysics.Dynamics.Joints;
-using FarseerPhysics.Factories;
-using FarseerPhysics.Collision;
-using InputHandler;
-using PhysicsHandler;
-using WeaponObjects;
 using PlayObjects;
-using StatsCounters;
 using Renderer;
-using ParticleSystems;
-using StatsObjects;
-using FarseerPhysics.Common.Decomposition;
-using FarseerPhysics.Common;
 
 namespace PlayObjects {
-    public static class PropGeneratorMall {
+    public static partial class PropGeneratorMall {
 
         public static void CreateCellBooth(PhysicsOutfit outfit) {
             //Define the various 2D textures and the z-level

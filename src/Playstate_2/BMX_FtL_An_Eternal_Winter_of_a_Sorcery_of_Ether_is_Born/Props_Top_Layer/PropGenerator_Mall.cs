@@ -3,12 +3,10 @@ using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Renderer;
-using FarseerPhysics.Dynamics;
-using FarseerPhysics.Dynamics.Joints;
 
 namespace PlayObjects
 {
-    public static class PropGeneratorMall
+    public static partial class PropGeneratorMall
     {
         public static void CreateOldComputerDesk(PhysicsOutfit outfit)
         {

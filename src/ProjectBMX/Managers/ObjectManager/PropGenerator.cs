@@ -9,7 +9,7 @@ namespace PlayObjects
     /// This class is a utility for creating props. It contains a set of methods for constructing physics outfits of different types.
     /// The physics outfit is a graph of rigidbodies connected by joints. Rendering sprites are attached to bodies.
     /// </summary>
-    public static class PropGenerator
+    public static partial class PropGenerator
     {
         /// <summary>
         /// This method creates a physical copy for a privacy curtain.

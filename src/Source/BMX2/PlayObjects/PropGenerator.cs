@@ -1,11 +1,8 @@
-using FarseerPhysics.Factories;
-using FarseerPhysics.Dynamics;
 using Microsoft.Xna.Framework;
 using System.Collections.Generic;
 using System.Linq;
 using Renderer;
 using Microsoft.Xna.Framework.Graphics;
-using FarseerPhysics.Collision.Shapes;
 
 namespace PlayObjects
 {

@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 
-using FarseerPhysics.Dynamics;
-using FarseerPhysics.Dynamics.Contacts;
-using FarseerPhysics.Dynamics.Joints;
 
-using PhysicsHandler;
 
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
@@ -14,7 +10,7 @@ using Renderer;
 
 namespace PlayObjects
 {
-    public static class PropGeneratorPark
+    public static partial class PropGeneratorPark
     {
         public static void CreatePainter(PhysicsOutfit outfit)
         {

@@ -3,8 +3,6 @@ using System.Linq;
 using System.Xml.Serialization;
 using Microsoft.Xna.Framework;
 using Renderer;
-using PhysicsHandler;
-using PlayObjects.Interactions;
 
 namespace PlayObjects
 {

@@ -2,12 +2,11 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Microsoft.Xna.Framework;
-using PhysicsHandler;
 using Renderer;
 
 namespace PlayObjects
 {
-    public static class PropGeneratorPark
+    public static partial class PropGeneratorPark
     {
         public static void CreatePicnicFloor(PhysicsOutfit outfit)
         {

@@ -3,11 +3,10 @@ using Microsoft.Xna.Framework.Graphics;
 using Renderer;
 using System.Collections.Generic;
 using System.Linq;
-using PhysicsHandler;
 
 namespace PlayObjects
 {
-    public static class PropGeneratorPark
+    public static partial class PropGeneratorPark
     {
         public static void CreateBBQ(PhysicsOutfit outfit)
         {

@@ -8,7 +8,7 @@ namespace PlayObjects {
     /// <summary>
     /// Used for generating different types of fake outfits
     /// </summary>
-    public static class PropGenerator {
+    public static partial class PropGenerator {
         #region CreateReceptionDesk Attributes and method
 
         /// <summary>

@@ -6,7 +6,7 @@ using Microsoft.Xna.Framework.Graphics;
 
 namespace PlayObjects
 {
-    public static class PropGeneratorMall
+    public static partial class PropGeneratorMall
     {
         public static void CreateComputerCashier(PhysicsOutfit outfit)
         {

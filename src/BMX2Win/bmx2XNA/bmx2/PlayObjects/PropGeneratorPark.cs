@@ -5,7 +5,7 @@ namespace PlayObjects
     using System.Collections.Generic;
     using System.Linq;
 
-    public static class PropGeneratorPark
+    public static partial class PropGeneratorPark
     {
         public static void CreatePicnicTable3Skinny(PhysicsOutfit outfit)
         {

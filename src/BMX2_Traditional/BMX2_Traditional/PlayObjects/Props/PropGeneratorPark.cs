@@ -1,12 +1,11 @@
 using Microsoft.Xna.Framework;
 using Renderer;
-using PhysicsHandler;
 using System.Collections.Generic;
 using System.Linq;
 
 namespace PlayObjects
 {
-    public static class PropGeneratorPark
+    public static partial class PropGeneratorPark
     {
         public static void CreateRunner1(PhysicsOutfit outfit)
         {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using PhysicsHandler;
 using Renderer;
 using Microsoft.Xna.Framework;
 

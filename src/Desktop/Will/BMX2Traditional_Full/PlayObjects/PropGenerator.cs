@@ -5,7 +5,7 @@ using Renderer;
 
 namespace PlayObjects
 {
-    public static class PropGenerator
+    public static partial class PropGenerator
     {
         // Method used to create the Diaper Pile
         public static void CreateDiaperPile(PhysicsOutfit outfit)

@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace PlayObjects
 {
-    public static class PropGeneratorMall
+    public static partial class PropGeneratorMall
     {
         public static void CreateCameraDesk
             (PhysicsOutfit outfit)
