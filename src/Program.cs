@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using Microsoft.Xna.Framework;
 using PlayObjects;
 using Renderer;
 
