@@ -41,7 +41,7 @@ namespace BabyMakerExtreme2
                     SpriteInstance sprite = outfit.GetSprites()[i];
                     SpriteInstance glow = outfit.GetGlowSprites()[i];
                     Console.WriteLine("  body " + i + ": " + body.Outline.Count + " points, centre " + body.Centre + ", " + body.Mass + ", group " + body.CollisionGroup
-                        + (sprite == null ? ", no sprite" : ", sprite " + sprite.PageName + " " + sprite.GetSpriteImage() + " depth " + sprite.Depth + " origin " + sprite.Origin)
+                        + (sprite == null ? ", no sprite" : ", sprite " + sprite.PageName + " " + sprite.GetSpriteImage() + " depth " + sprite.Depth + " origin " + sprite.Origin + " size " + sprite.SurfaceScale + " colour " + sprite.Color)
                         + (glow == null ? "" : ", glow " + glow.PageName));
                 }
                 foreach (PhysicsOutfit.Joint joint in outfit.GetJoints())

@@ -27,7 +27,7 @@ namespace BMX2Props.Tests
         [Fact]
         public void NamedPropsArePrintedAndAnUnknownNameIsReported()
         {
-            (int exitCode, string output, string error) = Run("nurse", "Slide", "Spaceship");
+            (int exitCode, string output, string error) = Run("nurse", "Slide", "BabyFairy", "Spaceship");
 
             Assert.Equal(1, exitCode);
             Assert.Contains("Nurse (PropGenerator)", output);
@@ -35,6 +35,7 @@ namespace BMX2Props.Tests
             Assert.Contains("  joint 0-2 at {X:35 Y:-335}, NORM_JOINT", output);
             Assert.Contains("Slide (PropGeneratorPark)", output);
             Assert.Contains("images/spritesheets/park/sheet3 {X:5 Y:327 Width:534 Height:326}", output);
+            Assert.Contains("colour {R:255 G:0 B:0 A:255}", output);
             Assert.Contains("Spaceship", error);
         }
 
