@@ -73,6 +73,9 @@ namespace BMX2Props.Tests
             Assert.Equal("images/spritesheets/mall/sheet2", outfit.GetSprites()[6].PageName);
             Assert.Equal(new Rectangle(199, 101, 142, 137), outfit.GetSprites()[6].GetSpriteImage());
             Assert.All(outfit.GetGlowSprites(), Assert.Null);
+
+            PhysicsOutfit giantTV = Build(PropGeneratorMall.CreateGiantTV);
+            Assert.Equal(giantTV.GetSprites()[0].Origin, giantTV.GetGlowSprites()[0].Origin);
         }
 
         [Fact]

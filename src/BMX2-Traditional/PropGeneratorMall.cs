@@ -41,6 +41,7 @@ namespace PlayObjects
 
             sprites.Add(new List<SpriteInstance>());
             sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/upsellbearGlow", new Rectangle(663, 67, 352, 959), new Vector2(), .01f - 1.0f));
+            sprites.Last().Last().Origin = new Vector2(0.0f, 420.80102539062f);
 
             outfit.Initialize(boundaries, sprites[0], sprites[1], jointIndices, jointLocations, jointTypes, boundaryMasses, spriteIndices);
         }
