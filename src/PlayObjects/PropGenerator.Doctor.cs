@@ -18,13 +18,13 @@ namespace PlayObjects
 
         public static void CreateDoctor(PhysicsOutfit outfit)
         {
-            List<List<List<Vector2>>> vertices = new List<List<List<Vector2>>>();//0
-            List<List<SpriteInstance>> images = new List<List<SpriteInstance>>();//1
-            List<int> transNums = new List<int>();//2
-            List<Vector2> connectVects = new List<Vector2>();//3
-            List<PhysicsJointType> jointTypeList = new List<PhysicsJointType>();//4
-            List<int> colNums = new List<int>();//5
-            List<MassTypes> typeOfPart = new List<MassTypes>();//6
+            List<List<List<Vector2>>> vertices = new List<List<List<Vector2>>>();
+            List<List<SpriteInstance>> images = new List<List<SpriteInstance>>();
+            List<int> transNums = new List<int>();
+            List<Vector2> connectVects = new List<Vector2>();
+            List<PhysicsJointType> jointTypeList = new List<PhysicsJointType>();
+            List<int> colNums = new List<int>();
+            List<MassTypes> typeOfPart = new List<MassTypes>();
 
             images.Add(new List<SpriteInstance>());
             vertices.Add(new List<List<Vector2>>());

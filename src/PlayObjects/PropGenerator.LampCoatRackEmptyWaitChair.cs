@@ -20,7 +20,7 @@ namespace PlayObjects
 
 			meshInstances.Add(new List<SpriteInstance>());
 			meshPoints.Add(new List<List<Vector2>>());
-			meshInstances.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet4", new Rectangle(852, 5, 165, 455), new Vector2(0f, 0f), 0.01f));
+			meshInstances.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet4", new Rectangle(852, 5, 165, 455), Vector2.Zero, 0.01f));
 			meshInstances.Last().Last().Origin = new Vector2(-4.8f, 216.0002f);
 			massTypeList.Add(MassTypes.FLESH_MASS);
 			meshPoints.Last().Add(new List<Vector2>());
@@ -48,7 +48,7 @@ namespace PlayObjects
 			//foot
 			meshInstances.Add(new List<SpriteInstance>());
 			meshPoints.Add(new List<List<Vector2>>());
-			meshInstances.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet4",new Rectangle(897,475,121,350),new Vector2(0f,0f),0.01f));
+			meshInstances.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet4",new Rectangle(897,475,121,350),Vector2.Zero,0.01f));
 			meshInstances.Last().Last().Origin = new Vector2(0f,168.0001f);
 			massTypeList.Add(MassTypes.FLESH_MASS);
 			meshPoints.Last().Add(new List<Vector2>());
@@ -60,7 +60,7 @@ namespace PlayObjects
 
 			//pole
 			meshPoints.Add(new List<List<Vector2>>());
-			meshInstances.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet4",new Rectangle(688,17,136,297),new Vector2(0f,0f),0.02f));
+			meshInstances.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet4",new Rectangle(688,17,136,297),Vector2.Zero,0.02f));
 			meshInstances.Last().Last().Origin = new Vector2(4.8f, 182.4001f);
 			massTypeList.Add(MassTypes.FLESH_MASS);
 			meshPoints.Last().Add(new List<Vector2>());
@@ -93,7 +93,7 @@ namespace PlayObjects
 			meshInstances.Add(new List<SpriteInstance>());
 			meshPoints.Add(new List<List<Vector2>>());
 			meshInstances.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet4",
-				new Rectangle(650,313,205,217),new Vector2(0f,0f),0.01f));
+				new Rectangle(650,313,205,217),Vector2.Zero,0.01f));
 			meshInstances.Last().Last().Origin = new Vector2(-2.145767E-06f, 99.19994f);
 			massTypeList.Add(MassTypes.FLESH_MASS);
 			meshPoints.Last().Add(new List<Vector2>());

@@ -18,7 +18,7 @@ namespace PlayObjects
             //First rigid body
             sprite_list.Add(new List<SpriteInstance>());
             vertex_list.Add(new List<List<Vector2>>());
-            sprite_list.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet2", new Rectangle(876, 784, 135, 210), new Vector2(0.0f, 0.0f), 0.01f));
+            sprite_list.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet2", new Rectangle(876, 784, 135, 210), Vector2.Zero, 0.01f));
             sprite_list.Last().Last().Origin = new Vector2(19.2f, 94.39995f);
             polygon_collider_mass_types.Add(MassTypes.FLESH_MASS);
 
@@ -31,8 +31,8 @@ namespace PlayObjects
 
             //Second rigid body
             vertex_list.Add(new List<List<Vector2>>());
-            sprite_list.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet2", new Rectangle(942, 820, 3, 4), new Vector2(0.0f, 0.0f), 0.02f));
-            sprite_list.Last().Last().Origin = new Vector2(0.0f, 0.0f);
+            sprite_list.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet2", new Rectangle(942, 820, 3, 4), Vector2.Zero, 0.02f));
+            sprite_list.Last().Last().Origin = Vector2.Zero;
             polygon_collider_mass_types.Add(MassTypes.FLESH_MASS);
 
             vertex_list.Last().Add(new List<Vector2>());
@@ -44,7 +44,7 @@ namespace PlayObjects
 
             //Third rigid body
             vertex_list.Add(new List<List<Vector2>>());
-            sprite_list.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet2", new Rectangle(805, 022, 177, 278), new Vector2(0.0f, 0.0f), 0.05f));
+            sprite_list.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet2", new Rectangle(805, 022, 177, 278), Vector2.Zero, 0.05f));
             sprite_list.Last().Last().Origin = new Vector2(-32, 134.3999f);
             polygon_collider_mass_types.Add(MassTypes.FLESH_MASS);
 
@@ -57,8 +57,8 @@ namespace PlayObjects
 
             //Fourth rigid body
             vertex_list.Add(new List<List<Vector2>>());
-            sprite_list.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet2", new Rectangle(840, 237, 3, 4), new Vector2(0.0f, 0.0f), 0.05999999f));
-            sprite_list.Last().Last().Origin = new Vector2(0.0f, 0.0f);
+            sprite_list.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet2", new Rectangle(840, 237, 3, 4), Vector2.Zero, 0.05999999f));
+            sprite_list.Last().Last().Origin = Vector2.Zero;
             polygon_collider_mass_types.Add(MassTypes.FLESH_MASS);
 
             vertex_list.Last().Add(new List<Vector2>());
@@ -70,7 +70,7 @@ namespace PlayObjects
 
             //Fifth rigid body
             vertex_list.Add(new List<List<Vector2>>());                                             //Add new vertex set
-            sprite_list.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet2", new Rectangle(802, 298, 114, 163), new Vector2(0.0f, 0.0f), 0.03f));           //Add new sprite
+            sprite_list.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet2", new Rectangle(802, 298, 114, 163), Vector2.Zero, 0.03f));           //Add new sprite
             sprite_list.Last().Last().Origin = new Vector2(-9.6f, 297.6006f);
             polygon_collider_mass_types.Add(MassTypes.FLESH_MASS);
 
@@ -85,7 +85,7 @@ namespace PlayObjects
 
             //Sixth rigid body
             vertex_list.Add(new List<List<Vector2>>());
-            sprite_list.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet2", new Rectangle(740, 455, 193, 107), new Vector2(0.0f, 0.0f), 0.08999999f));
+            sprite_list.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet2", new Rectangle(740, 455, 193, 107), Vector2.Zero, 0.08999999f));
             sprite_list.Last().Last().Origin = new Vector2(-62.39998f, 206.4002f);
             polygon_collider_mass_types.Add(MassTypes.FLESH_MASS);
 
@@ -99,7 +99,7 @@ namespace PlayObjects
 
             //Seventh rigid body
             vertex_list.Add(new List<List<Vector2>>());
-            sprite_list.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet2", new Rectangle(846, 569, 182, 201), new Vector2(0.0f, 0.0f), 0.09999999f));
+            sprite_list.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet2", new Rectangle(846, 569, 182, 201), Vector2.Zero, 0.09999999f));
             sprite_list.Last().Last().Origin = new Vector2(-177.6001f, 81.59996f);
             polygon_collider_mass_types.Add(MassTypes.FLESH_MASS);
 
@@ -113,7 +113,7 @@ namespace PlayObjects
 
             //Eighth rigid body
             vertex_list.Add(new List<List<Vector2>>());
-            sprite_list.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet2", new Rectangle(457, 324, 122, 123), new Vector2(0.0f, 0.0f), 0.11f));
+            sprite_list.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet2", new Rectangle(457, 324, 122, 123), Vector2.Zero, 0.11f));
             sprite_list.Last().Last().Origin = new Vector2(-179.2001f, 227.2003f);
             polygon_collider_mass_types.Add(MassTypes.FLESH_MASS);
 

@@ -27,7 +27,7 @@ namespace PlayObjects
             polyPoints.Add(new List<List<Vector2>>());
             //leg1
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet7",
-                new Rectangle(8, 472, (313), (314)),new Vector2(0f,0f), .04f));
+                new Rectangle(8, 472, 313, 314),Vector2.Zero, .04f));
             sprites.Last().Last().Origin = new Vector2(1.600001f, 137.5999f);
             masterTypes.Add(MassTypes.FLESH_MASS);
             
@@ -43,7 +43,7 @@ namespace PlayObjects
             //body
             polyPoints.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet7",
-                new Rectangle(670, 393, (213), (214)), new Vector2(0f,0f), .05f));
+                new Rectangle(670, 393, 213, 214), Vector2.Zero, .05f));
             sprites.Last().Last().Origin = new Vector2(65.59998f, 174.4001f);
             masterTypes.Add(MassTypes.FLESH_MASS);
             polyPoints.Last().Add(new List<Vector2>());
@@ -60,7 +60,7 @@ namespace PlayObjects
             //neckHead
             polyPoints.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet7",
-                new Rectangle(906, 528, (94), (190)), new Vector2(0f,0f), .05999999f));
+                new Rectangle(906, 528, 94, 190), Vector2.Zero, .05999999f));
             sprites.Last().Last().Origin = new Vector2(11.2f, 176.0001f);
             masterTypes.Add(MassTypes.FLESH_MASS);
             polyPoints.Last().Add(new List<Vector2>());
@@ -74,7 +74,7 @@ namespace PlayObjects
             //headTop
             polyPoints.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet7",
-                new Rectangle(892, 346, (97), (176)), new Vector2(0f,0f), .06999999f));
+                new Rectangle(892, 346, 97, 176), Vector2.Zero, .06999999f));
             sprites.Last().Last().Origin = new Vector2(14.4f, 188.8001f);
             masterTypes.Add(MassTypes.FLESH_MASS);
 
@@ -90,19 +90,19 @@ namespace PlayObjects
             sprites.Add(new List<SpriteInstance>());
             
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet7Glow",
-                new Rectangle(8, 472, (313), (314)), new Vector2(0f, 0f), -.96f));
+                new Rectangle(8, 472, 313, 314), Vector2.Zero, -.96f));
             sprites.Last().Last().Origin = new Vector2(1.600001f, 137.5999f);
 
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet7Glow",
-                                new Rectangle(670, 393, (213), (214)), new Vector2(0f, 0f), -.95f));
+                                new Rectangle(670, 393, 213, 214), Vector2.Zero, -.95f));
             sprites.Last().Last().Origin = new Vector2(65.59998f, 174.4001f);
 
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet7Glow",
-                                new Rectangle(906, 528, (94), (190)), new Vector2(0f, 0f), -.94f));
+                                new Rectangle(906, 528, 94, 190), Vector2.Zero, -.94f));
             sprites.Last().Last().Origin = new Vector2(11.2f, 176.0001f);
 
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet7Glow",
-                                new Rectangle(892, 346, (97), (176)), new Vector2(0f, 0f), -.93f));
+                                new Rectangle(892, 346, 97, 176), Vector2.Zero, -.93f));
             sprites.Last().Last().Origin = new Vector2(14.4f, 188.8001f);
             #endregion
 

@@ -26,7 +26,7 @@ namespace PlayObjects
 			animations.Add(new List<SpriteInstance>());
 			verts.Add(new List<List<Vector2>>());
 			animations.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet1", new Rectangle(16, 801, 150, 218), Vector2.Zero, 0.01f));
-			animations.Last().Last().Origin = new Vector2((float)9.600001, (float)102.3999);
+			animations.Last().Last().Origin = new Vector2(9.600001f, 102.3999f);
 			massTypes.Add(MassTypes.FLESH_MASS);
 			verts.Last().Add(new List<Vector2>());
 			verts.Last().Last().Add(new Vector2(53, -90));
@@ -37,7 +37,7 @@ namespace PlayObjects
 			polyMaxes.Add(0);
 			verts.Add(new List<List<Vector2>>());
 			animations.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet1", new Rectangle(139, 862, 3, 2), Vector2.Zero, 0.02f));
-			animations.Last().Last().Origin = new Vector2(0, 0);
+			animations.Last().Last().Origin = Vector2.Zero;
 			massTypes.Add(MassTypes.FLESH_MASS);
 			verts.Last().Add(new List<Vector2>());
 			verts.Last().Last().Add(new Vector2(-82, -208));
@@ -48,7 +48,7 @@ namespace PlayObjects
 			polyMaxes.Add(0);
 			verts.Add(new List<List<Vector2>>());
 			animations.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet7", new Rectangle(396, 458, 196, 256), Vector2.Zero, 0.05f));
-			animations.Last().Last().Origin = new Vector2((float)-27.2, (float)121.5999);
+			animations.Last().Last().Origin = new Vector2(-27.2f, 121.5999f);
 			massTypes.Add(MassTypes.FLESH_MASS);
 			verts.Last().Add(new List<Vector2>());
 			verts.Last().Last().Add(new Vector2(-50, -241));
@@ -59,7 +59,7 @@ namespace PlayObjects
 			polyMaxes.Add(1);
 			verts.Add(new List<List<Vector2>>());
 			animations.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet7", new Rectangle(539, 521, 3, 3), Vector2.Zero, 0.05999999f));
-			animations.Last().Last().Origin = new Vector2(0, 0);
+			animations.Last().Last().Origin = Vector2.Zero;
 			massTypes.Add(MassTypes.FLESH_MASS);
 			verts.Last().Add(new List<Vector2>());
 			verts.Last().Last().Add(new Vector2(85, -108));
@@ -70,7 +70,7 @@ namespace PlayObjects
 			polyMaxes.Add(1);
 			verts.Add(new List<List<Vector2>>());
 			animations.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet7", new Rectangle(404, 308, 141, 147), Vector2.Zero, 0.06999999f));
-			animations.Last().Last().Origin = new Vector2((float)-14.4, (float)161.6);
+			animations.Last().Last().Origin = new Vector2(-14.4f, 161.6f);
 			massTypes.Add(MassTypes.FLESH_MASS);
 			verts.Last().Add(new List<Vector2>());
 			verts.Last().Last().Add(new Vector2(-32, -219));
@@ -82,7 +82,7 @@ namespace PlayObjects
 			polyMaxes.Add(1);
 			verts.Add(new List<List<Vector2>>());
 			animations.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet5", new Rectangle(291, 661, 106, 128), Vector2.Zero, 0.03f));
-			animations.Last().Last().Origin = new Vector2((float)9.599998, (float)280.0005);
+			animations.Last().Last().Origin = new Vector2(9.599998f, 280.0005f);
 			massTypes.Add(MassTypes.FLESH_MASS);
 			verts.Last().Add(new List<Vector2>());
 			verts.Last().Last().Add(new Vector2(-37, -227));
