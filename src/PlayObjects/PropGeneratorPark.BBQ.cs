@@ -28,7 +28,7 @@ namespace PlayObjects
             boneVertices.Add(new List<List<Vector2>>());
 
             boneSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet4",
-                new Rectangle(164, 499, 192, 208), new Vector2(0.0f, 0.0f), 0.01f));
+                new Rectangle(164, 499, 192, 208), Vector2.Zero, 0.01f));
             boneSprites.Last().Last().Origin = new Vector2(0.0f, 87.99995f);
             masses.Add(MassTypes.FLESH_MASS);
 
@@ -47,7 +47,7 @@ namespace PlayObjects
             boneVertices.Add(new List<List<Vector2>>());
 
             boneSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet4",
-                new Rectangle(34, 499, 99, 186), new Vector2(0.0f, 0.0f), 0.02f));
+                new Rectangle(34, 499, 99, 186), Vector2.Zero, 0.02f));
             boneSprites.Last().Last().Origin = new Vector2(79.99996f, 241.6003f);
             masses.Add(MassTypes.FLESH_MASS);
 
@@ -66,7 +66,7 @@ namespace PlayObjects
             boneVertices.Add(new List<List<Vector2>>());
 
             boneSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet4",
-                new Rectangle(38, 731, 67, 48), new Vector2(0.0f, 0.0f), 0.03f));
+                new Rectangle(38, 731, 67, 48), Vector2.Zero, 0.03f));
             boneSprites.Last().Last().Origin = new Vector2(20.8f, 180.8001f);
             masses.Add(MassTypes.FLESH_MASS);
 
@@ -85,7 +85,7 @@ namespace PlayObjects
             boneVertices.Add(new List<List<Vector2>>());
 
             boneSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet4",
-                new Rectangle(118, 732, 71, 48), new Vector2(0.0f, 0.0f), 0.09f));
+                new Rectangle(118, 732, 71, 48), Vector2.Zero, 0.09f));
             boneSprites.Last().Last().Origin = new Vector2(-28.8f, 180.8001f);
             masses.Add(MassTypes.FLESH_MASS);
 
@@ -104,7 +104,7 @@ namespace PlayObjects
             boneVertices.Add(new List<List<Vector2>>());
 
             boneSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet2",
-                new Rectangle(684, 10, 134, 337), new Vector2(0.0f, 0.0f), 0.1f));
+                new Rectangle(684, 10, 134, 337), Vector2.Zero, 0.1f));
             boneSprites.Last().Last().Origin = new Vector2(-164.8f, 160f);
             masses.Add(MassTypes.FLESH_MASS);
 
@@ -125,7 +125,7 @@ namespace PlayObjects
             boneVertices.Add(new List<List<Vector2>>());
 
             boneSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet2",
-                new Rectangle(787, 294, 231, 123), new Vector2(0.0f, 0.0f), 0.11f));
+                new Rectangle(787, 294, 231, 123), Vector2.Zero, 0.11f));
             boneSprites.Last().Last().Origin = new Vector2(-92.79995f, 252.8004f);
             masses.Add(MassTypes.FLESH_MASS);
 
@@ -145,7 +145,7 @@ namespace PlayObjects
             boneVertices.Add(new List<List<Vector2>>());
 
             boneSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet2",
-                new Rectangle(924, 4, 96, 134), new Vector2(0.0f, 0.0f), 0.08f));
+                new Rectangle(924, 4, 96, 134), Vector2.Zero, 0.08f));
             boneSprites.Last().Last().Origin = new Vector2(-155.2f, 344.0007f);
             masses.Add(MassTypes.FLESH_MASS);
 
@@ -166,19 +166,19 @@ namespace PlayObjects
             boneSprites.Add(new List<SpriteInstance>());
 
             boneSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet4Glow",
-                new Rectangle(164, 499, 192, 208), new Vector2(0.0f, 0.0f), -0.99f));
+                new Rectangle(164, 499, 192, 208), Vector2.Zero, -0.99f));
             boneSprites.Last().Last().Origin = new Vector2(0.0f, 87.99995f);
 
             boneSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet4Glow",
-                new Rectangle(34, 499, 99, 186), new Vector2(0.0f, 0.0f), -0.98f));
+                new Rectangle(34, 499, 99, 186), Vector2.Zero, -0.98f));
             boneSprites.Last().Last().Origin = new Vector2(79.99996f, 241.6003f);
 
             boneSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet4Glow",
-                new Rectangle(38, 731, 67, 48), new Vector2(0.0f, 0.0f), -0.97f));
+                new Rectangle(38, 731, 67, 48), Vector2.Zero, -0.97f));
             boneSprites.Last().Last().Origin = new Vector2(20.8f, 180.8001f);
 
             boneSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet4Glow",
-                new Rectangle(118, 732, 71, 48), new Vector2(0.0f, 0.0f), -0.91f));
+                new Rectangle(118, 732, 71, 48), Vector2.Zero, -0.91f));
             boneSprites.Last().Last().Origin = new Vector2(-28.8f, 180.8001f);
 
             boneSprites.Last().Add(null);

@@ -33,18 +33,18 @@ namespace PlayObjects
 
             collisionShapes.Add(new List<List<Vector2>>());
 
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet6", new Rectangle(154, 421, 149, 335), new Vector2(0, 0), 0.01f));
-            (sprites.Last().Last() as SpriteInstance).Origin = new Vector2((float)8, (float)147.2);
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet6", new Rectangle(154, 421, 149, 335), Vector2.Zero, 0.01f));
+            sprites.Last().Last().Origin = new Vector2(8, 147.2f);
 
             masses.Add(MassTypes.FLESH_MASS);
 
             collisionShapes.Last().Add(new List<Vector2>());
 
-            collisionShapes.Last().Last().Add(new Vector2((float)20, (float)-2));
-            collisionShapes.Last().Last().Add(new Vector2((float)-46, (float)-1));
-            collisionShapes.Last().Last().Add(new Vector2((float)-59, (float)-131));
-            collisionShapes.Last().Last().Add(new Vector2((float)-35, (float)-292));
-            collisionShapes.Last().Last().Add(new Vector2((float)27, (float)-291));
+            collisionShapes.Last().Last().Add(new Vector2(20, -2));
+            collisionShapes.Last().Last().Add(new Vector2(-46, -1));
+            collisionShapes.Last().Last().Add(new Vector2(-59, -131));
+            collisionShapes.Last().Last().Add(new Vector2(-35, -292));
+            collisionShapes.Last().Last().Add(new Vector2(27, -291));
 
             categories.Add(0);
 
@@ -52,17 +52,17 @@ namespace PlayObjects
 
             collisionShapes.Add(new List<List<Vector2>>());
 
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet6", new Rectangle(305, 430, 151, 219), new Vector2(0, 0), 0.05f));
-            (sprites.Last().Last() as SpriteInstance).Origin = new Vector2((float)4.799999, (float)334.400695);
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet6", new Rectangle(305, 430, 151, 219), Vector2.Zero, 0.05f));
+            sprites.Last().Last().Origin = new Vector2(4.799999f, 334.400695f);
 
             masses.Add(MassTypes.FLESH_MASS);
 
             collisionShapes.Last().Add(new List<Vector2>());
 
-            collisionShapes.Last().Last().Add(new Vector2((float)47, (float)-250));
-            collisionShapes.Last().Last().Add(new Vector2((float)-52, (float)-251));
-            collisionShapes.Last().Last().Add(new Vector2((float)-50, (float)-415));
-            collisionShapes.Last().Last().Add(new Vector2((float)26, (float)-427));
+            collisionShapes.Last().Last().Add(new Vector2(47, -250));
+            collisionShapes.Last().Last().Add(new Vector2(-52, -251));
+            collisionShapes.Last().Last().Add(new Vector2(-50, -415));
+            collisionShapes.Last().Last().Add(new Vector2(26, -427));
 
             categories.Add(0);
 
@@ -70,17 +70,17 @@ namespace PlayObjects
 
             collisionShapes.Add(new List<List<Vector2>>());
 
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet6", new Rectangle(16, 607, 104, 162), new Vector2(0, 0), 0.05999999f));
-            (sprites.Last().Last() as SpriteInstance).Origin = new Vector2((float)7.999999, (float)329.600695);
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet6", new Rectangle(16, 607, 104, 162), Vector2.Zero, 0.05999999f));
+            sprites.Last().Last().Origin = new Vector2(7.999999f, 329.600695f);
 
             masses.Add(MassTypes.FLESH_MASS);
 
             collisionShapes.Last().Add(new List<Vector2>());
 
-            collisionShapes.Last().Last().Add(new Vector2((float)-26, (float)-390));
-            collisionShapes.Last().Last().Add(new Vector2((float)3, (float)-395));
-            collisionShapes.Last().Last().Add(new Vector2((float)15, (float)-271));
-            collisionShapes.Last().Last().Add(new Vector2((float)-27, (float)-272));
+            collisionShapes.Last().Last().Add(new Vector2(-26, -390));
+            collisionShapes.Last().Last().Add(new Vector2(3, -395));
+            collisionShapes.Last().Last().Add(new Vector2(15, -271));
+            collisionShapes.Last().Last().Add(new Vector2(-27, -272));
 
             categories.Add(0);
 
@@ -88,18 +88,18 @@ namespace PlayObjects
 
             collisionShapes.Add(new List<List<Vector2>>());
 
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet6", new Rectangle(3, 418, 154, 187), new Vector2(0, 0), 0.02f));
-            (sprites.Last().Last() as SpriteInstance).Origin = new Vector2((float)4.799999, (float)478.4012);
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet6", new Rectangle(3, 418, 154, 187), Vector2.Zero, 0.02f));
+            sprites.Last().Last().Origin = new Vector2(4.799999f, 478.4012f);
 
             masses.Add(MassTypes.FLESH_MASS);
 
             collisionShapes.Last().Add(new List<Vector2>());
 
-            collisionShapes.Last().Last().Add(new Vector2((float)27, (float)-414));
-            collisionShapes.Last().Last().Add(new Vector2((float)-16, (float)-408));
-            collisionShapes.Last().Last().Add(new Vector2((float)-64, (float)-471));
-            collisionShapes.Last().Last().Add(new Vector2((float)-51, (float)-552));
-            collisionShapes.Last().Last().Add(new Vector2((float)19, (float)-548));
+            collisionShapes.Last().Last().Add(new Vector2(27, -414));
+            collisionShapes.Last().Last().Add(new Vector2(-16, -408));
+            collisionShapes.Last().Last().Add(new Vector2(-64, -471));
+            collisionShapes.Last().Last().Add(new Vector2(-51, -552));
+            collisionShapes.Last().Last().Add(new Vector2(19, -548));
 
             categories.Add(0);
 
@@ -109,17 +109,17 @@ namespace PlayObjects
 
             sprites.Add(new List<SpriteInstance>());
 
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet6Glow", new Rectangle(154, 421, 149, 335), new Vector2(0, 0), -0.99f));
-            (sprites.Last().Last() as SpriteInstance).Origin = new Vector2((float)8, (float)147.2);
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet6Glow", new Rectangle(154, 421, 149, 335), Vector2.Zero, -0.99f));
+            sprites.Last().Last().Origin = new Vector2(8, 147.2f);
 
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet6Glow", new Rectangle(305, 430, 151, 219), new Vector2(0, 0), -0.95f));
-            (sprites.Last().Last() as SpriteInstance).Origin = new Vector2((float)4.799999, (float)334.400695);
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet6Glow", new Rectangle(305, 430, 151, 219), Vector2.Zero, -0.95f));
+            sprites.Last().Last().Origin = new Vector2(4.799999f, 334.400695f);
 
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet6Glow", new Rectangle(16, 607, 104, 162), new Vector2(0, 0), -0.94f));
-            (sprites.Last().Last() as SpriteInstance).Origin = new Vector2((float)7.999999, (float)329.600695);
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet6Glow", new Rectangle(16, 607, 104, 162), Vector2.Zero, -0.94f));
+            sprites.Last().Last().Origin = new Vector2(7.999999f, 329.600695f);
 
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet6Glow", new Rectangle(3, 418, 154, 187), new Vector2(0, 0), -0.98f));
-            (sprites.Last().Last() as SpriteInstance).Origin = new Vector2((float)4.799999, (float)478.4012);
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet6Glow", new Rectangle(3, 418, 154, 187), Vector2.Zero, -0.98f));
+            sprites.Last().Last().Origin = new Vector2(4.799999f, 478.4012f);
 
             // =============================
             // JOINTS
@@ -127,17 +127,17 @@ namespace PlayObjects
 
             jointPairs.Add(0);
             jointPairs.Add(1);
-            jointAnchors.Add(new Vector2((float)-2, (float)-265));
+            jointAnchors.Add(new Vector2(-2, -265));
             jointTypes.Add(PhysicsJointType.NORM_JOINT);
 
             jointPairs.Add(1);
             jointPairs.Add(2);
-            jointAnchors.Add(new Vector2((float)-10, (float)-376));
+            jointAnchors.Add(new Vector2(-10, -376));
             jointTypes.Add(PhysicsJointType.NORM_JOINT);
 
             jointPairs.Add(1);
             jointPairs.Add(3);
-            jointAnchors.Add(new Vector2((float)-3, (float)-415));
+            jointAnchors.Add(new Vector2(-3, -415));
             jointTypes.Add(PhysicsJointType.NORM_JOINT);
 
             // =============================

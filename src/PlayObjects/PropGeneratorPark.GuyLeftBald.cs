@@ -28,7 +28,7 @@ namespace PlayObjects
             polys.Add(new List<List<Vector2>>());
 
             //sprites
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet5", new Rectangle(543, 333, (int)149, (int)330),new Vector2(), 0.05f));
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet5", new Rectangle(543, 333, 149, 330),new Vector2(), 0.05f));
             sprites.Last().Last().Origin = new Vector2(0 , 147.2f);
 
             //mass
@@ -48,7 +48,7 @@ namespace PlayObjects
             polys.Add(new List<List<Vector2>>());
 
             //sprites
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet5", new Rectangle(702, 559, (int)77, (int)179),new Vector2(), 0.05999999f));
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet5", new Rectangle(702, 559, 77, 179),new Vector2(), 0.05999999f));
             sprites.Last().Last().Origin = new Vector2(-14 * 0.8f, 211.2002f);
 
             //mass
@@ -67,7 +67,7 @@ namespace PlayObjects
             polys.Add(new List<List<Vector2>>());
 
             //sprites
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet5", new Rectangle(716, 389, (int)128, (int)162),new Vector2(), 0.03f));
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet5", new Rectangle(716, 389, 128, 162),new Vector2(), 0.03f));
             sprites.Last().Last().Origin = new Vector2(1.599999f, 329.6007f);
 
             //mass

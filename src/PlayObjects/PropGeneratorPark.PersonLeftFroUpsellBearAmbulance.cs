@@ -37,7 +37,7 @@ namespace PlayObjects
             particleUpdaters.Add(new int());
 
             verticesList.Add(new List<List<Vector2>>());
-            spriteInstanceList.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet5", new Rectangle(798, 565, 77, 181), new Vector2(0, 0), 0.06999999f));
+            spriteInstanceList.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet5", new Rectangle(798, 565, 77, 181), Vector2.Zero, 0.06999999f));
             spriteInstanceList.Last().Last().Origin = new Vector2(-1.6f, 208.0002f);
             massTypeList.Add(MassTypes.FLESH_MASS);
             verticesList.Last().Add(new List<Vector2>());
@@ -48,7 +48,7 @@ namespace PlayObjects
             particleUpdaters.Add(new int());
 
             verticesList.Add(new List<List<Vector2>>());
-            spriteInstanceList.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet5", new Rectangle(883, 377, 114, 160), new Vector2(0, 0), .03f));
+            spriteInstanceList.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet5", new Rectangle(883, 377, 114, 160), Vector2.Zero, .03f));
             spriteInstanceList.Last().Last().Origin = new Vector2(6.399999f, 324.8007f);
             massTypeList.Add(MassTypes.FLESH_MASS);
             verticesList.Last().Add(new List<Vector2>());

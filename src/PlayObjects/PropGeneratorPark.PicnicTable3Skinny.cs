@@ -80,12 +80,12 @@ namespace PlayObjects
             polyVertices.Last().Last().Add(new Vector2(-21f, -230f));
             parentIndices.Add(0);
             spriteInstances.Add(new List<SpriteInstance>());
-            spriteInstances.Last().Add((SpriteInstance)null);
-            spriteInstances.Last().Add((SpriteInstance)null);
-            spriteInstances.Last().Add((SpriteInstance)null);
-            spriteInstances.Last().Add((SpriteInstance)null);
-            spriteInstances.Last().Add((SpriteInstance)null);
-            spriteInstances.Last().Add((SpriteInstance)null);
+            spriteInstances.Last().Add(null);
+            spriteInstances.Last().Add(null);
+            spriteInstances.Last().Add(null);
+            spriteInstances.Last().Add(null);
+            spriteInstances.Last().Add(null);
+            spriteInstances.Last().Add(null);
             bodyIndices.Add(1);
             bodyIndices.Add(2);
             vector.Add(new Vector2(-48f, -108f));

@@ -21,7 +21,7 @@ namespace PlayObjects
 
             BackSprites.Add(new List<SpriteInstance>());
             Shapes.Add(new List<List<Vector2>>());
-            BackSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet7", new Rectangle(18, 150, 146, 364), new Vector2(0, 0), 0.01f));
+            BackSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet7", new Rectangle(18, 150, 146, 364), Vector2.Zero, 0.01f));
             BackSprites.Last().Last().Origin = new Vector2(6.4f, 158.4f);
 
             Masses.Add(MassTypes.FLESH_MASS);
@@ -40,7 +40,7 @@ namespace PlayObjects
             //sand start
 
             Shapes.Add(new List<List<Vector2>>());
-            BackSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet7", new Rectangle(186, 14, 258, 315), new Vector2(0, 0), 0.05f));
+            BackSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet7", new Rectangle(186, 14, 258, 315), Vector2.Zero, 0.05f));
             BackSprites.Last().Last().Origin = new Vector2(209.6002f, 129.5999f);
 
             Masses.Add(MassTypes.FLESH_MASS);
@@ -59,7 +59,7 @@ namespace PlayObjects
             //Ball start
 
             Shapes.Add(new List<List<Vector2>>());
-            BackSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet7", new Rectangle(516, 342, 150, 170), new Vector2(0, 0), 0.04f));
+            BackSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet7", new Rectangle(516, 342, 150, 170), Vector2.Zero, 0.04f));
             BackSprites.Last().Last().Origin = new Vector2(305.6006f, 294.4005f);
 
 
@@ -79,7 +79,7 @@ namespace PlayObjects
 
             //low ball start
             Shapes.Add(new List<List<Vector2>>());
-            BackSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet7", new Rectangle(292, 340, 211, 99), new Vector2(0, 0), 0.05999999f));
+            BackSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet7", new Rectangle(292, 340, 211, 99), Vector2.Zero, 0.05999999f));
             BackSprites.Last().Last().Origin = new Vector2(209.6002f, 222.4003f);
 
 
@@ -97,7 +97,7 @@ namespace PlayObjects
 
             //low ball2 start
             Shapes.Add(new List<List<Vector2>>());
-            BackSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet7", new Rectangle(463, 12, 236, 319), new Vector2(0, 0), 0.06999999f));
+            BackSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet7", new Rectangle(463, 12, 236, 319), Vector2.Zero, 0.06999999f));
             BackSprites.Last().Last().Origin = new Vector2(-241.6003f, 145.6f);
 
 
@@ -116,7 +116,7 @@ namespace PlayObjects
 
             //lowball3 start
             Shapes.Add(new List<List<Vector2>>());
-            BackSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet7", new Rectangle(167, 327, 112, 143), new Vector2(0, 0), 0.05999999f));
+            BackSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet7", new Rectangle(167, 327, 112, 143), Vector2.Zero, 0.05999999f));
             BackSprites.Last().Last().Origin = new Vector2(-299.2006f, 336.0007f);
 
 
@@ -135,7 +135,7 @@ namespace PlayObjects
 
             //lowball4 start
             Shapes.Add(new List<List<Vector2>>());
-            BackSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet7", new Rectangle(308, 443, 194, 132), new Vector2(0, 0), 0.08999999f));
+            BackSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet7", new Rectangle(308, 443, 194, 132), Vector2.Zero, 0.08999999f));
             BackSprites.Last().Last().Origin = new Vector2(-225.6003f, 248.0004f);
 
 
@@ -153,7 +153,7 @@ namespace PlayObjects
 
             //lowball5 start
             Shapes.Add(new List<List<Vector2>>());
-            BackSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet7", new Rectangle(27, 8, 140, 129), new Vector2(0, 0), 0.09999999f));
+            BackSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet7", new Rectangle(27, 8, 140, 129), Vector2.Zero, 0.09999999f));
             BackSprites.Last().Last().Origin = new Vector2(-95.99995f, 371.2008f);
 
 
@@ -182,7 +182,7 @@ namespace PlayObjects
             BackSprites.Last().Add(null);
             BackSprites.Last().Add(null);
             BackSprites.Last().Add(null);
-            BackSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet7Glow", new Rectangle(27, 8, 140, 129), new Vector2(0, 0), -0.9f));
+            BackSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet7Glow", new Rectangle(27, 8, 140, 129), Vector2.Zero, -0.9f));
             BackSprites.Last().Last().Origin = new Vector2(-95.99995f, 371.2008f);
 
             ZOrders.Add(1);
