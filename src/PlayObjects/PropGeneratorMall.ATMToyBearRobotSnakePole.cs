@@ -21,7 +21,7 @@ namespace PlayObjects
             texLib.Add(new List<SpriteInstance>());
             pointsPerLimb.Add(new List<List<Vector2>>());
             texLib.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet1", new Rectangle(514, 495, 291, 376)
-                , new Vector2(0.0f, 0.0f), depth: .01f));
+                , Vector2.Zero, depth: .01f));
             texLib.Last().Last().Origin = new Vector2(0.0f, 171.2001f);
             elementMassTypes.Add(MassTypes.FLESH_MASS);
 
@@ -36,7 +36,7 @@ namespace PlayObjects
             texLib.Add(new List<SpriteInstance>());
             texLib.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet1Glow",
                 new Rectangle(514, 495, 291, 376),
-                new Vector2(0.0f, 0.0f), -.99f));
+                Vector2.Zero, -.99f));
             texLib.Last().Last().Origin = new Vector2(0.0f, 171.2001f);
 
             outfit.Initialize(pointsPerLimb, texLib[0], texLib[1], pointsPerJoint, jointOffsets, jointType,
@@ -56,7 +56,7 @@ namespace PlayObjects
             texLib.Add(new List<SpriteInstance>());
             pointsPerLimb.Add(new List<List<Vector2>>());
             texLib.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet1", new Rectangle(769, 15, 240, 296)
-                , new Vector2(0.0f, 0.0f), depth: .01f));
+                , Vector2.Zero, depth: .01f));
             texLib.Last().Last().Origin = new Vector2(0.0f, 97.59995f);
             elementMassTypes.Add(MassTypes.FLESH_MASS);
 
@@ -72,7 +72,7 @@ namespace PlayObjects
             texLib.Add(new List<SpriteInstance>());
             texLib.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet1Glow",
                 new Rectangle(769, 15, 240, 296),
-                new Vector2(0.0f, 0.0f), -.99f));
+                Vector2.Zero, -.99f));
             texLib.Last().Last().Origin = new Vector2(0.0f, 97.59995f);
 
             outfit.Initialize(pointsPerLimb, texLib[0], texLib[1], pointsPerJoint, jointOffsets, jointType,
@@ -92,7 +92,7 @@ namespace PlayObjects
             texLib.Add(new List<SpriteInstance>());
             pointsPerLimb.Add(new List<List<Vector2>>());
             texLib.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet1", new Rectangle(792, 311, 199, 274)
-                , new Vector2(0.0f, 0.0f), depth: .01f));
+                , Vector2.Zero, depth: .01f));
             texLib.Last().Last().Origin = new Vector2(0.0f, 116.7999f);
             elementMassTypes.Add(MassTypes.FLESH_MASS);
 
@@ -127,7 +127,7 @@ namespace PlayObjects
             texLib.Add(new List<SpriteInstance>());
             pointsPerLimb.Add(new List<List<Vector2>>());
             texLib.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet1", new Rectangle(827, 578, 139, 329)
-                , new Vector2(0.0f, 0.0f), depth: .01f));
+                , Vector2.Zero, depth: .01f));
             texLib.Last().Last().Origin = new Vector2(0.0f, 155.2f);
             elementMassTypes.Add(MassTypes.FLESH_MASS);
 

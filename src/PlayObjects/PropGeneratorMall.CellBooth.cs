@@ -27,7 +27,7 @@ namespace PlayObjects {
             //Table structure
             #region Table structure
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet1",
-                new Rectangle(9, 671, 483, 342), new Vector2(0, 0), .01f));
+                new Rectangle(9, 671, 483, 342), Vector2.Zero, .01f));
             textures.Last().Last().Origin = new Vector2(0, 153.6f);
             massTypes.Add(MassTypes.FLESH_MASS);
 
@@ -44,8 +44,8 @@ namespace PlayObjects {
             meatParts.Add(new List<List<Vector2>>());
 
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet1",
-                new Rectangle(211, 690, 4, 4), new Vector2(0, 0), .02f));
-            textures.Last().Last().Origin = new Vector2(0, 0);
+                new Rectangle(211, 690, 4, 4), Vector2.Zero, .02f));
+            textures.Last().Last().Origin = Vector2.Zero;
             massTypes.Add(MassTypes.FLESH_MASS);
 
             meatParts.Last().Add(new List<Vector2>());
@@ -61,8 +61,8 @@ namespace PlayObjects {
             meatParts.Add(new List<List<Vector2>>());
 
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet1",
-                new Rectangle(283, 696, 3, 2), new Vector2(0, 0), .03f));
-            textures.Last().Last().Origin = new Vector2(0, 0);
+                new Rectangle(283, 696, 3, 2), Vector2.Zero, .03f));
+            textures.Last().Last().Origin = Vector2.Zero;
             massTypes.Add(MassTypes.FLESH_MASS);
 
             meatParts.Last().Add(new List<Vector2>());
@@ -77,7 +77,7 @@ namespace PlayObjects {
             meatParts.Add(new List<List<Vector2>>());
 
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet5",
-                new Rectangle(571, 671, 170, 270), new Vector2(0, 0), 0f));
+                new Rectangle(571, 671, 170, 270), Vector2.Zero, 0f));
             textures.Last().Last().Origin = new Vector2(12.8f, 284.8005f);
             massTypes.Add(MassTypes.FLESH_MASS);
 
@@ -94,7 +94,7 @@ namespace PlayObjects {
             meatParts.Add(new List<List<Vector2>>());
 
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2",
-                new Rectangle(194, 927, 50, 75), new Vector2(0, 0), 0.06999999f));
+                new Rectangle(194, 927, 50, 75), Vector2.Zero, 0.06999999f));
             textures.Last().Last().Origin = new Vector2(86.39996f, 256.0004f);
             massTypes.Add(MassTypes.FLESH_MASS);
 
@@ -109,7 +109,7 @@ namespace PlayObjects {
             meatParts.Add(new List<List<Vector2>>());
 
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2",
-                new Rectangle(244, 932, 58, 72), new Vector2(0, 0), 0.07999999f));
+                new Rectangle(244, 932, 58, 72), Vector2.Zero, 0.07999999f));
             textures.Last().Last().Origin = new Vector2(-86.39995f,  257.6004f);
             massTypes.Add(MassTypes.FLESH_MASS);
 
@@ -123,7 +123,7 @@ namespace PlayObjects {
             meatParts.Add(new List<List<Vector2>>());
 
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2",
-                new Rectangle(361, 935, 50, 69), new Vector2(0, 0), 0.08999999f));
+                new Rectangle(361, 935, 50, 69), Vector2.Zero, 0.08999999f));
             textures.Last().Last().Origin = new Vector2(134.3999f,  321.6006f);
             massTypes.Add(MassTypes.FLESH_MASS);
 
@@ -137,7 +137,7 @@ namespace PlayObjects {
             meatParts.Add(new List<List<Vector2>>());
 
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2",
-                new Rectangle(416, 929, 43, 79), new Vector2(0, 0), 0.09999999f));
+                new Rectangle(416, 929, 43, 79), Vector2.Zero, 0.09999999f));
             textures.Last().Last().Origin = new Vector2(-182.4001f,  321.6006f);
             massTypes.Add(MassTypes.FLESH_MASS);
 
@@ -151,7 +151,7 @@ namespace PlayObjects {
             meatParts.Add(new List<List<Vector2>>());
 
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2",
-                new Rectangle(460, 929, 49, 81), new Vector2(0, 0), 0.11f));
+                new Rectangle(460, 929, 49, 81), Vector2.Zero, 0.11f));
             textures.Last().Last().Origin = new Vector2(174.4001f,  323.2007f);
             massTypes.Add(MassTypes.FLESH_MASS);
 
@@ -166,7 +166,7 @@ namespace PlayObjects {
             meatParts.Add(new List<List<Vector2>>());
 
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2",
-                new Rectangle(302, 931, 47, 70), new Vector2(0, 0), 0.12f));
+                new Rectangle(302, 931, 47, 70), Vector2.Zero, 0.12f));
             textures.Last().Last().Origin = new Vector2(-132.7999f,  324.8007f);
             massTypes.Add(MassTypes.FLESH_MASS);
 
@@ -181,40 +181,40 @@ namespace PlayObjects {
             #region Glows
             textures.Add(new List<SpriteInstance>());
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet1Glow",
-                new Rectangle(9, 671, 483, 342), new Vector2(0, 0), -0.99f));
+                new Rectangle(9, 671, 483, 342), Vector2.Zero, -0.99f));
             textures.Last().Last().Origin = new Vector2(0, 153.6f);
 
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet1Glow",
-                new Rectangle(211, 690, 4, 4), new Vector2(0, 0), -0.98f));
-            textures.Last().Last().Origin = new Vector2(0, 0);
+                new Rectangle(211, 690, 4, 4), Vector2.Zero, -0.98f));
+            textures.Last().Last().Origin = Vector2.Zero;
 
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet1Glow",
-                new Rectangle(283, 696, 3, 2), new Vector2(0, 0), -0.97f));
-            textures.Last().Last().Origin = new Vector2(0, 0);
+                new Rectangle(283, 696, 3, 2), Vector2.Zero, -0.97f));
+            textures.Last().Last().Origin = Vector2.Zero;
 
             textures.Last().Add(null);
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2Glow",
-                new Rectangle(194, 927, 50, 75), new Vector2(0, 0), -0.93f));
+                new Rectangle(194, 927, 50, 75), Vector2.Zero, -0.93f));
             textures.Last().Last().Origin = new Vector2(86.39996f, 256.0004f);
 
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2Glow",
-                new Rectangle(244, 932, 58, 72), new Vector2(0, 0), -0.92f));
+                new Rectangle(244, 932, 58, 72), Vector2.Zero, -0.92f));
             textures.Last().Last().Origin = new Vector2(-86.39995f, 257.6004f);
 
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2Glow",
-                new Rectangle(361, 935, 50, 69), new Vector2(0, 0), -0.91f));
+                new Rectangle(361, 935, 50, 69), Vector2.Zero, -0.91f));
             textures.Last().Last().Origin = new Vector2(134.3999f, 321.6006f);
 
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2Glow",
-                new Rectangle(416, 929, 43, 79), new Vector2(0, 0), -0.9f));
+                new Rectangle(416, 929, 43, 79), Vector2.Zero, -0.9f));
             textures.Last().Last().Origin = new Vector2(-182.4001f, 321.6006f);
 
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2Glow",
-                new Rectangle(460, 929, 49, 81), new Vector2(0, 0), -0.89f));
+                new Rectangle(460, 929, 49, 81), Vector2.Zero, -0.89f));
             textures.Last().Last().Origin = new Vector2(174.4001f, 323.2007f);
 
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2Glow",
-                new Rectangle(302, 931, 47, 70), new Vector2(0, 0), -0.88f));
+                new Rectangle(302, 931, 47, 70), Vector2.Zero, -0.88f));
             textures.Last().Last().Origin = new Vector2(-132.7999f, 324.8007f);
             #endregion Glows
 

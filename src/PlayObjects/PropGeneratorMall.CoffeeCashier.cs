@@ -22,7 +22,7 @@ namespace PlayObjects
             picsOutfit.Add(new List<SpriteInstance>());
             physzOutfit.Add(new List<List<Vector2>>());
 
-            picsOutfit.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet4", new Rectangle(15, 19, 167, 225), new Vector2(0, 0), .01f));
+            picsOutfit.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet4", new Rectangle(15, 19, 167, 225), Vector2.Zero, .01f));
             picsOutfit.Last().Last().Origin = new Vector2(0, 99.19994f);
             massTypes.Add(MassTypes.FLESH_MASS);
             physzOutfit.Last().Add(new List<Vector2>());
@@ -33,7 +33,7 @@ namespace PlayObjects
             bigThingsOutfit.Add(0);
 
             physzOutfit.Add(new List<List<Vector2>>());
-            picsOutfit.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet1", new Rectangle(532, 260, 105, 104), new Vector2(0, 0), .02f));
+            picsOutfit.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet1", new Rectangle(532, 260, 105, 104), Vector2.Zero, .02f));
             picsOutfit.Last().Last().Origin =  new Vector2(6.4f, 244.8004f); 
             massTypes.Add(MassTypes.FLESH_MASS);
             physzOutfit.Last().Add(new List<Vector2>());
@@ -45,7 +45,7 @@ namespace PlayObjects
             bigThingsOutfit.Add(1);
 
             physzOutfit.Add(new List<List<Vector2>>());
-            picsOutfit.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet5", new Rectangle(684, 141, 116, 321), new Vector2(0, 0), .05999999f));
+            picsOutfit.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet5", new Rectangle(684, 141, 116, 321), Vector2.Zero, .05999999f));
             picsOutfit.Last().Last().Origin = new Vector2(-152, 150.4f); 
             massTypes.Add(MassTypes.FLESH_MASS);
             physzOutfit.Last().Add(new List<Vector2>());
@@ -58,7 +58,7 @@ namespace PlayObjects
             bigThingsOutfit.Add(2);
 
             physzOutfit.Add(new List<List<Vector2>>());
-            picsOutfit.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet5", new Rectangle(584, 470, 166, 96), new Vector2(0, 0), .06999999f));
+            picsOutfit.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet5", new Rectangle(584, 470, 166, 96), Vector2.Zero, .06999999f));
             picsOutfit.Last().Last().Origin = new Vector2(-113.5999f, 252.8004f); 
             massTypes.Add(MassTypes.FLESH_MASS);
             physzOutfit.Last().Add(new List<Vector2>());
@@ -69,7 +69,7 @@ namespace PlayObjects
             bigThingsOutfit.Add(2);
 
             physzOutfit.Add(new List<List<Vector2>>());
-            picsOutfit.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet5", new Rectangle(690, 16, 106, 118), new Vector2(0, 0), .05f));
+            picsOutfit.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet5", new Rectangle(690, 16, 106, 118), Vector2.Zero, .05f));
             picsOutfit.Last().Last().Origin = new Vector2(-148.8f, 334.4007f);  
             massTypes.Add(MassTypes.FLESH_MASS);
             physzOutfit.Last().Add(new List<Vector2>());

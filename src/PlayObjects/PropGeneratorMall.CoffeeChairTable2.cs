@@ -33,7 +33,7 @@ namespace PlayObjects
             sprites.Add(new List<SpriteInstance>());
             verts.Add(new List<List<Vector2>>());
 
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(504, 784, 256, 215), new Vector2(0.0f, 0.0f), 0.01f));
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(504, 784, 256, 215), Vector2.Zero, 0.01f));
             sprites.Last().Last().Origin = new Vector2(0f, 94.39995f);
             bodyMass.Add(MassTypes.FLESH_MASS);
 
@@ -47,7 +47,7 @@ namespace PlayObjects
 
             verts.Add(new List<List<Vector2>>());
 
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(515, 535, 136, 234), new Vector2(0.0f, 0.0f), 0.02f));
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(515, 535, 136, 234), Vector2.Zero, 0.02f));
             sprites.Last().Last().Origin = new Vector2(163.2f, 107.1999f);
             bodyMass.Add(MassTypes.FLESH_MASS);
 
@@ -62,7 +62,7 @@ namespace PlayObjects
 
             verts.Add(new List<List<Vector2>>());
 
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(654, 534, 138, 241), new Vector2(0.0f, 0.0f), 0.03f));
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(654, 534, 138, 241), Vector2.Zero, 0.03f));
             sprites.Last().Last().Origin = new Vector2(-192.0002f, 103.9999f);
             bodyMass.Add(MassTypes.FLESH_MASS);
 
@@ -77,7 +77,7 @@ namespace PlayObjects
 
             verts.Add(new List<List<Vector2>>());
 
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(397, 493, 86, 36), new Vector2(0.0f, 0.0f), 0.04f));
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(397, 493, 86, 36), Vector2.Zero, 0.04f));
             sprites.Last().Last().Origin = new Vector2(-62.39997f, 190.4001f);
             bodyMass.Add(MassTypes.FLESH_MASS);
 
@@ -91,7 +91,7 @@ namespace PlayObjects
 
             verts.Add(new List<List<Vector2>>());
 
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(398, 442, 86, 50), new Vector2(0.0f, 0.0f), 0.05f));
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(398, 442, 86, 50), Vector2.Zero, 0.05f));
             sprites.Last().Last().Origin = new Vector2(-57.59998f, 212.8002f);
             bodyMass.Add(MassTypes.FLESH_MASS);
 
@@ -105,7 +105,7 @@ namespace PlayObjects
 
             verts.Add(new List<List<Vector2>>());
 
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(398, 491, 86, 39), new Vector2(0.0f, 0.0f), 0.05999999f));
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(398, 491, 86, 39), Vector2.Zero, 0.05999999f));
             sprites.Last().Last().Origin = new Vector2(68.79997f, 190.4001f);
             bodyMass.Add(MassTypes.FLESH_MASS);
 
@@ -119,7 +119,7 @@ namespace PlayObjects
 
             verts.Add(new List<List<Vector2>>());
 
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(398, 441, 81, 50), new Vector2(0.0f, 0.0f), 0.06999999f));
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(398, 441, 81, 50), Vector2.Zero, 0.06999999f));
             sprites.Last().Last().Origin = new Vector2(75.19997f, 211.2002f);
             bodyMass.Add(MassTypes.FLESH_MASS);
 
@@ -139,16 +139,16 @@ namespace PlayObjects
 
             sprites.Last().Add(null);
 
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3glow", new Rectangle(397, 493, 86, 36), new Vector2(0.0f, 0.0f), -0.96f));
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3glow", new Rectangle(397, 493, 86, 36), Vector2.Zero, -0.96f));
             sprites.Last().Last().Origin = new Vector2(-62.39997f, 190.4001f);
 
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3glow", new Rectangle(398, 442, 86, 50), new Vector2(0.0f, 0.0f), -0.95f));
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3glow", new Rectangle(398, 442, 86, 50), Vector2.Zero, -0.95f));
             sprites.Last().Last().Origin = new Vector2(-57.59998f, 212.8002f);
 
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3glow", new Rectangle(398, 491, 86, 39), new Vector2(0.0f, 0.0f), -0.94f));
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3glow", new Rectangle(398, 491, 86, 39), Vector2.Zero, -0.94f));
             sprites.Last().Last().Origin = new Vector2(68.79997f, 190.4001f);
 
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3glow", new Rectangle(398, 441, 81, 50), new Vector2(0.0f, 0.0f), -0.93f));
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3glow", new Rectangle(398, 441, 81, 50), Vector2.Zero, -0.93f));
             sprites.Last().Last().Origin = new Vector2(75.19997f, 211.2002f);
 
             outfit.Initialize(verts, sprites[0], sprites[1], roofIndex, anchors, jointTypes, bodyMass, parentBody, 1.0f);

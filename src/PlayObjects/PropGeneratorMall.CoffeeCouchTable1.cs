@@ -21,7 +21,7 @@ namespace PlayObjects
           #region MAKE Front seat back
             localSprites.Add(new List<SpriteInstance>());
             Localvertices.Add(new List<List<Vector2>>());
-            localSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet4", new Rectangle(651, 263, 364, 155), new Vector2(0f, 0f), .01f));
+            localSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet4", new Rectangle(651, 263, 364, 155), Vector2.Zero, .01f));
 
              localSprites.Last().Last().Origin = new Vector2(0f,   60.79998f);
 
@@ -41,7 +41,7 @@ namespace PlayObjects
 
             #region MAKE front seat
             Localvertices.Add(new List<List<Vector2>>());
-            localSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet4", new Rectangle(606, 23, 189, 239), new Vector2(0f, 0f), .02f));
+            localSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet4", new Rectangle(606, 23, 189, 239), Vector2.Zero, .02f));
 
             localSprites.Last().Last().Origin = new Vector2(259.2004f,  102.3999f);
             massTypes.Add(MassTypes.FLESH_MASS);
@@ -63,7 +63,7 @@ namespace PlayObjects
             #region MAKE Back seat back 
 
             Localvertices.Add(new List<List<Vector2>>());
-            localSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet4", new Rectangle(814, 21, 181, 239), new Vector2(0f, 0f), .03f));
+            localSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet4", new Rectangle(814, 21, 181, 239), Vector2.Zero, .03f));
 
             localSprites.Last().Last().Origin = new Vector2( -259.2004f,   103.9999f);
             massTypes.Add(MassTypes.FLESH_MASS);

@@ -20,7 +20,7 @@ namespace PlayObjects
 
             spritesList.Add(new List<SpriteInstance>());
             verticesList.Add(new List<List<Vector2>>());
-            spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet4", new Rectangle(652, 264, 359, 157), new Vector2(0f, 0f), 0.01f));
+            spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet4", new Rectangle(652, 264, 359, 157), Vector2.Zero, 0.01f));
             spritesList.Last().Last().Origin = new Vector2(0f, 62.39997f);
             locMassTypes.Add(MassTypes.FLESH_MASS);
             verticesList.Last().Add(new List<Vector2>());
@@ -33,7 +33,7 @@ namespace PlayObjects
 
 
             verticesList.Add(new List<List<Vector2>>());
-            spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet4", new Rectangle(596, 14, 194, 242), new Vector2(0f, 0f), 0.02f));
+            spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet4", new Rectangle(596, 14, 194, 242), Vector2.Zero, 0.02f));
             spritesList.Last().Last().Origin = new Vector2(270.4005f, 116.7999f);
             locMassTypes.Add(MassTypes.FLESH_MASS);
             verticesList.Last().Add(new List<Vector2>());
@@ -47,7 +47,7 @@ namespace PlayObjects
 
 
             verticesList.Add(new List<List<Vector2>>());
-            spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet4", new Rectangle(800, 18, 195, 238), new Vector2(0f, 0f), 0.03f));
+            spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet4", new Rectangle(800, 18, 195, 238), Vector2.Zero, 0.03f));
             spritesList.Last().Last().Origin = new Vector2(-248.0004f, 110.3999f);
             verticesList.Last().Add(new List<Vector2>());
             locMassTypes.Add(MassTypes.FLESH_MASS);
@@ -61,7 +61,7 @@ namespace PlayObjects
 
 
             verticesList.Add(new List<List<Vector2>>());
-            spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(807, 926, 76, 58), new Vector2(0f, 0f), 0.04f));
+            spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(807, 926, 76, 58), Vector2.Zero, 0.04f));
             spritesList.Last().Last().Origin = new Vector2(0f, 135.9999f);
             locMassTypes.Add(MassTypes.FLESH_MASS);
             verticesList.Last().Add(new List<Vector2>());
@@ -73,7 +73,7 @@ namespace PlayObjects
 
 
             verticesList.Add(new List<List<Vector2>>());
-            spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(399, 491, 86, 42), new Vector2(0f, 0f), 0.05f));
+            spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(399, 491, 86, 42), Vector2.Zero, 0.05f));
             spritesList.Last().Last().Origin = new Vector2(119.9999f, 134.3999f);
             locMassTypes.Add(MassTypes.FLESH_MASS);
             verticesList.Last().Add(new List<Vector2>());
@@ -85,7 +85,7 @@ namespace PlayObjects
 
 
             verticesList.Add(new List<List<Vector2>>());
-            spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(394, 440, 89, 53), new Vector2(0f, 0f), 0.05999999f));
+            spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(394, 440, 89, 53), Vector2.Zero, 0.05999999f));
             spritesList.Last().Last().Origin = new Vector2(129.5999f, 156.8f);
             locMassTypes.Add(MassTypes.FLESH_MASS);
             verticesList.Last().Add(new List<Vector2>());
@@ -97,7 +97,7 @@ namespace PlayObjects
 
 
             verticesList.Add(new List<List<Vector2>>());
-            spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(396, 490, 89, 38), new Vector2(0f, 0f), 0.06999999f));
+            spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(396, 490, 89, 38), Vector2.Zero, 0.06999999f));
             spritesList.Last().Last().Origin = new Vector2(-127.9999f, 137.5999f);
             locMassTypes.Add(MassTypes.FLESH_MASS);
             verticesList.Last().Add(new List<Vector2>());
@@ -109,7 +109,7 @@ namespace PlayObjects
 
 
             verticesList.Add(new List<List<Vector2>>());
-            spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(400, 439, 80, 56), new Vector2(0f, 0f), 0.07999999f));
+            spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(400, 439, 80, 56), Vector2.Zero, 0.07999999f));
             spritesList.Last().Last().Origin = new Vector2(-121.5999f, 156.8f);
             locMassTypes.Add(MassTypes.FLESH_MASS);
             verticesList.Last().Add(new List<Vector2>());
@@ -126,13 +126,13 @@ namespace PlayObjects
             spritesList.Last().Add(null);
             spritesList.Last().Add(null);
             spritesList.Last().Add(null);
-            spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3Glow", new Rectangle(399, 491, 86, 42), new Vector2(0f, 0f), -0.95f));
+            spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3Glow", new Rectangle(399, 491, 86, 42), Vector2.Zero, -0.95f));
             spritesList.Last().Last().Origin = new Vector2(119.9999f, 134.3999f);
-            spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3Glow", new Rectangle(394, 440, 89, 53), new Vector2(0f, 0f), -0.94f));
+            spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3Glow", new Rectangle(394, 440, 89, 53), Vector2.Zero, -0.94f));
             spritesList.Last().Last().Origin = new Vector2(129.5999f, 156.8f);
-            spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3Glow", new Rectangle(396, 490, 89, 38), new Vector2(0f, 0f), -0.93f));
+            spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3Glow", new Rectangle(396, 490, 89, 38), Vector2.Zero, -0.93f));
             spritesList.Last().Last().Origin = new Vector2(-127.9999f, 137.5999f);
-            spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3Glow", new Rectangle(400, 439, 80, 56), new Vector2(0f, 0f), -0.92f));
+            spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3Glow", new Rectangle(400, 439, 80, 56), Vector2.Zero, -0.92f));
             spritesList.Last().Last().Origin = new Vector2(-121.5999f, 156.8f);
             outfit.Initialize(verticesList, spritesList[0], spritesList[1], jointPartsList, jointsList, jointTypesList, locMassTypes, chainsList, 1f);
         }

@@ -45,8 +45,8 @@ namespace PlayObjects
 
       // Initialize
       sprites.Add(new List<SpriteInstance>());
-      sprites.Last().Add((SpriteInstance)null);
-      sprites.Last().Add((SpriteInstance)null);
+      sprites.Last().Add(null);
+      sprites.Last().Add(null);
       outfit.Initialize(vertices, sprites[0], sprites[1], body, pos, jointType, massType, jointConnects, 1f);
     }
 
@@ -112,10 +112,10 @@ namespace PlayObjects
 
       // Initialize
       sprites.Add(new List<SpriteInstance>());
-      sprites.Last().Add((SpriteInstance)null);
-      sprites.Last().Add((SpriteInstance)null);
-      sprites.Last().Add((SpriteInstance)null);
-      sprites.Last().Add((SpriteInstance)null);
+      sprites.Last().Add(null);
+      sprites.Last().Add(null);
+      sprites.Last().Add(null);
+      sprites.Last().Add(null);
       outfit.Initialize(vertices, sprites[0], sprites[1], body, pos, jointType, massType, jointConnects, 1f);
     }
   }

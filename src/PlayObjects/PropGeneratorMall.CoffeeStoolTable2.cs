@@ -21,7 +21,7 @@ namespace PlayObjects {
 
             sprites.Add(new List<SpriteInstance>());
             vertices.Add(new List<List<Vector2>>());
-            sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet3", new Rectangle(803, 603, 215, 274), new Vector2(0, 0), 0.01f));
+            sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet3", new Rectangle(803, 603, 215, 274), Vector2.Zero, 0.01f));
             sprites.Last().Last().Origin = new Vector2(3.2f, 126.3999f);
             massTypes.Add(MassTypes.FLESH_MASS);
 
@@ -33,7 +33,7 @@ namespace PlayObjects {
             connectedTo.Add(0);
 
             vertices.Add(new List<List<Vector2>>());
-            sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet3", new Rectangle(491, 445, 62, 80), new Vector2(0, 0), 0.02f));
+            sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet3", new Rectangle(491, 445, 62, 80), Vector2.Zero, 0.02f));
             sprites.Last().Last().Origin = new Vector2(11.2f, 275.2005f);
             massTypes.Add(MassTypes.FLESH_MASS);
 
@@ -45,7 +45,7 @@ namespace PlayObjects {
             connectedTo.Add(1);
 
             vertices.Add(new List<List<Vector2>>());
-            sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet3", new Rectangle(393, 491, 94, 43), new Vector2(0, 0), 0.03f));
+            sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet3", new Rectangle(393, 491, 94, 43), Vector2.Zero, 0.03f));
             sprites.Last().Last().Origin = new Vector2(67.19997f, 257.6004f);
             massTypes.Add(MassTypes.FLESH_MASS);
 
@@ -57,7 +57,7 @@ namespace PlayObjects {
             connectedTo.Add(2);
 
             vertices.Add(new List<List<Vector2>>());
-            sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet3", new Rectangle(398, 439, 84, 54), new Vector2(0, 0), 0.04f));
+            sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet3", new Rectangle(398, 439, 84, 54), Vector2.Zero, 0.04f));
             sprites.Last().Last().Origin = new Vector2(75.19997f, 283.2005f);
             massTypes.Add(MassTypes.FLESH_MASS);
 
@@ -69,7 +69,7 @@ namespace PlayObjects {
             connectedTo.Add(3);
 
             vertices.Add(new List<List<Vector2>>());
-            sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet3", new Rectangle(399, 493, 83, 37), new Vector2(0, 0), 0.05f));
+            sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet3", new Rectangle(399, 493, 83, 37), Vector2.Zero, 0.05f));
             sprites.Last().Last().Origin = new Vector2(-47.99999f, 256.0004f);
             massTypes.Add(MassTypes.FLESH_MASS);
 
@@ -81,7 +81,7 @@ namespace PlayObjects {
             connectedTo.Add(4);
 
             vertices.Add(new List<List<Vector2>>());
-            sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet3", new Rectangle(397, 434, 89, 59), new Vector2(0, 0), 0.05999999f));
+            sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet3", new Rectangle(397, 434, 89, 59), Vector2.Zero, 0.05999999f));
             sprites.Last().Last().Origin = new Vector2(-46.39999f, 281.6005f);
             massTypes.Add(MassTypes.FLESH_MASS);
 
@@ -93,7 +93,7 @@ namespace PlayObjects {
             connectedTo.Add(5);
 
             vertices.Add(new List<List<Vector2>>());
-            sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet4", new Rectangle(34, 266, 135, 206), new Vector2(0, 0), 0.06999999f));
+            sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet4", new Rectangle(34, 266, 135, 206), Vector2.Zero, 0.06999999f));
             sprites.Last().Last().Origin = new Vector2(195.2002f, 89.59995f);
             massTypes.Add(MassTypes.FLESH_MASS);
 
@@ -105,7 +105,7 @@ namespace PlayObjects {
             connectedTo.Add(6);
 
             vertices.Add(new List<List<Vector2>>());
-            sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet4", new Rectangle(33, 264, 139, 199), new Vector2(0, 0), 0.07999999f));
+            sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet4", new Rectangle(33, 264, 139, 199), Vector2.Zero, 0.07999999f));
             sprites.Last().Last().Origin = new Vector2(-190.4001f, 92.79995f);
             massTypes.Add(MassTypes.FLESH_MASS);
 
@@ -119,13 +119,13 @@ namespace PlayObjects {
             sprites.Add(new List<SpriteInstance>());
             sprites.Last().Add(null);
             sprites.Last().Add(null);
-            sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet3glow", new Rectangle(393, 491, 94, 43), new Vector2(0, 0), -0.97f));
+            sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet3glow", new Rectangle(393, 491, 94, 43), Vector2.Zero, -0.97f));
             sprites.Last().Last().Origin = new Vector2(67.19997f, 257.6004f);
-            sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet3glow", new Rectangle(398, 439, 84, 54), new Vector2(0, 0), -0.96f));
+            sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet3glow", new Rectangle(398, 439, 84, 54), Vector2.Zero, -0.96f));
             sprites.Last().Last().Origin = new Vector2(75.19997f, 283.2005f);
-            sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet3glow", new Rectangle(399, 493, 83, 37), new Vector2(0, 0), -0.95f));
+            sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet3glow", new Rectangle(399, 493, 83, 37), Vector2.Zero, -0.95f));
             sprites.Last().Last().Origin = new Vector2(-47.99999f, 256.0004f);
-            sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet3glow", new Rectangle(397, 434, 89, 59), new Vector2(0, 0), -0.94f));
+            sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet3glow", new Rectangle(397, 434, 89, 59), Vector2.Zero, -0.94f));
             sprites.Last().Last().Origin = new Vector2(-46.39999f, 281.6005f);
             sprites.Last().Add(null);
             sprites.Last().Add(null);

@@ -25,7 +25,7 @@ namespace PlayObjects
             verts.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet1",
                 new Rectangle(502, 906, 513, 108), default(Vector2), 0.01f));
-            (sprites.Last().Last() as SpriteInstance).Origin = new Vector2(0, 43.19999f);
+            sprites.Last().Last().Origin = new Vector2(0, 43.19999f);
             massTypes.Add(MassTypes.FLESH_MASS);
 
             verts.Last().Add(new List<Vector2>());
@@ -62,7 +62,7 @@ namespace PlayObjects
             verts.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet1",
                 new Rectangle(644, 362, 124, 114), default(Vector2), 0.01f));
-            (sprites.Last().Last() as SpriteInstance).Origin = new Vector2(0, 33.6f);
+            sprites.Last().Last().Origin = new Vector2(0, 33.6f);
             massTypes.Add(MassTypes.FLESH_MASS);
 
             verts.Last().Add(new List<Vector2>());
@@ -78,7 +78,7 @@ namespace PlayObjects
             verts.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet1",
                 new Rectangle(652, 257, 112, 99), default(Vector2), 0.02f));
-            (sprites.Last().Last() as SpriteInstance).Origin = new Vector2(-17.6f, 121.5999f);
+            sprites.Last().Last().Origin = new Vector2(-17.6f, 121.5999f);
             massTypes.Add(MassTypes.FLESH_MASS);
 
             verts.Last().Add(new List<Vector2>());
@@ -94,7 +94,7 @@ namespace PlayObjects
             verts.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2",
                 new Rectangle(412, 741, 146, 160), default(Vector2), 0.03f));
-            (sprites.Last().Last() as SpriteInstance).Origin = new Vector2(0, 201.6002f);
+            sprites.Last().Last().Origin = new Vector2(0, 201.6002f);
             massTypes.Add(MassTypes.FLESH_MASS);
 
             verts.Last().Add(new List<Vector2>());
@@ -110,7 +110,7 @@ namespace PlayObjects
             verts.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet1",
                 new Rectangle(533, 365, 91, 91), default(Vector2), 0.04f));
-            (sprites.Last().Last() as SpriteInstance).Origin = new Vector2(-24f, 288.0005f);
+            sprites.Last().Last().Origin = new Vector2(-24f, 288.0005f);
             massTypes.Add(MassTypes.FLESH_MASS);
 
             verts.Last().Add(new List<Vector2>());
@@ -133,7 +133,7 @@ namespace PlayObjects
             sprites.Last().Add(null);
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2Glow",
                 new Rectangle(412, 741, 146, 160), default(Vector2), -0.97f));
-            (sprites.Last().Last() as SpriteInstance).Origin = new Vector2(0, 201.6002f);
+            sprites.Last().Last().Origin = new Vector2(0, 201.6002f);
             sprites.Last().Add(null);
 
             outfit.Initialize(verts, sprites[0], sprites[1], submeshDepths, meshOrigins, joints, massTypes, parents, 1f);

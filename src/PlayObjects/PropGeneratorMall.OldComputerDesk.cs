@@ -29,7 +29,7 @@ namespace PlayObjects
             // Monitor
             sprites.Add(new List<SpriteInstance>());
             vertices.Add(new List<List<Vector2>>());
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet4", new Rectangle((int)688, (int)528, (int)313, (int)236), new Vector2(0, 0), 0.01f));
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet4", new Rectangle(688, 528, 313, 236), Vector2.Zero, 0.01f));
             sprites.Last().Last().Origin = new Vector2(0, 100.7999f);
             massTypes.Add(MassTypes.FLESH_MASS);
 
@@ -43,7 +43,7 @@ namespace PlayObjects
 
             // Chair
             vertices.Add(new List<List<Vector2>>());
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet4", new Rectangle((int)503, (int)639, (int)112, (int)194), new Vector2(0, 0), 0.02f));
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet4", new Rectangle(503, 639, 112, 194), Vector2.Zero, 0.02f));
             sprites.Last().Last().Origin = new Vector2(192.0002f, 83.19996f);
             massTypes.Add(MassTypes.FLESH_MASS);
 
@@ -57,7 +57,7 @@ namespace PlayObjects
 
             // Desk
             vertices.Add(new List<List<Vector2>>());
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet4", new Rectangle((int)624, (int)691, (int)55, (int)124), new Vector2(0, 0), 0.03f));
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet4", new Rectangle(624, 691, 55, 124), Vector2.Zero, 0.03f));
             sprites.Last().Last().Origin = new Vector2(116.7999f, 252.8004f);
             massTypes.Add(MassTypes.FLESH_MASS);
 
@@ -71,7 +71,7 @@ namespace PlayObjects
 
             // Keyboard
             vertices.Add(new List<List<Vector2>>());
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet4", new Rectangle((int)18, (int)478, (int)200, (int)151), new Vector2(0, 0), 0.04f));
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet4", new Rectangle(18, 478, 200, 151), Vector2.Zero, 0.04f));
             sprites.Last().Last().Origin = new Vector2(4.8f, 270.4005f);
             massTypes.Add(MassTypes.FLESH_MASS);
 
@@ -85,7 +85,7 @@ namespace PlayObjects
 
             // Mouse
             vertices.Add(new List<List<Vector2>>());
-            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet4", new Rectangle((int)628, (int)634, (int)66, (int)51), new Vector2(0, 0), 0.05f));
+            sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet4", new Rectangle(628, 634, 66, 51), Vector2.Zero, 0.05f));
             sprites.Last().Last().Origin = new Vector2(-115.1999f, 214.4002f);
             massTypes.Add(MassTypes.FLESH_MASS);
 

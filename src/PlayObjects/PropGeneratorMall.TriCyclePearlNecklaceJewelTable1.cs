@@ -20,7 +20,7 @@ namespace PlayObjects
 
             originalSprites.Add(new List<SpriteInstance>());
             vertBlobs.Add(new List<List<Vector2>>());
-            originalSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2", new Rectangle(196, 379, 181, 113), new Vector2(0, 0), 0.010f));
+            originalSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2", new Rectangle(196, 379, 181, 113), Vector2.Zero, 0.010f));
             originalSprites.Last().Last().Origin = new Vector2(0, 36.8f);
             massTypes.Add(MassTypes.FLESH_MASS);
             vertBlobs.Last().Add(new List<Vector2>());
@@ -50,7 +50,7 @@ namespace PlayObjects
 
             originalSprites.Add(new List<SpriteInstance>());
             vertBlobs.Add(new List<List<Vector2>>());
-            originalSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2", new Rectangle(572, 706, 247, 297), new Vector2(0, 0), 0.010f));
+            originalSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2", new Rectangle(572, 706, 247, 297), Vector2.Zero, 0.010f));
             originalSprites.Last().Last().Origin = new Vector2(0, 137.5999f);
             massTypes.Add(MassTypes.FLESH_MASS);
             vertBlobs.Last().Add(new List<Vector2>());
@@ -61,7 +61,7 @@ namespace PlayObjects
             pHashIndecies.Add(0);
 
             vertBlobs.Add(new List<List<Vector2>>());
-            originalSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2", new Rectangle(176, 681, 157, 160), new Vector2(0, 0), 0.020f));
+            originalSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2", new Rectangle(176, 681, 157, 160), Vector2.Zero, 0.020f));
             originalSprites.Last().Last().Origin = new Vector2(-1.599998f, 329.6007f);
             massTypes.Add(MassTypes.FLESH_MASS);
             vertBlobs.Last().Add(new List<Vector2>());
@@ -74,7 +74,7 @@ namespace PlayObjects
 
             originalSprites.Add(new List<SpriteInstance>());
             originalSprites.Last().Add(null);
-            originalSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2Glow", new Rectangle(176, 681, 157, 160), new Vector2(0, 0), -0.98f));
+            originalSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2Glow", new Rectangle(176, 681, 157, 160), Vector2.Zero, -0.98f));
             originalSprites.Last().Last().Origin = new Vector2(-1.599998f, 329.6007f);
 
             outfit.Initialize(vertBlobs, originalSprites[0], originalSprites[1], originalDepths, stationaryLocations, jointTypes, massTypes, pHashIndecies, 1.00f);
@@ -92,7 +92,7 @@ namespace PlayObjects
 
             originalSprites.Add(new List<SpriteInstance>());
             vertBlobs.Add(new List<List<Vector2>>());
-            originalSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2", new Rectangle(734, 408, 154, 298), new Vector2(0, 0), 0.010f));
+            originalSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2", new Rectangle(734, 408, 154, 298), Vector2.Zero, 0.010f));
             originalSprites.Last().Last().Origin = new Vector2(0, 134.3999f);
             massTypes.Add(MassTypes.FLESH_MASS);
             vertBlobs.Last().Add(new List<Vector2>());
@@ -103,7 +103,7 @@ namespace PlayObjects
             pHashIndecies.Add(0);
 
             vertBlobs.Add(new List<List<Vector2>>());
-            originalSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2", new Rectangle(527, 260, 72, 132), new Vector2(0, 0), 0.020f));
+            originalSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2", new Rectangle(527, 260, 72, 132), Vector2.Zero, 0.020f));
             originalSprites.Last().Last().Origin = new Vector2(-17.6f, 324.8007f);
             massTypes.Add(MassTypes.FLESH_MASS);
             vertBlobs.Last().Add(new List<Vector2>());
