@@ -12,10 +12,10 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> physicsCoords = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> instances = new List<List<SpriteInstance>>();
-            List<int> impactLevel = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> jointConnectionPositions = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
-            List<int> zDepthDelta = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> massTypes = new List<MassTypes>();
             instances.Add(new List<SpriteInstance>());
             physicsCoords.Add(new List<List<Vector2>>());
@@ -28,7 +28,7 @@ namespace PlayObjects
             physicsCoords.Last().Last().Add(new Vector2(81, -95));
             physicsCoords.Last().Last().Add(new Vector2(-9, -114));
             physicsCoords.Last().Last().Add(new Vector2(-93, -98));
-            zDepthDelta.Add(0);
+            collisionGroups.Add(0);
             instances.Add(new List<SpriteInstance>());
 
             instances.Last().Add(null);
@@ -36,11 +36,11 @@ namespace PlayObjects
             outfit.Initialize (physicsCoords,
                 instances[0],
                 instances[1],
-                impactLevel,
+                connections,
                 jointConnectionPositions,
                 jointTypes,
                 massTypes,
-                zDepthDelta
+                collisionGroups
             );
         }
 
@@ -48,10 +48,10 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> physicsCoords = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> instances = new List<List<SpriteInstance>>();
-            List<int> impactLevel = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> jointConnectionPositions = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
-            List<int> zDepthDelta = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> massTypes = new List<MassTypes>();
             instances.Add(new List<SpriteInstance>());
             physicsCoords.Add(new List<List<Vector2>>());
@@ -63,18 +63,18 @@ namespace PlayObjects
             physicsCoords.Last().Last().Add(new Vector2(-58, -2));
             physicsCoords.Last().Last().Add(new Vector2(44, -1));
             physicsCoords.Last().Last().Add(new Vector2(47, -359));
-            zDepthDelta.Add(0);
+            collisionGroups.Add(0);
             instances.Add(new List<SpriteInstance>());
 
             instances.Last().Add(null);
             outfit.Initialize (physicsCoords,
                 instances[0],
                 instances[1],
-                impactLevel,
+                connections,
                 jointConnectionPositions,
                 jointTypes,
                 massTypes,
-                zDepthDelta
+                collisionGroups
             );
         }
 
@@ -82,10 +82,10 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> physicsCoords = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> instances = new List<List<SpriteInstance>>();
-            List<int> impactLevel = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> jointConnectionPositions = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
-            List<int> zDepthDelta = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> massTypes = new List<MassTypes>();
             instances.Add(new List<SpriteInstance>());
             physicsCoords.Add(new List<List<Vector2>>());
@@ -98,7 +98,7 @@ namespace PlayObjects
             physicsCoords.Last().Last().Add(new Vector2(95, -255));
             physicsCoords.Last().Last().Add(new Vector2(85, -406));
             physicsCoords.Last().Last().Add(new Vector2(29, -405));
-            zDepthDelta.Add(0);
+            collisionGroups.Add(0);
             // head
             physicsCoords.Add(new List<List<Vector2>>());
             instances.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet1", new Rectangle(6, 475, 227, 326), Vector2.Zero, .02f));
@@ -111,7 +111,7 @@ namespace PlayObjects
             physicsCoords.Last().Last().Add(new Vector2(-127, -144));
             physicsCoords.Last().Last().Add(new Vector2(-25, -96));
             physicsCoords.Last().Last().Add(new Vector2(47, -232));
-            zDepthDelta.Add(0);
+            collisionGroups.Add(0);
             physicsCoords.Add(new List<List<Vector2>>());
             instances.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet1", new Rectangle(259, 466, 156, 98), Vector2.Zero, .03f));
             instances.Last().Last().Origin = new Vector2(-20.8f, 270.4005f);
@@ -121,7 +121,7 @@ namespace PlayObjects
             physicsCoords.Last().Last().Add(new Vector2(-37, -258));
             physicsCoords.Last().Last().Add(new Vector2(-29, -223));
             physicsCoords.Last().Last().Add(new Vector2(79, -270));
-            zDepthDelta.Add(0);
+            collisionGroups.Add(0);
             // glow instances
             instances.Add(new List<SpriteInstance>());
 
@@ -132,14 +132,14 @@ namespace PlayObjects
             instances.Last().Add(null);
 
             // two new joints
-            impactLevel.Add(0);
-            impactLevel.Add(2);
+            connections.Add(0);
+            connections.Add(2);
 
             jointConnectionPositions.Add(new Vector2(59, -289));
             jointTypes.Add(PhysicsJointType.FIRM_JOINT);
 
-            impactLevel.Add(1);
-            impactLevel.Add(2);
+            connections.Add(1);
+            connections.Add(2);
 
             jointConnectionPositions.Add(new Vector2(2, -257));
             jointTypes.Add(PhysicsJointType.FIRM_JOINT);
@@ -147,11 +147,11 @@ namespace PlayObjects
             outfit.Initialize (physicsCoords,
                 instances[0],
                 instances[1],
-                impactLevel,
+                connections,
                 jointConnectionPositions,
                 jointTypes,
                 massTypes,
-                zDepthDelta
+                collisionGroups
             );
         }
     }

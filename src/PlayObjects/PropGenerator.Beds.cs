@@ -13,7 +13,7 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> shapes = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> fixtures = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> connectors = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
             List<int> joints = new List<int>();
@@ -72,22 +72,22 @@ namespace PlayObjects
             sprites.Last().Add(null);
             sprites.Last().Add(null);
 
-            fixtures.Add(1);
-            fixtures.Add(2);
+            connections.Add(1);
+            connections.Add(2);
             connectors.Add(new Vector2(-48, -125));
             jointTypes.Add(PhysicsJointType.NORM_JOINT);
 
-            fixtures.Add(1);
-            fixtures.Add(3);
+            connections.Add(1);
+            connections.Add(3);
             connectors.Add(new Vector2(41, -125));
             jointTypes.Add(PhysicsJointType.NORM_JOINT);
-            outfit.Initialize(shapes, sprites[0], sprites[1], fixtures, connectors, jointTypes, masses, joints);
+            outfit.Initialize(shapes, sprites[0], sprites[1], connections, connectors, jointTypes, masses, joints);
         }// end CreateBedFull()
         public static void CreateBedEmpty(PhysicsOutfit outfit)
         {
             List<List<List<Vector2>>> shapes = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> fixtures = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> connectors = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
             List<int> joints = new List<int>();
@@ -122,7 +122,7 @@ namespace PlayObjects
             sprites.Last().Add(null);
             sprites.Last().Add(null);
 
-            outfit.Initialize(shapes, sprites[0], sprites[1], fixtures, connectors, jointTypes, masses, joints);
+            outfit.Initialize(shapes, sprites[0], sprites[1], connections, connectors, jointTypes, masses, joints);
         }// end CreateBedEmpty()
     }
 }

@@ -18,7 +18,7 @@ namespace PlayObjects
             List<List<List<Vector2>>> pieces = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
             List<int> parentsIndex = new List<int>();
-            List<Vector2> connections = new List<Vector2>();
+            List<Vector2> jointAnchors = new List<Vector2>();
             List<PhysicsJointType> jts = new List<PhysicsJointType>();
             List<int> layers = new List<int>();
             List<MassTypes> mts = new List<MassTypes>();
@@ -123,20 +123,20 @@ namespace PlayObjects
 
             //connections
             parentsIndex.Add(1); parentsIndex.Add(2);
-            connections.Add(new Vector2(-146, -217)); jts.Add(PhysicsJointType.NORM_JOINT);
+            jointAnchors.Add(new Vector2(-146, -217)); jts.Add(PhysicsJointType.NORM_JOINT);
 
             parentsIndex.Add(1); parentsIndex.Add(3);
-            connections.Add(new Vector2(-16, -236)); jts.Add(PhysicsJointType.NORM_JOINT);
+            jointAnchors.Add(new Vector2(-16, -236)); jts.Add(PhysicsJointType.NORM_JOINT);
 
             parentsIndex.Add(1); parentsIndex.Add(4);
-            connections.Add(new Vector2(151, -246)); jts.Add(PhysicsJointType.NORM_JOINT);
+            jointAnchors.Add(new Vector2(151, -246)); jts.Add(PhysicsJointType.NORM_JOINT);
 
             outfit.Initialize(
                 pieces,
                 sprites[0],
                 sprites[1],
                 parentsIndex,
-                connections,
+                jointAnchors,
                 jts,
                 mts,
                 layers);

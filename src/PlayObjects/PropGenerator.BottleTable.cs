@@ -18,7 +18,7 @@ namespace PlayObjects
 			/* Create outfit frame-by-frame information */
 			List<List<List<Vector2>>> shapesList = new List<List<List<Vector2>>>();
 			List<List<SpriteInstance>> spritesList = new List<List<SpriteInstance>>();
-			List<int> physLayers = new List<int>();
+			List<int> connections = new List<int>();
 			List<Vector2> collisionCenters = new List<Vector2>();
 			List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
 			List<int> distLayers = new List<int>();
@@ -67,7 +67,7 @@ namespace PlayObjects
 			spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet6glow", new Rectangle(965, 847, 57, 109), Vector2.Zero, -0.98f));
 			spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet6glow", new Rectangle(963, 844, 55, 106), Vector2.Zero, -0.97f));
 
-			outfit.Initialize(shapesList, spritesList[0], spritesList[1], physLayers, collisionCenters, jointTypes, massTypes, distLayers);
+			outfit.Initialize(shapesList, spritesList[0], spritesList[1], connections, collisionCenters, jointTypes, massTypes, distLayers);
         }
 
         #endregion /Bottle_Table

@@ -15,7 +15,7 @@ namespace PlayObjects
             List<int> subParts = new List<int>();
             List<Vector2> anchors = new List<Vector2>();
             List<PhysicsJointType> joints = new List<PhysicsJointType>();
-            List<int> loopPoints = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> massTypes = new List<MassTypes>();
 
 
@@ -32,7 +32,7 @@ namespace PlayObjects
             vectors.Last().Last().Add(new Vector2(-213, -5));
             vectors.Last().Last().Add(new Vector2(196, -5));
             vectors.Last().Last().Add(new Vector2(265, -96));
-            loopPoints.Add(0);
+            collisionGroups.Add(0);
             vectors.Add(new List<List<Vector2>>());
             
             sprites.Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet1", new Rectangle(819, 825, 195, 157), Vector2.Zero, 0.02f));
@@ -43,12 +43,12 @@ namespace PlayObjects
             vectors.Last().Last().Add(new Vector2(167, -154));
             vectors.Last().Last().Add(new Vector2(180, -271));
             vectors.Last().Last().Add(new Vector2(21, -269));
-            loopPoints.Add(1);
+            collisionGroups.Add(1);
 
             glowSprites.Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet1Glow", new Rectangle(819, 825, 195, 157), Vector2.Zero, -0.98f));
             glowSprites.Last().Origin = new Vector2(-97.59994f, 212.8002f);
             
-            outfit.Initialize(vectors, sprites, glowSprites, subParts, anchors, joints, massTypes, loopPoints);
+            outfit.Initialize(vectors, sprites, glowSprites, subParts, anchors, joints, massTypes, collisionGroups);
         }
 
     }

@@ -18,7 +18,7 @@ namespace PlayObjects
             //array listing parent offset for attached child skeleton
             List<Vector2> parentOffsets = new List<Vector2>();
             List<PhysicsJointType> types = new List<PhysicsJointType>();
-            List<int> impactSkeletons = new List<int>();
+            List<int> connections = new List<int>();
             List<MassTypes> massLayout = new List<MassTypes>();
 
             partSpritesAdd.Add(new List<Renderer.SpriteInstance>());
@@ -62,21 +62,21 @@ namespace PlayObjects
 
             partSpritesAdd.Add(new List<Renderer.SpriteInstance>() { null, null, null});
 
-            impactSkeletons.Add(0);
-            impactSkeletons.Add(1);
+            connections.Add(0);
+            connections.Add(1);
 
             parentOffsets.Add(new Vector2(-1, -295));
             types.Add(PhysicsJointType.NORM_JOINT); 
             
-            impactSkeletons.Add(0);
-            impactSkeletons.Add(2);
+            connections.Add(0);
+            connections.Add(2);
 
             parentOffsets.Add(new Vector2(0, -265));
             types.Add(PhysicsJointType.NORM_JOINT);
 
 
             outfit.Initialize(bodiesAdd, partSpritesAdd[0], partSpritesAdd[1], 
-                impactSkeletons, parentOffsets, types, massLayout, parents);
+                connections, parentOffsets, types, massLayout, parents);
 
 
         }

@@ -15,10 +15,10 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> vertices = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance> >();
-            List<int> zLayer = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> localAnchor = new List<Vector2>();
             List<PhysicsJointType> jointType = new List<PhysicsJointType>();
-            List<int> spriteIndex = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> massTypes = new List<MassTypes>();
 
             sprites.Add(new List<SpriteInstance>());
@@ -32,7 +32,7 @@ namespace PlayObjects
             vertices.Last().Last().Add(new Vector2(-318F, -174F));
             vertices.Last().Last().Add(new Vector2(-299F, -3F));
             vertices.Last().Last().Add(new Vector2(276F, -2F));
-            spriteIndex.Add(0);
+            collisionGroups.Add(0);
 
             vertices.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/hospital/sheet4", new Rectangle(753, 538, 126, 215), Vector2.Zero, 0.02F));
@@ -44,7 +44,7 @@ namespace PlayObjects
             vertices.Last().Last().Add(new Vector2(-184F, -192F));
             vertices.Last().Last().Add(new Vector2(-186F, -5F));
             vertices.Last().Last().Add(new Vector2(-90F, -3F));
-            spriteIndex.Add(0);
+            collisionGroups.Add(0);
 
             vertices.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/hospital/sheet4", new Rectangle(753, 537, 132, 214), Vector2.Zero, 0.03F));
@@ -56,7 +56,7 @@ namespace PlayObjects
             vertices.Last().Last().Add(new Vector2(91F, -190F));
             vertices.Last().Last().Add(new Vector2(94F, -4F));
             vertices.Last().Last().Add(new Vector2(187F, -3F));
-            spriteIndex.Add(0);
+            collisionGroups.Add(0);
 
             vertices.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/hospital/sheet4", new Rectangle(467, 541, 138, 214), Vector2.Zero, 0.04F));
@@ -69,7 +69,7 @@ namespace PlayObjects
             vertices.Last().Last().Add(new Vector2(-313F, -5F));
             vertices.Last().Last().Add(new Vector2(-315F, -101F));
             vertices.Last().Last().Add(new Vector2(-395F, -192F));
-            spriteIndex.Add(1);
+            collisionGroups.Add(1);
 
             vertices.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/hospital/sheet4", new Rectangle(609, 545, 135, 202), Vector2.Zero, 0.05F));
@@ -82,7 +82,7 @@ namespace PlayObjects
             vertices.Last().Last().Add(new Vector2(299F, -104F));
             vertices.Last().Last().Add(new Vector2(298F, -8F));
             vertices.Last().Last().Add(new Vector2(391F, -6F));
-            spriteIndex.Add(2);
+            collisionGroups.Add(2);
             
             sprites.Add(new List<SpriteInstance>());
             sprites.Last().Add(null);
@@ -91,7 +91,7 @@ namespace PlayObjects
             sprites.Last().Add(null);
             sprites.Last().Add(null);
 
-            outfit.Initialize(vertices, sprites[0], sprites[1], zLayer, localAnchor, jointType, massTypes, spriteIndex);
+            outfit.Initialize(vertices, sprites[0], sprites[1], connections, localAnchor, jointType, massTypes, collisionGroups);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> bodies = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> sprNum = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> jointPoints = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
             List<int> connectivity = new List<int>();
@@ -52,19 +52,19 @@ namespace PlayObjects
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet4Glow", new Rectangle(441, 3, 219, 344), new Vector2(0), -1f));
             sprites.Last().Last().Origin = new Vector2(-8f, 163.2f);
 
-            sprNum.Add(0);
-            sprNum.Add(1);
+            connections.Add(0);
+            connections.Add(1);
             jointPoints.Add(new Vector2(7f, -162f));
             jointTypes.Add(PhysicsJointType.FIRM_JOINT);
 
-            outfit.Initialize(bodies, sprites[0], sprites[1], sprNum, jointPoints, jointTypes, massTypes, connectivity);
+            outfit.Initialize(bodies, sprites[0], sprites[1], connections, jointPoints, jointTypes, massTypes, connectivity);
         }
 
         public static void CreateBox(PhysicsOutfit outfit)
         {
             List<List<List<Vector2>>> bodies = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> sprNum = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> jointPoints = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
             List<int> connectivity = new List<int>();
@@ -87,7 +87,7 @@ namespace PlayObjects
             sprites.Add(new List<SpriteInstance>());
             sprites.Last().Add(null);
 
-            outfit.Initialize(bodies, sprites[0], sprites[1], sprNum, jointPoints, jointTypes, massTypes, connectivity);
+            outfit.Initialize(bodies, sprites[0], sprites[1], connections, jointPoints, jointTypes, massTypes, connectivity);
         }
     }
 }

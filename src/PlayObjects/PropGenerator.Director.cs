@@ -14,7 +14,7 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> vertices = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> meshAttachments = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> meshAttLocs = new List<Vector2>();
 
             List<PhysicsJointType> meshAttJoints = new List<PhysicsJointType>();
@@ -103,22 +103,22 @@ namespace PlayObjects
             sprites.Last().Last().Origin = new Vector2(155.2f, 283.2005f);
             sprites.Last().Add(null);
 
-            meshAttachments.Add(0);
-            meshAttachments.Add(1);
+            connections.Add(0);
+            connections.Add(1);
             meshAttLocs.Add(new Vector2(13, -179));
             meshAttJoints.Add(PhysicsJointType.NORM_JOINT);
 
-            meshAttachments.Add(1);
-            meshAttachments.Add(2);
+            connections.Add(1);
+            connections.Add(2);
             meshAttLocs.Add(new Vector2(-36, -224));
             meshAttJoints.Add(PhysicsJointType.NORM_JOINT);
 
-            meshAttachments.Add(1);
-            meshAttachments.Add(3);
+            connections.Add(1);
+            connections.Add(3);
             meshAttLocs.Add(new Vector2(57, -229));
             meshAttJoints.Add(PhysicsJointType.NORM_JOINT);
 
-            outfit.Initialize(vertices, sprites[0], sprites[1], meshAttachments, meshAttLocs, meshAttJoints, masses, meshGroups);
+            outfit.Initialize(vertices, sprites[0], sprites[1], connections, meshAttLocs, meshAttJoints, masses, meshGroups);
         }
     }
 }

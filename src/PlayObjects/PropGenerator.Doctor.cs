@@ -20,7 +20,7 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> vertices = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> images = new List<List<SpriteInstance>>();
-            List<int> transNums = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> connectVects = new List<Vector2>();
             List<PhysicsJointType> jointTypeList = new List<PhysicsJointType>();
             List<int> colNums = new List<int>();
@@ -82,17 +82,17 @@ namespace PlayObjects
 
             //joints
 
-            transNums.Add(0);
-            transNums.Add(1);
+            connections.Add(0);
+            connections.Add(1);
             connectVects.Add(new Vector2(13f, -280f));
             jointTypeList.Add(PhysicsJointType.NORM_JOINT);
 
-            transNums.Add(0);
-            transNums.Add(2);
+            connections.Add(0);
+            connections.Add(2);
             connectVects.Add(new Vector2(18f, -309f));
             jointTypeList.Add(PhysicsJointType.NORM_JOINT);
 
-            outfit.Initialize(vertices, images[0], images[1], transNums, connectVects, jointTypeList, typeOfPart, colNums);
+            outfit.Initialize(vertices, images[0], images[1], connections, connectVects, jointTypeList, typeOfPart, colNums);
         }
     }
 }

@@ -11,10 +11,10 @@ namespace PlayObjects
         public static void CreateFlowerTable(PhysicsOutfit outfit){
             List<List<List<Vector2>>> verts = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> OriginIndexs = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> jointPositions = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
-            List<int> jointToVert = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> masses = new List<MassTypes>();
             sprites.Add(new List<SpriteInstance>());
 
@@ -28,7 +28,7 @@ namespace PlayObjects
             verts.Last().Last().Add(new Vector2(-71, -205));
             verts.Last().Last().Add(new Vector2(-63, -1));
             verts.Last().Last().Add(new Vector2(55, -1));
-            jointToVert.Add(0);
+            collisionGroups.Add(0);
             verts.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet2", new Rectangle(630, 24, 129, 152), new Vector2(), .02f));
             sprites.Last().Last().Origin = new Vector2(6.4f, 265.6004f);
@@ -41,7 +41,7 @@ namespace PlayObjects
             verts.Last().Last().Add(new Vector2(-30, -208));
             verts.Last().Last().Add(new Vector2(20, -208));
             verts.Last().Last().Add(new Vector2(37, -279));
-            jointToVert.Add(1);
+            collisionGroups.Add(1);
 
             //rest of the sprites
             sprites.Add(new List<SpriteInstance>());
@@ -50,7 +50,7 @@ namespace PlayObjects
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet2Glow", new Rectangle(630, 24, 129, 152), new Vector2(), -.98f));
             sprites.Last().Last().Origin = new Vector2(6.4f, 265.6004f);
 
-            outfit.Initialize(verts, sprites[0], sprites[1], OriginIndexs, jointPositions, jointTypes, masses, jointToVert);
+            outfit.Initialize(verts, sprites[0], sprites[1], connections, jointPositions, jointTypes, masses, collisionGroups);
         }
     }
 }

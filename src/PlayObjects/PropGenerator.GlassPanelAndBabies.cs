@@ -19,7 +19,7 @@ namespace PlayObjects
 
             //body
             var sprites1 = new List<List<SpriteInstance>>();
-            var springConstants = new List<int>();
+            var connections = new List<int>();
             var jointLocations = new List<Vector2>();
             var jointTypes = new List<PhysicsJointType>();
             var attachments = new List<int>();
@@ -53,7 +53,7 @@ namespace PlayObjects
             sprites1.Last().Last().Origin = new Vector2(0, y / 2f + 10);
             sprites1.Last().Last().FlatColor = true;
 
-            outfit.Initialize(jointPoints, sprites1[0], sprites1[1], springConstants, jointLocations, jointTypes, types,
+            outfit.Initialize(jointPoints, sprites1[0], sprites1[1], connections, jointLocations, jointTypes, types,
                               attachments, 1);
         }
 
@@ -121,7 +121,7 @@ namespace PlayObjects
 
             //body
             var sprites1 = new List<List<SpriteInstance>>();
-            var springConstants = new List<int>();
+            var connections = new List<int>();
             var jointLocations = new List<Vector2>();
             var jointTypes = new List<PhysicsJointType>();
             var attachments = new List<int>();
@@ -199,32 +199,32 @@ namespace PlayObjects
             //connect base sprite to face, left arm and right arm
 
             //Hip to face
-            springConstants.Add(0);
+            connections.Add(0);
             //body
-            springConstants.Add(1);
+            connections.Add(1);
             //face
             jointLocations.Add(new Vector2(-20, -37));
             //location in body/face
             jointTypes.Add(PhysicsJointType.FIRM_JOINT);
 
             //Hip to left arm
-            springConstants.Add(0);
+            connections.Add(0);
             //body
-            springConstants.Add(2);
+            connections.Add(2);
             //body
             jointLocations.Add(new Vector2(23, 28)); //body
             jointTypes.Add(PhysicsJointType.FIRM_JOINT);
 
             //Hip to right arm
-            springConstants.Add(0);
+            connections.Add(0);
             //body
-            springConstants.Add(3);
+            connections.Add(3);
             //body
             jointLocations.Add(new Vector2(-16, -15));
             //body
             jointTypes.Add(PhysicsJointType.FIRM_JOINT);
 
-            outfit.Initialize(jointPoints, sprites1[0], sprites1[1], springConstants, jointLocations, jointTypes, types, attachments,
+            outfit.Initialize(jointPoints, sprites1[0], sprites1[1], connections, jointLocations, jointTypes, types, attachments,
                               scale);
         }
     }

@@ -17,7 +17,7 @@ namespace PlayObjects
             List<Vector2> jointLocations = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
 
-            List<int> limits = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> masses = new List<MassTypes>();
 
             sprites.Add(new List<SpriteInstance>());
@@ -33,7 +33,7 @@ namespace PlayObjects
             points.Last().Last().Add(new Vector2(-40, -154));
             points.Last().Last().Add(new Vector2(-61, -2));
             points.Last().Last().Add(new Vector2(57, -3));
-            limits.Add(0);
+            collisionGroups.Add(0);
 
             points.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet7", new Rectangle(870, 6, 142, 315), Vector2.Zero, .05f));
@@ -46,7 +46,7 @@ namespace PlayObjects
             points.Last().Last().Add(new Vector2(-34, -390));
             points.Last().Last().Add(new Vector2(-58, -119));
             points.Last().Last().Add(new Vector2(50, -119));
-            limits.Add(0);
+            collisionGroups.Add(0);
 
             points.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet7", new Rectangle(609, 13, 144, 161), Vector2.Zero, .01f));
@@ -59,7 +59,7 @@ namespace PlayObjects
             points.Last().Last().Add(new Vector2(-25, -286));
             points.Last().Last().Add(new Vector2(-107, -160));
             points.Last().Last().Add(new Vector2(-88, -142));
-            limits.Add(0);
+            collisionGroups.Add(0);
 
             points.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet7", new Rectangle(747, 10, 122, 170), Vector2.Zero, .02f));
@@ -72,7 +72,7 @@ namespace PlayObjects
             points.Last().Last().Add(new Vector2(10, -253));
             points.Last().Last().Add(new Vector2(87, -145));
             points.Last().Last().Add(new Vector2(106, -163));
-            limits.Add(0);
+            collisionGroups.Add(0);
 
             sprites.Add(new List<SpriteInstance>());
 
@@ -106,7 +106,7 @@ namespace PlayObjects
 
             jointTypes.Add(PhysicsJointType.NORM_JOINT);
 
-            outfit.Initialize(points, sprites[0], sprites[1], joints, jointLocations, jointTypes, masses, limits);
+            outfit.Initialize(points, sprites[0], sprites[1], joints, jointLocations, jointTypes, masses, collisionGroups);
         }
 
         //Metal Cabinet
@@ -119,7 +119,7 @@ namespace PlayObjects
             List<Vector2> jointLocations = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
 
-            List<int> limits = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> masses = new List<MassTypes>();
 
             sprites.Add(new List<SpriteInstance>());
@@ -135,13 +135,13 @@ namespace PlayObjects
             points.Last().Last().Add(new Vector2(-112, -408));
             points.Last().Last().Add(new Vector2(-112, -3));
             points.Last().Last().Add(new Vector2(111, -2));
-            limits.Add(0);
+            collisionGroups.Add(0);
 
             sprites.Add(new List<SpriteInstance>());
             sprites.Last().Add(null);
 
 
-            outfit.Initialize(points, sprites[0], sprites[1], joints, jointLocations, jointTypes, masses, limits);
+            outfit.Initialize(points, sprites[0], sprites[1], joints, jointLocations, jointTypes, masses, collisionGroups);
         }
 
     }

@@ -13,7 +13,7 @@ namespace PlayObjects
 		{
 			List<List<List<Vector2>>> meshPoints = new List<List<List<Vector2>>>();
 			List<List<SpriteInstance>> meshInstances = new List<List<SpriteInstance>>();
-			List<int> zRankList = new List<int>(); List<Vector2> rotationList = new List<Vector2>();
+			List<int> connections = new List<int>(); List<Vector2> jointAnchors = new List<Vector2>();
 			List<PhysicsJointType> jointList = new List<PhysicsJointType>();
 			List<int> parentList = new List<int>();
 			List<MassTypes> massTypeList = new List<MassTypes>();
@@ -32,7 +32,7 @@ namespace PlayObjects
 
 			meshInstances.Add(new List<SpriteInstance>());
 			meshInstances.Last().Add(null);
-			outfit.Initialize(meshPoints, meshInstances[0], meshInstances[1], zRankList,rotationList,
+			outfit.Initialize(meshPoints, meshInstances[0], meshInstances[1], connections,jointAnchors,
 				jointList,massTypeList,parentList);
 		}
 
@@ -40,7 +40,7 @@ namespace PlayObjects
 		{
 			List<List<List<Vector2>>> meshPoints = new List<List<List<Vector2>>>();
 			List<List<SpriteInstance>> meshInstances = new List<List<SpriteInstance>>();
-			List<int> zRankList = new List<int>(); List<Vector2> rotationList = new List<Vector2>();
+			List<int> connections = new List<int>(); List<Vector2> jointAnchors = new List<Vector2>();
 			List<PhysicsJointType> jointList = new List<PhysicsJointType>();
 			List<int> parentList = new List<int>();
 			List<MassTypes> massTypeList = new List<MassTypes>();
@@ -74,10 +74,10 @@ namespace PlayObjects
 			meshInstances.Add(new List<SpriteInstance>());
 			meshInstances.Last().Add(null);
 			meshInstances.Last().Add(null);
-			zRankList.Add(0); zRankList.Add(1);
-			rotationList.Add(new Vector2(-1.0f, -320f));
+			connections.Add(0); connections.Add(1);
+			jointAnchors.Add(new Vector2(-1.0f, -320f));
 			jointList.Add(PhysicsJointType.NORM_JOINT);
-			outfit.Initialize(meshPoints, meshInstances[0], meshInstances[1], zRankList,rotationList,
+			outfit.Initialize(meshPoints, meshInstances[0], meshInstances[1], connections,jointAnchors,
 				jointList,massTypeList,parentList);
 		}
 
@@ -85,7 +85,7 @@ namespace PlayObjects
 		{
 			List<List<List<Vector2>>> meshPoints = new List<List<List<Vector2>>>();
 			List<List<SpriteInstance>> meshInstances = new List<List<SpriteInstance>>();
-			List<int> zRankList = new List<int>(); List<Vector2> rotationList = new List<Vector2>();
+			List<int> connections = new List<int>(); List<Vector2> jointAnchors = new List<Vector2>();
 			List<PhysicsJointType> jointList = new List<PhysicsJointType>();
 			List<int> parentList = new List<int>();
 			List<MassTypes> massTypeList = new List<MassTypes>();
@@ -107,7 +107,7 @@ namespace PlayObjects
 
 			meshInstances.Add(new List<SpriteInstance>());
 			meshInstances.Last().Add(null);
-			outfit.Initialize(meshPoints, meshInstances[0], meshInstances[1], zRankList,rotationList,
+			outfit.Initialize(meshPoints, meshInstances[0], meshInstances[1], connections,jointAnchors,
 				jointList,massTypeList,parentList);
 		}
 	}

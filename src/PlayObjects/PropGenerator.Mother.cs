@@ -11,10 +11,10 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> vSets = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sSets = new List<List<SpriteInstance>>();
-            List<int> thickness = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> jPts = new List<Vector2>();
             List<PhysicsJointType> jTypes = new List<PhysicsJointType>();
-            List<int> jInds = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> massTypes = new List<MassTypes>();
             sSets.Add(new List<SpriteInstance>());
             vSets.Add(new List<List<Vector2>>());
@@ -28,7 +28,7 @@ namespace PlayObjects
             vSets.Last().Last().Add(new Vector2(-184, -138));
             vSets.Last().Last().Add(new Vector2(-185, 2));
             vSets.Last().Last().Add(new Vector2(114, 0));
-            jInds.Add(0);
+            collisionGroups.Add(0);
 
             vSets.Add(new List<List<Vector2>>());
             sSets.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet1", new Rectangle(7, 245, 460, 439 - 245), new Vector2(), .02f));
@@ -40,14 +40,14 @@ namespace PlayObjects
             vSets.Last().Last().Add(new Vector2(26, -142));
             vSets.Last().Last().Add(new Vector2(26, -153));
             vSets.Last().Last().Add(new Vector2(-133, -169));
-            jInds.Add(1);
+            collisionGroups.Add(1);
 
             sSets.Add(new List<SpriteInstance>());
             sSets.Last().Add(null);
             sSets.Last().Add(null);
 
 
-            outfit.Initialize(vSets, sSets[0], sSets[1], thickness, jPts, jTypes, massTypes, jInds);
+            outfit.Initialize(vSets, sSets[0], sSets[1], connections, jPts, jTypes, massTypes, collisionGroups);
 
         }
     }

@@ -11,10 +11,10 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> outlines = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> spriteTree = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> jointAnchors = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
-            List<int> limbTypes = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> massTypes = new List<MassTypes>();
 
             sprites.Add(new List<SpriteInstance>());
@@ -30,7 +30,7 @@ namespace PlayObjects
             outlines.Last().Last().Add(new Vector2(56, -339));
             outlines.Last().Last().Add(new Vector2(67, -176));
             outlines.Last().Last().Add(new Vector2(25, 1));
-            limbTypes.Add(0);
+            collisionGroups.Add(0);
 
             outlines.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet1", new Rectangle(420, 447, 87, 191), Vector2.Zero, .04f));
@@ -42,7 +42,7 @@ namespace PlayObjects
             outlines.Last().Last().Add(new Vector2(-18, -172));
             outlines.Last().Last().Add(new Vector2(2, -159));
             outlines.Last().Last().Add(new Vector2(49, -317));
-            limbTypes.Add(0);
+            collisionGroups.Add(0);
             
             outlines.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet1", new Rectangle(511, 236, 109, 159), Vector2.Zero, .01f));
@@ -56,7 +56,7 @@ namespace PlayObjects
             outlines.Last().Last().Add(new Vector2(-11, -437));
             outlines.Last().Last().Add(new Vector2(-10, -351));
             outlines.Last().Last().Add(new Vector2(6, -317));
-            limbTypes.Add(0);
+            collisionGroups.Add(0);
 
             sprites.Add(new List<SpriteInstance>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet1Glow", new Rectangle(507, 396,
@@ -69,26 +69,26 @@ namespace PlayObjects
                 109, 159), Vector2.Zero, -.99f));
             sprites.Last().Last().Origin = new Vector2(-20.8f, 372.8008f);
 
-            spriteTree.Add(0);
-            spriteTree.Add(1);
+            connections.Add(0);
+            connections.Add(1);
             jointAnchors.Add(new Vector2(27, -304));
             jointTypes.Add(PhysicsJointType.NORM_JOINT);
-            spriteTree.Add(0);
-            spriteTree.Add(2);
+            connections.Add(0);
+            connections.Add(2);
             jointAnchors.Add(new Vector2(35, -335));
             jointTypes.Add(PhysicsJointType.NORM_JOINT);
 
-            outfit.Initialize(outlines, sprites[0], sprites[1], spriteTree, jointAnchors, jointTypes, massTypes, limbTypes);
+            outfit.Initialize(outlines, sprites[0], sprites[1], connections, jointAnchors, jointTypes, massTypes, collisionGroups);
         }
 
         public static void CreateOperationCart(PhysicsOutfit outfit)
         {
             List<List<List<Vector2>>> outlines = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> spriteTree = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> jointAnchors = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
-            List<int> limbTypes = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> massTypes = new List<MassTypes>();
 
             sprites.Add(new List<SpriteInstance>());
@@ -102,22 +102,22 @@ namespace PlayObjects
             outlines.Last().Last().Add(new Vector2(83, -2));
             outlines.Last().Last().Add(new Vector2(84, -197));
             outlines.Last().Last().Add(new Vector2(-99, -195));
-            limbTypes.Add(0);
+            collisionGroups.Add(0);
 
             sprites.Add(new List<SpriteInstance>());
             sprites.Last().Add(null);
 
-            outfit.Initialize(outlines, sprites[0], sprites[1], spriteTree, jointAnchors, jointTypes, massTypes, limbTypes);
+            outfit.Initialize(outlines, sprites[0], sprites[1], connections, jointAnchors, jointTypes, massTypes, collisionGroups);
         }
 
         public static void CreateBasonette(PhysicsOutfit outfit)
         {
             List<List<List<Vector2>>> outlines = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> spriteTree = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> jointAnchors = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
-            List<int> limbTypes = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> massTypes = new List<MassTypes>();
 
             sprites.Add(new List<SpriteInstance>());
@@ -130,12 +130,12 @@ namespace PlayObjects
             outlines.Last().Last().Add(new Vector2(-104, -2));
             outlines.Last().Last().Add(new Vector2(87, -2));
             outlines.Last().Last().Add(new Vector2(83, -199));
-            limbTypes.Add(0);
+            collisionGroups.Add(0);
 
             sprites.Add(new List<SpriteInstance>());
             sprites.Last().Add(null);
 
-            outfit.Initialize(outlines, sprites[0], sprites[1], spriteTree, jointAnchors, jointTypes, massTypes, limbTypes);
+            outfit.Initialize(outlines, sprites[0], sprites[1], connections, jointAnchors, jointTypes, massTypes, collisionGroups);
         }
     }
 }

@@ -14,7 +14,7 @@ namespace PlayObjects
             List<int> partList = new List<int>();
             List<Vector2> localPos = new List<Vector2>();
             List<PhysicsJointType> jointType = new List<PhysicsJointType>();
-            List<int> Tags = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> bodyMass = new List<MassTypes>();
 
             //HEAD
@@ -36,7 +36,7 @@ namespace PlayObjects
             points.Last().Last().Add(new Vector2(-18f, -243f));
             points.Last().Last().Add(new Vector2(-77f, -205f));
             points.Last().Last().Add(new Vector2(-107f, -92f));
-            Tags.Add(0); // info
+            collisionGroups.Add(0);
 
             //HAT
             points.Add(new List<List<Vector2>>());
@@ -53,7 +53,7 @@ namespace PlayObjects
             points.Last().Last().Add(new Vector2(179f, -167f));
             points.Last().Last().Add(new Vector2(83f, -156f));
             points.Last().Last().Add(new Vector2(-1f, -196f));
-            Tags.Add(0); // info
+            collisionGroups.Add(0);
 
 
             //BODY
@@ -71,7 +71,7 @@ namespace PlayObjects
             points.Last().Last().Add(new Vector2(200f, -183f));
             points.Last().Last().Add(new Vector2(105f, -184f));
             points.Last().Last().Add(new Vector2(102f, -3f));
-            Tags.Add(0); // info
+            collisionGroups.Add(0);
 
             //LEGS
             points.Add(new List<List<Vector2>>());
@@ -88,7 +88,7 @@ namespace PlayObjects
             points.Last().Last().Add(new Vector2(57f, -208f));
             points.Last().Last().Add(new Vector2(168f, -222f));
             points.Last().Last().Add(new Vector2(167f, -272f));
-            Tags.Add(0); // info
+            collisionGroups.Add(0);
 
 
 
@@ -110,7 +110,7 @@ namespace PlayObjects
             localPos.Add(new Vector2(61f, -242f));
             jointType.Add(PhysicsJointType.NORM_JOINT);
 
-            outfit.Initialize(points, images[0], images[1], partList, localPos, jointType, bodyMass, Tags);
+            outfit.Initialize(points, images[0], images[1], partList, localPos, jointType, bodyMass, collisionGroups);
         }
         
     }

@@ -15,7 +15,7 @@ namespace PlayObjects
             var parentTos = new List<int>();
             var positions = new List<Vector2>();
             var jointTypes = new List<PhysicsJointType>();
-            var layerDepths = new List<int>();
+            var collisionGroups = new List<int>();
             var massTypes = new List<MassTypes>();
 
             // Add empty non mass standard layer
@@ -38,7 +38,7 @@ namespace PlayObjects
             massTriangles.Last().Last().Add(new Vector2(-189f , -1f));
             massTriangles.Last().Last().Add(new Vector2(114f , -2f));
 
-            layerDepths.Add(0);
+            collisionGroups.Add(0);
 
 
 
@@ -59,7 +59,7 @@ namespace PlayObjects
             massTriangles.Last().Last().Add(new Vector2(-208f , -285f));
             massTriangles.Last().Last().Add(new Vector2(-226f , -223f));
             
-            layerDepths.Add(1);
+            collisionGroups.Add(1);
 
 
 
@@ -79,7 +79,7 @@ namespace PlayObjects
             massTriangles.Last().Last().Add(new Vector2(-2f , -185f));
             massTriangles.Last().Last().Add(new Vector2(37f , -164f));
 
-            layerDepths.Add(1);
+            collisionGroups.Add(1);
 
 
             // Add Little Knuckles
@@ -99,7 +99,7 @@ namespace PlayObjects
             massTriangles.Last().Last().Add(new Vector2(25f , -265f));
             massTriangles.Last().Last().Add(new Vector2(4f , -256f));
 
-            layerDepths.Add(1);
+            collisionGroups.Add(1);
 
 
             // Add Lips
@@ -118,7 +118,7 @@ namespace PlayObjects
             massTriangles.Last().Last().Add(new Vector2(82f , -200f));
             massTriangles.Last().Last().Add(new Vector2(45f , -217f));
 
-            layerDepths.Add(1);
+            collisionGroups.Add(1);
 
 
             // Add Teeth
@@ -137,7 +137,7 @@ namespace PlayObjects
             massTriangles.Last().Last().Add(new Vector2(26f , -180f));
             massTriangles.Last().Last().Add(new Vector2(51f , -200f));
 
-            layerDepths.Add(1);
+            collisionGroups.Add(1);
 
 
 
@@ -193,7 +193,7 @@ namespace PlayObjects
 
             // Construct ya PROP!
             outfit.Initialize(massTriangles, sprites[0], sprites[1], parentTos,
-                positions, jointTypes, massTypes, layerDepths);
+                positions, jointTypes, massTypes, collisionGroups);
         }
     }
 }

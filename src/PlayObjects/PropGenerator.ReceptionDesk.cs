@@ -21,7 +21,7 @@ namespace PlayObjects {
             List<int> parentSys = new List<int>();
             List<Vector2> positions = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
-            List<int> motorSpeeds = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> masses = new List<MassTypes>();
 
             sprites.Add(new List<SpriteInstance>());
@@ -44,7 +44,7 @@ namespace PlayObjects {
             vertexSys.Last().Last().Add(new Vector2(-313, -5));
             vertexSys.Last().Last().Add(new Vector2(316, -4));
 
-            motorSpeeds.Add(0);
+            collisionGroups.Add(0);
 
             vertexSys.Add(new List<List<Vector2>>());
 
@@ -63,7 +63,7 @@ namespace PlayObjects {
             vertexSys.Last().Last().Add(new Vector2(-38f, -375));
             vertexSys.Last().Last().Add(new Vector2(-63f, -182));
             vertexSys.Last().Last().Add(new Vector2(77, -184));
-            motorSpeeds.Add(0);
+            collisionGroups.Add(0);
 
             vertexSys.Add(new List<List<Vector2>>());
 
@@ -84,7 +84,7 @@ namespace PlayObjects {
             vertexSys.Last().Last().Add(new Vector2(-301f, -211));
             vertexSys.Last().Last().Add(new Vector2(-249f, -212));
 
-            motorSpeeds.Add(1);
+            collisionGroups.Add(1);
 
             vertexSys.Add(new List<List<Vector2>>());
 
@@ -105,7 +105,7 @@ namespace PlayObjects {
             vertexSys.Last().Last().Add(new Vector2(-123, -214));
             vertexSys.Last().Last().Add(new Vector2(-97f, -235));
 
-            motorSpeeds.Add(2);
+            collisionGroups.Add(2);
 
             vertexSys.Add(new List<List<Vector2>>());
 
@@ -127,7 +127,7 @@ namespace PlayObjects {
             vertexSys.Last().Last().Add(new Vector2(175, -211));
             vertexSys.Last().Last().Add(new Vector2(189, -243));
 
-            motorSpeeds.Add(3);
+            collisionGroups.Add(3);
 
             vertexSys.Add(new List<List<Vector2>>());
 
@@ -149,7 +149,7 @@ namespace PlayObjects {
             vertexSys.Last().Last().Add(new Vector2(225, -216));
             vertexSys.Last().Last().Add(new Vector2(262, -215));
 
-            motorSpeeds.Add(4);
+            collisionGroups.Add(4);
 
             sprites.Add(new List<SpriteInstance>());
 
@@ -186,7 +186,7 @@ namespace PlayObjects {
                                 positions,
                                 jointTypes,
                                 masses,
-                                motorSpeeds
+                                collisionGroups
                               );
         }
         #endregion

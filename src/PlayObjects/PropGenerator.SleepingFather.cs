@@ -19,7 +19,7 @@ namespace PlayObjects
             List<int> bodyJoinList = new List<int>();
             List<Vector2> bodyJoinPoint = new List<Vector2>();
             List<PhysicsJointType> bodyJoinType = new List<PhysicsJointType>();
-            List<int> isSolidList = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> massTypes = new List<MassTypes>();
 
             sprites.Add(new List<SpriteInstance>());
@@ -32,7 +32,7 @@ namespace PlayObjects
             vertForms.Last().Last().Add(new Vector2(55, 0));
             vertForms.Last().Last().Add(new Vector2(62, -86));
             vertForms.Last().Last().Add(new Vector2(-65, -86));
-            isSolidList.Add(0);
+            collisionGroups.Add(0);
             vertForms.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet1", new Rectangle(137, 834, 5, 5), new Vector2(0), 0.02f));
             sprites.Last().Last().Origin = Vector2.Zero;
@@ -42,7 +42,7 @@ namespace PlayObjects
             vertForms.Last().Last().Add(new Vector2(-70, -203));
             vertForms.Last().Last().Add(new Vector2(-69, -72));
             vertForms.Last().Last().Add(new Vector2(-57, -71));
-            isSolidList.Add(0);
+            collisionGroups.Add(0);
             vertForms.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet1", new Rectangle(415, 762, 193, 263), new Vector2(0), 0.07999999f));
             sprites.Last().Last().Origin = new Vector2(-28.8f, 116.7999f);
@@ -53,7 +53,7 @@ namespace PlayObjects
             vertForms.Last().Last().Add(new Vector2(-48, -93));
             vertForms.Last().Last().Add(new Vector2(105, -85));
             vertForms.Last().Last().Add(new Vector2(84, -131));
-            isSolidList.Add(1);
+            collisionGroups.Add(1);
             vertForms.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet1", new Rectangle(535, 815, 4, 5), new Vector2(0), 0.08999999f));
             sprites.Last().Last().Origin = Vector2.Zero;
@@ -63,7 +63,7 @@ namespace PlayObjects
             vertForms.Last().Last().Add(new Vector2(64, 0));
             vertForms.Last().Last().Add(new Vector2(110, 2));
             vertForms.Last().Last().Add(new Vector2(103, -95));
-            isSolidList.Add(1);
+            collisionGroups.Add(1);
             vertForms.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet1", new Rectangle(642, 881, 139, 134), new Vector2(0), 0.05f));
             sprites.Last().Last().Origin = new Vector2(-47.99999f, 232.0003f);
@@ -75,7 +75,7 @@ namespace PlayObjects
             vertForms.Last().Last().Add(new Vector2(58, -191));
             vertForms.Last().Last().Add(new Vector2(103, -224));
             vertForms.Last().Last().Add(new Vector2(88, -271));
-            isSolidList.Add(1);
+            collisionGroups.Add(1);
             vertForms.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet1", new Rectangle(634, 750, 137, 133), new Vector2(0), 0.09999999f));
             sprites.Last().Last().Origin = new Vector2(-14.4f, 158.4f);
@@ -86,7 +86,7 @@ namespace PlayObjects
             vertForms.Last().Last().Add(new Vector2(31, -108));
             vertForms.Last().Last().Add(new Vector2(70, -159));
             vertForms.Last().Last().Add(new Vector2(6, -204));
-            isSolidList.Add(1);
+            collisionGroups.Add(1);
             sprites.Add(new List<SpriteInstance>());
             sprites.Last().Add(null);
             sprites.Last().Add(null);
@@ -106,7 +106,7 @@ namespace PlayObjects
             bodyJoinPoint.Add(new Vector2(4, -215)); bodyJoinType.Add(PhysicsJointType.NORM_JOINT);
             bodyJoinList.Add(5); bodyJoinList.Add(2);
             bodyJoinPoint.Add(new Vector2(-5, -188)); bodyJoinType.Add(PhysicsJointType.NORM_JOINT);
-            outfit.Initialize(vertForms, sprites[0], sprites[1], bodyJoinList, bodyJoinPoint, bodyJoinType, massTypes, isSolidList);
+            outfit.Initialize(vertForms, sprites[0], sprites[1], bodyJoinList, bodyJoinPoint, bodyJoinType, massTypes, collisionGroups);
         }
 
     }

@@ -12,7 +12,7 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> phys = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> render_groups = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> joint = new List<Vector2>();
             List<PhysicsJointType> type = new List<PhysicsJointType>();
             List<int> link_goes_to = new List<int>();
@@ -53,13 +53,13 @@ namespace PlayObjects
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet5Glow", new Rectangle(650, 8, 346, 229), Vector2.Zero, -.98f));
             sprites.Last().Last().Origin = new Vector2(8, 211.2002f);
 
-            render_groups.Add(0);
-            render_groups.Add(1);
+            connections.Add(0);
+            connections.Add(1);
 
             joint.Add(new Vector2(-2, -169));
             type.Add(PhysicsJointType.FIRM_JOINT);
 
-            outfit.Initialize(phys, sprites[0], sprites[1], render_groups, joint, type, mass_types, link_goes_to);
+            outfit.Initialize(phys, sprites[0], sprites[1], connections, joint, type, mass_types, link_goes_to);
         }
 
 
@@ -67,7 +67,7 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> phys = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> render_groups = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> joint = new List<Vector2>();
             List<PhysicsJointType> type = new List<PhysicsJointType>();
             List<int> link_goes_to = new List<int>();
@@ -106,13 +106,13 @@ namespace PlayObjects
             sprites.Last().Add(null);
             sprites.Last().Add(null);
 
-            render_groups.Add(0);
-            render_groups.Add(1);
+            connections.Add(0);
+            connections.Add(1);
 
             joint.Add(new Vector2(46, -417));
             type.Add(PhysicsJointType.NORM_JOINT);
 
-            outfit.Initialize(phys, sprites[0], sprites[1], render_groups, joint, type, mass_types, link_goes_to);
+            outfit.Initialize(phys, sprites[0], sprites[1], connections, joint, type, mass_types, link_goes_to);
         }
     }
 }

@@ -17,10 +17,10 @@ namespace PlayObjects
 			List<List<SpriteInstance>> animations =
 				new List<List<SpriteInstance>>();
 
-			List<int> bones = new List<int>();
-			List<Vector2> boneSink = new List<Vector2>();
+			List<int> connections = new List<int>();
+			List<Vector2> jointAnchors = new List<Vector2>();
 			List<PhysicsJointType> boneTypes = new List<PhysicsJointType>();
-			List<int> polyMaxes = new List<int>();
+			List<int> collisionGroups = new List<int>();
 			List<MassTypes> massTypes = new List<MassTypes>();
 
 			animations.Add(new List<SpriteInstance>());
@@ -34,7 +34,7 @@ namespace PlayObjects
 			verts.Last().Last().Add(new Vector2(-72, -2));
 			verts.Last().Last().Add(new Vector2(48, -2));
 
-			polyMaxes.Add(0);
+			collisionGroups.Add(0);
 			verts.Add(new List<List<Vector2>>());
 			animations.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet1", new Rectangle(139, 862, 3, 2), Vector2.Zero, 0.02f));
 			animations.Last().Last().Origin = Vector2.Zero;
@@ -45,7 +45,7 @@ namespace PlayObjects
 			verts.Last().Last().Add(new Vector2(-65, -79));
 			verts.Last().Last().Add(new Vector2(-58, -208));
 
-			polyMaxes.Add(0);
+			collisionGroups.Add(0);
 			verts.Add(new List<List<Vector2>>());
 			animations.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet7", new Rectangle(396, 458, 196, 256), Vector2.Zero, 0.05f));
 			animations.Last().Last().Origin = new Vector2(-27.2f, 121.5999f);
@@ -56,7 +56,7 @@ namespace PlayObjects
 			verts.Last().Last().Add(new Vector2(49, -92));
 			verts.Last().Last().Add(new Vector2(17, -239));
 
-			polyMaxes.Add(1);
+			collisionGroups.Add(1);
 			verts.Add(new List<List<Vector2>>());
 			animations.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet7", new Rectangle(539, 521, 3, 3), Vector2.Zero, 0.05999999f));
 			animations.Last().Last().Origin = Vector2.Zero;
@@ -67,7 +67,7 @@ namespace PlayObjects
 			verts.Last().Last().Add(new Vector2(61, 0));
 			verts.Last().Last().Add(new Vector2(114, -3));
 
-			polyMaxes.Add(1);
+			collisionGroups.Add(1);
 			verts.Add(new List<List<Vector2>>());
 			animations.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet7", new Rectangle(404, 308, 141, 147), Vector2.Zero, 0.06999999f));
 			animations.Last().Last().Origin = new Vector2(-14.4f, 161.6f);
@@ -79,7 +79,7 @@ namespace PlayObjects
 			verts.Last().Last().Add(new Vector2(63, -117));
 			verts.Last().Last().Add(new Vector2(-4, -220));
 
-			polyMaxes.Add(1);
+			collisionGroups.Add(1);
 			verts.Add(new List<List<Vector2>>());
 			animations.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet5", new Rectangle(291, 661, 106, 128), Vector2.Zero, 0.03f));
 			animations.Last().Last().Origin = new Vector2(9.599998f, 280.0005f);
@@ -90,7 +90,7 @@ namespace PlayObjects
 			verts.Last().Last().Add(new Vector2(38, -324));
 			verts.Last().Last().Add(new Vector2(-40, -334));
 
-			polyMaxes.Add(1);
+			collisionGroups.Add(1);
 			animations.Add(new List<SpriteInstance>());
 			animations.Last().Add(null);
 			animations.Last().Add(null);
@@ -99,12 +99,12 @@ namespace PlayObjects
 			animations.Last().Add(null);
 			animations.Last().Add(null);
 
-			bones.Add(0); bones.Add(1); boneSink.Add(new Vector2(-71, -87)); boneTypes.Add(PhysicsJointType.SOLID_JOINT);
-			bones.Add(2); bones.Add(3); boneSink.Add(new Vector2(51, -106)); boneTypes.Add(PhysicsJointType.SOLID_JOINT);
-			bones.Add(2); bones.Add(4); boneSink.Add(new Vector2(-17, -206)); boneTypes.Add(PhysicsJointType.NORM_JOINT);
-			bones.Add(2); bones.Add(5); boneSink.Add(new Vector2(-20, -234)); boneTypes.Add(PhysicsJointType.NORM_JOINT);
+			connections.Add(0); connections.Add(1); jointAnchors.Add(new Vector2(-71, -87)); boneTypes.Add(PhysicsJointType.SOLID_JOINT);
+			connections.Add(2); connections.Add(3); jointAnchors.Add(new Vector2(51, -106)); boneTypes.Add(PhysicsJointType.SOLID_JOINT);
+			connections.Add(2); connections.Add(4); jointAnchors.Add(new Vector2(-17, -206)); boneTypes.Add(PhysicsJointType.NORM_JOINT);
+			connections.Add(2); connections.Add(5); jointAnchors.Add(new Vector2(-20, -234)); boneTypes.Add(PhysicsJointType.NORM_JOINT);
 
-			outfit.Initialize(verts, animations[0], animations[1], bones, boneSink, boneTypes, massTypes, polyMaxes);
+			outfit.Initialize(verts, animations[0], animations[1], connections, jointAnchors, boneTypes, massTypes, collisionGroups);
 		}
 	}
 }

@@ -22,7 +22,7 @@ namespace PlayObjects
             List<int> jointIDAs = new List<int>();
             List<Vector2> jointAnchors = new List<Vector2>();
             List<PhysicsJointType> jointType = new List<PhysicsJointType>();
-            List<int> affectAll = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> masses = new List<MassTypes>();
 
             //Left wheel
@@ -37,7 +37,7 @@ namespace PlayObjects
             polygons.Last().Last().Add(new Vector2(-96, -78));
             polygons.Last().Last().Add(new Vector2(-88, -1));
             polygons.Last().Last().Add(new Vector2(62, -3));
-            affectAll.Add(0);
+            collisionGroups.Add(0);
 
             //Right Wheel
             polygons.Add(new List<List<Vector2>>());
@@ -52,7 +52,7 @@ namespace PlayObjects
             polygons.Last().Last().Add(new Vector2(92, -134));
             polygons.Last().Last().Add(new Vector2(18, -217));
 
-            affectAll.Add(1);
+            collisionGroups.Add(1);
 
             //Seat
             polygons.Add(new List<List<Vector2>>());
@@ -65,7 +65,7 @@ namespace PlayObjects
             polygons.Last().Last().Add(new Vector2(74, -23));
             polygons.Last().Last().Add(new Vector2(131, -21));
             polygons.Last().Last().Add(new Vector2(94, -122));
-            affectAll.Add(1);
+            collisionGroups.Add(1);
 
 
             //Handle
@@ -79,7 +79,7 @@ namespace PlayObjects
             polygons.Last().Last().Add(new Vector2(16, -84));
             polygons.Last().Last().Add(new Vector2(41, -100));
             polygons.Last().Last().Add(new Vector2(-3, -216));
-            affectAll.Add(1);
+            collisionGroups.Add(1);
 
             //Back
             polygons.Add(new List<List<Vector2>>());
@@ -93,7 +93,7 @@ namespace PlayObjects
             polygons.Last().Last().Add(new Vector2(-35, -208));
             polygons.Last().Last().Add(new Vector2(30, -209));
             polygons.Last().Last().Add(new Vector2(44, -244));
-            affectAll.Add(1);
+            collisionGroups.Add(1);
 
 
 
@@ -137,7 +137,7 @@ namespace PlayObjects
             jointType.Add(PhysicsJointType.NORM_JOINT);
 
 
-            outfit.Initialize(polygons, dynamic[0], dynamic[1], jointIDAs, jointAnchors, jointType, masses, affectAll);
+            outfit.Initialize(polygons, dynamic[0], dynamic[1], jointIDAs, jointAnchors, jointType, masses, collisionGroups);
         }
 
         #endregion

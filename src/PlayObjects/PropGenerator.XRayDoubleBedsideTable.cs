@@ -12,7 +12,7 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> boundaries = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> pics = new List<List<SpriteInstance>>();
-            List<int> numberBoundaries = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> stickPoints = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
             List<int> parentParts = new List<int>();
@@ -76,30 +76,30 @@ namespace PlayObjects
             #endregion
 
             #region joints
-            numberBoundaries.Add(0);
-            numberBoundaries.Add(1);
+            connections.Add(0);
+            connections.Add(1);
             stickPoints.Add(new Vector2(20, -87f)); // -87f
             jointTypes.Add(PhysicsJointType.NORM_JOINT);
 
-            numberBoundaries.Add(1);
-            numberBoundaries.Add(2);
+            connections.Add(1);
+            connections.Add(2);
             stickPoints.Add(new Vector2(9, -160));
             jointTypes.Add(PhysicsJointType.NORM_JOINT);
 
-            numberBoundaries.Add(0);
-            numberBoundaries.Add(2);
+            connections.Add(0);
+            connections.Add(2);
             stickPoints.Add(new Vector2(8, -235));
             jointTypes.Add(PhysicsJointType.NORM_JOINT);
             #endregion
 
-            outfit.Initialize(boundaries, pics[0], pics[1], numberBoundaries, stickPoints, jointTypes, massTypes, parentParts);
+            outfit.Initialize(boundaries, pics[0], pics[1], connections, stickPoints, jointTypes, massTypes, parentParts);
         }
 
         public static void CreateBedsideTable(PhysicsOutfit outfit)
         {
             List<List<List<Vector2>>> boundaries = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> pics = new List<List<SpriteInstance>>();
-            List<int> numberBoundaries = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> stickPoints = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
             List<int> parentParts = new List<int>();
@@ -138,7 +138,7 @@ namespace PlayObjects
             pics.Last().Add(null);
             pics.Last().Add(null);
 
-            outfit.Initialize(boundaries, pics[0], pics[1], numberBoundaries, stickPoints, jointTypes, massTypes, parentParts);
+            outfit.Initialize(boundaries, pics[0], pics[1], connections, stickPoints, jointTypes, massTypes, parentParts);
         }
     }
 }
