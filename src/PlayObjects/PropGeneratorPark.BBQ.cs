@@ -17,7 +17,7 @@ namespace PlayObjects
             var boneParents = new List<int>();
             var anchors = new List<Vector2>();
             var jointTypes = new List<PhysicsJointType>();
-            var skins = new List<int>();
+            var collisionGroups = new List<int>();
             var masses = new List<MassTypes>();
 
             #endregion
@@ -38,7 +38,7 @@ namespace PlayObjects
             boneVertices.Last().Last().Add(new Vector2(73, -5));
             boneVertices.Last().Last().Add(new Vector2(72, -177));
 
-            skins.Add(0);
+            collisionGroups.Add(0);
 
             #endregion
 
@@ -57,7 +57,7 @@ namespace PlayObjects
             boneVertices.Last().Last().Add(new Vector2(-107, -298));
             boneVertices.Last().Last().Add(new Vector2(-108, -204));
 
-            skins.Add(0);
+            collisionGroups.Add(0);
 
             #endregion
 
@@ -76,7 +76,7 @@ namespace PlayObjects
             boneVertices.Last().Last().Add(new Vector2(-44, -177));
             boneVertices.Last().Last().Add(new Vector2(-9, -178));
 
-            skins.Add(1);
+            collisionGroups.Add(1);
 
             #endregion
 
@@ -95,7 +95,7 @@ namespace PlayObjects
             boneVertices.Last().Last().Add(new Vector2(8, -182));
             boneVertices.Last().Last().Add(new Vector2(47, -179));
 
-            skins.Add(1);
+            collisionGroups.Add(1);
 
             #endregion
 
@@ -116,7 +116,7 @@ namespace PlayObjects
             boneVertices.Last().Last().Add(new Vector2(211, -148));
             boneVertices.Last().Last().Add(new Vector2(211, -316));
 
-            skins.Add(2);
+            collisionGroups.Add(2);
 
             #endregion
 
@@ -136,7 +136,7 @@ namespace PlayObjects
             boneVertices.Last().Last().Add(new Vector2(79, -210));
             boneVertices.Last().Last().Add(new Vector2(204, -283));
 
-            skins.Add(2);
+            collisionGroups.Add(2);
 
             #endregion
 
@@ -157,7 +157,7 @@ namespace PlayObjects
             boneVertices.Last().Last().Add(new Vector2(193, -317));
             boneVertices.Last().Last().Add(new Vector2(186, -364));
 
-            skins.Add(2);
+            collisionGroups.Add(2);
 
             #endregion
 
@@ -208,7 +208,7 @@ namespace PlayObjects
             #endregion
 
             outfit.Initialize(boneVertices, boneSprites[0], boneSprites[1], boneParents, anchors,
-            jointTypes, masses, skins, 1f);
+            jointTypes, masses, collisionGroups, 1f);
         }
     }
 }

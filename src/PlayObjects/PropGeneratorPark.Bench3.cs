@@ -16,7 +16,7 @@ namespace PlayObjects
             List<int> connections = new List<int>();
             List<Vector2> jointAnchors = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
-            List<int> mountOnHubs = new List<int>();
+            List<int> collisionGroups = new List<int>();
 
             List<MassTypes> massTypes = new List<MassTypes>();
 
@@ -36,7 +36,7 @@ namespace PlayObjects
             colCorners.Last().Last().Add(new Vector2(-233, -71));
 
 
-            mountOnHubs.Add(0);
+            collisionGroups.Add(0);
 
 
 
@@ -52,7 +52,7 @@ namespace PlayObjects
             colCorners.Last().Last().Add(new Vector2(88, -133));
 
 
-            mountOnHubs.Add(0);
+            collisionGroups.Add(0);
 
 
 
@@ -68,7 +68,7 @@ namespace PlayObjects
             colCorners.Last().Last().Add(new Vector2(94, -85));
 
 
-            mountOnHubs.Add(0);
+            collisionGroups.Add(0);
 
 
 
@@ -84,7 +84,7 @@ namespace PlayObjects
             colCorners.Last().Last().Add(new Vector2(74, -233));
 
 
-            mountOnHubs.Add(0);
+            collisionGroups.Add(0);
 
 
 
@@ -100,7 +100,7 @@ namespace PlayObjects
             colCorners.Last().Last().Add(new Vector2(-11, -61));
 
 
-            mountOnHubs.Add(0);
+            collisionGroups.Add(0);
 
 
 
@@ -117,7 +117,7 @@ namespace PlayObjects
             colCorners.Last().Last().Add(new Vector2(79, -241));
 
 
-            mountOnHubs.Add(0);
+            collisionGroups.Add(0);
 
 
 
@@ -151,7 +151,7 @@ namespace PlayObjects
 
             jointTypes.Add(PhysicsJointType.NORM_JOINT);
 
-            outfit.Initialize(colCorners, visuals[0], visuals[1], connections, jointAnchors, jointTypes, massTypes, mountOnHubs, 1f);
+            outfit.Initialize(colCorners, visuals[0], visuals[1], connections, jointAnchors, jointTypes, massTypes, collisionGroups, 1f);
         }
     }
 }

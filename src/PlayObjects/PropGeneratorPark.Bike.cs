@@ -10,7 +10,7 @@ namespace PlayObjects
             List<List<List<Microsoft.Xna.Framework.Vector2>>> Shapes = new List<List<List<Microsoft.Xna.Framework.Vector2>>>();
 
             List<List<Renderer.SpriteInstance>> Sprites = new List<List<Renderer.SpriteInstance>>();
-            List<int> SpriteGroupSizes = new List<int>();
+            List<int> connections = new List<int>();
 
             List<Microsoft.Xna.Framework.Vector2> JointPositions = new List<Microsoft.Xna.Framework.Vector2>();
             List<PhysicsJointType> JointTypes = new List<PhysicsJointType>();
@@ -56,20 +56,20 @@ namespace PlayObjects
             Sprites.Last().Add(Renderer.TextureContainer.GetSprite("images/spritesheets/park/sheet4Glow", new Microsoft.Xna.Framework.Rectangle(14, 3, 130, 158), depth: -0.95f));
             Sprites.Last().Last().Origin = new Microsoft.Xna.Framework.Vector2(83.19996f, 377.6009f);
 
-            SpriteGroupSizes.Add(0);
-            SpriteGroupSizes.Add(1);
+            connections.Add(0);
+            connections.Add(1);
             JointPositions.Add(new Microsoft.Xna.Framework.Vector2(3, -228));
             JointTypes.Add(PhysicsJointType.NORM_JOINT);
-            SpriteGroupSizes.Add(1);
-            SpriteGroupSizes.Add(2);
+            connections.Add(1);
+            connections.Add(2);
             JointPositions.Add(new Microsoft.Xna.Framework.Vector2(-38, -321));
             JointTypes.Add(PhysicsJointType.NORM_JOINT);
-            SpriteGroupSizes.Add(1);
-            SpriteGroupSizes.Add(3);
+            connections.Add(1);
+            connections.Add(3);
             JointPositions.Add(new Microsoft.Xna.Framework.Vector2(-61, -346));
             JointTypes.Add(PhysicsJointType.NORM_JOINT);
 
-            outfit.Initialize(Shapes, Sprites[0], Sprites[1], SpriteGroupSizes, JointPositions, JointTypes, MassCategories, CollisionCategories, 1f);
+            outfit.Initialize(Shapes, Sprites[0], Sprites[1], connections, JointPositions, JointTypes, MassCategories, CollisionCategories, 1f);
 
         }
     }

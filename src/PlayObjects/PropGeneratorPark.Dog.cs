@@ -12,7 +12,7 @@ namespace PlayObjects {
 			List<int> connectorParents = new List<int>();
 			List<Vector2> connectorOffsetInPlayers = new List<Vector2>();
 			List<PhysicsJointType> connectorTypes = new List<PhysicsJointType>();
-			List<int> centersOfMass = new List<int>();
+			List<int> collisionGroups = new List<int>();
 			List<MassTypes> physicsMassTypes = new List<MassTypes>();
 			
 			sprites.Add(new List<SpriteInstance>());
@@ -26,7 +26,7 @@ namespace PlayObjects {
 			vertices.Last().Last().Add (new Vector2(-22.000f, 3.000f));
 			vertices.Last().Last().Add (new Vector2(52.000f, 2.000f));
 			vertices.Last().Last().Add (new Vector2(78.000f, -139.000f));
-			centersOfMass.Add(0);
+			collisionGroups.Add(0);
 			
 
 			vertices.Add(new List<List<Vector2>>());
@@ -39,7 +39,7 @@ namespace PlayObjects {
 			vertices.Last().Last().Add (new Vector2(2.000f, -399.000f));
 			vertices.Last().Last().Add (new Vector2(-20.000f, -329.000f));
 			vertices.Last().Last().Add (new Vector2(11.000f, -281.000f));
-			centersOfMass.Add(0);
+			collisionGroups.Add(0);
 
 			vertices.Add(new List<List<Vector2>>());
 			sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet1", new Rectangle(634, 344, 163, 157), new Vector2 (), 0.05999999f));
@@ -51,7 +51,7 @@ namespace PlayObjects {
 			vertices.Last().Last().Add (new Vector2(-70.000f, -215.000f));
 			vertices.Last().Last().Add (new Vector2(-68.000f, -190.000f));
 			vertices.Last().Last().Add (new Vector2(21.000f, -186.000f));
-			centersOfMass.Add(0);
+			collisionGroups.Add(0);
 			
 
 			vertices.Add(new List<List<Vector2>>());
@@ -64,7 +64,7 @@ namespace PlayObjects {
 			vertices.Last().Last().Add (new Vector2(-360.000f, -121.000f));
 			vertices.Last().Last().Add (new Vector2(-313.000f, -84.000f));
 			vertices.Last().Last().Add (new Vector2(-203.000f, -98.000f));
-			centersOfMass.Add(1);
+			collisionGroups.Add(1);
 
 
 			vertices.Add(new List<List<Vector2>>());
@@ -77,7 +77,7 @@ namespace PlayObjects {
 			vertices.Last().Last().Add (new Vector2(-422.000f, -161.000f));
 			vertices.Last().Last().Add (new Vector2(-343.000f, 5.000f));
 			vertices.Last().Last().Add (new Vector2(-183.000f, 1.000f));
-			centersOfMass.Add(1);
+			collisionGroups.Add(1);
 
 			sprites.Add(new List<SpriteInstance>());
 			sprites.Last().Add(null);
@@ -108,7 +108,7 @@ namespace PlayObjects {
 			connectorOffsetInPlayers.Add(new Vector2(-356.000f, -126.000f));
 			connectorTypes.Add(PhysicsJointType.NORM_JOINT);
 			
-			outfit.Initialize(vertices, sprites[0], sprites[1], connectorParents, connectorOffsetInPlayers, connectorTypes, physicsMassTypes, centersOfMass);
+			outfit.Initialize(vertices, sprites[0], sprites[1], connectorParents, connectorOffsetInPlayers, connectorTypes, physicsMassTypes, collisionGroups);
 		}
 	}
 }

@@ -12,7 +12,7 @@ namespace PlayObjects
         {
             var shape = new List<List<List<Vector2>>>();
             var sprs = new List<List<SpriteInstance>>();
-            var wheelVerts = new List<int>();
+            var connections = new List<int>();
             var wheelOrigins = new List<Vector2>();
             var wheelJointTypes = new List<PhysicsJointType>();
             var wheelGroups = new List<int>();
@@ -86,7 +86,7 @@ namespace PlayObjects
             sprs.Last().Add(null);
             sprs.Last().Add(null);
             sprs.Last().Add(null);
-            outfit.Initialize(shape, sprs[0], sprs[1], wheelVerts, wheelOrigins, wheelJointTypes, massTypes, wheelGroups, 1f);
+            outfit.Initialize(shape, sprs[0], sprs[1], connections, wheelOrigins, wheelJointTypes, massTypes, wheelGroups, 1f);
         }
 
     }

@@ -19,10 +19,10 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> vertices = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> boundrySpriteIndex = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> jointData = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
-            List<int> boundryVerticesIndex = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> masses = new List<MassTypes>();
 
             sprites.Add(new List<SpriteInstance>());
@@ -35,13 +35,13 @@ namespace PlayObjects
             vertices.Last().Add(new List<Vector2>());
             vertices.Last().Last().Add(new Vector2(-73, -3)); vertices.Last().Last().Add(new Vector2(74, -2));
             vertices.Last().Last().Add(new Vector2(79, -211)); vertices.Last().Last().Add(new Vector2(-82, -213));
-            boundryVerticesIndex.Add(0);
+            collisionGroups.Add(0);
 
             sprites.Add(new List<SpriteInstance>());
             sprites.Last().Add(null);
 
-            outfit.Initialize(vertices, sprites[0], sprites[1], boundrySpriteIndex, jointData,
-                              jointTypes, masses, boundryVerticesIndex, 1f);
+            outfit.Initialize(vertices, sprites[0], sprites[1], connections, jointData,
+                              jointTypes, masses, collisionGroups, 1f);
         }
 
         /// <summary>
@@ -52,10 +52,10 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> vertices = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> boundrySpriteIndex = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> jointData = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
-            List<int> boundryVerticesIndex = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> masses = new List<MassTypes>();
 
             sprites.Add(new List<SpriteInstance>());
@@ -68,13 +68,13 @@ namespace PlayObjects
             vertices.Last().Add(new List<Vector2>());
             vertices.Last().Last().Add(new Vector2(-62, -3)); vertices.Last().Last().Add(new Vector2(68, 0));
             vertices.Last().Last().Add(new Vector2(76, -244)); vertices.Last().Last().Add(new Vector2(-76, -245));
-            boundryVerticesIndex.Add(0);
+            collisionGroups.Add(0);
 
             sprites.Add(new List<SpriteInstance>());
             sprites.Last().Add(null);
 
-            outfit.Initialize(vertices, sprites[0], sprites[1], boundrySpriteIndex, jointData,
-                              jointTypes, masses, boundryVerticesIndex, 1f);
+            outfit.Initialize(vertices, sprites[0], sprites[1], connections, jointData,
+                              jointTypes, masses, collisionGroups, 1f);
         }
 
         /// <summary>
@@ -85,10 +85,10 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> vertices = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> boundrySpriteIndex = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> jointData = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
-            List<int> boundryVerticesIndex = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> masses = new List<MassTypes>();
 
             sprites.Add(new List<SpriteInstance>());
@@ -101,13 +101,13 @@ namespace PlayObjects
             vertices.Last().Add(new List<Vector2>());
             vertices.Last().Last().Add(new Vector2(-65, -153)); vertices.Last().Last().Add(new Vector2(-53, -7));
             vertices.Last().Last().Add(new Vector2(51, -6)); vertices.Last().Last().Add(new Vector2(60, -145));
-            boundryVerticesIndex.Add(0);
+            collisionGroups.Add(0);
 
             sprites.Add(new List<SpriteInstance>());
             sprites.Last().Add(null);
 
-            outfit.Initialize(vertices, sprites[0], sprites[1], boundrySpriteIndex, jointData,
-                              jointTypes, masses, boundryVerticesIndex, 1f);
+            outfit.Initialize(vertices, sprites[0], sprites[1], connections, jointData,
+                              jointTypes, masses, collisionGroups, 1f);
         }
 
         /// <summary>
@@ -118,10 +118,10 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> vertices = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> boundrySpriteIndex = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> jointData = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
-            List<int> boundryVerticesIndex = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> masses = new List<MassTypes>();
 
             sprites.Add(new List<SpriteInstance>());
@@ -135,13 +135,13 @@ namespace PlayObjects
             vertices.Last().Last().Add(new Vector2(-235, -201)); vertices.Last().Last().Add(new Vector2(-235, -65));
             vertices.Last().Last().Add(new Vector2(-202, -3)); vertices.Last().Last().Add(new Vector2(198, -2));
             vertices.Last().Last().Add(new Vector2(229, -64)); vertices.Last().Last().Add(new Vector2(228, -200));
-            boundryVerticesIndex.Add(0);
+            collisionGroups.Add(0);
 
             sprites.Add(new List<SpriteInstance>());
             sprites.Last().Add(null);
 
-            outfit.Initialize(vertices, sprites[0], sprites[1], boundrySpriteIndex, jointData,
-                              jointTypes, masses, boundryVerticesIndex, 1f);
+            outfit.Initialize(vertices, sprites[0], sprites[1], connections, jointData,
+                              jointTypes, masses, collisionGroups, 1f);
         }
 
     }

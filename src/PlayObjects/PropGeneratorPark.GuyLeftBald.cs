@@ -18,7 +18,7 @@ namespace PlayObjects
             List<int> parentIndices = new List<int>();
             List<Vector2> jointLocations = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
-            List<int> zOffsets = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> massTypes = new List<MassTypes>();
 
 
@@ -43,7 +43,7 @@ namespace PlayObjects
             polys.Last().Last().Add(new Vector2(28,-1));
             polys.Last().Last().Add(new Vector2(64,-217));
 
-            zOffsets.Add(0);
+            collisionGroups.Add(0);
 
             polys.Add(new List<List<Vector2>>());
 
@@ -62,7 +62,7 @@ namespace PlayObjects
             polys.Last().Last().Add(new Vector2(37,-221));
             polys.Last().Last().Add(new Vector2(27,-290));
 
-            zOffsets.Add(0);
+            collisionGroups.Add(0);
 
             polys.Add(new List<List<Vector2>>());
 
@@ -82,7 +82,7 @@ namespace PlayObjects
             polys.Last().Last().Add(new Vector2(-33,-287));
             polys.Last().Last().Add(new Vector2(-1,-259));
 
-            zOffsets.Add(0);
+            collisionGroups.Add(0);
 
 
             sprites.Add(new List<SpriteInstance>());
@@ -100,7 +100,7 @@ namespace PlayObjects
             jointLocations.Add(new Vector2(21, -292));
             jointTypes.Add(PhysicsJointType.NORM_JOINT);
 
-            outfit.Initialize(polys, sprites[0], sprites[1], parentIndices, jointLocations, jointTypes, massTypes, zOffsets, 1);
+            outfit.Initialize(polys, sprites[0], sprites[1], parentIndices, jointLocations, jointTypes, massTypes, collisionGroups, 1);
             
         }
     }

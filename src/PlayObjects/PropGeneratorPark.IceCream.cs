@@ -15,7 +15,7 @@ namespace PlayObjects
             List<int> jointParts = new List<int>();
             List<Vector2> jointLocs = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
-            List<int> partsToRemove = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> masses = new List<MassTypes>();
 
             #region Part0
@@ -40,7 +40,7 @@ namespace PlayObjects
 
             #endregion
             #region joints
-            partsToRemove.Add(0);
+            collisionGroups.Add(0);
             #endregion
 
             #endregion
@@ -66,7 +66,7 @@ namespace PlayObjects
 
             #endregion
             #region joints
-            partsToRemove.Add(1);
+            collisionGroups.Add(1);
             #endregion
 
             #endregion
@@ -93,7 +93,7 @@ namespace PlayObjects
 
             #endregion
             #region joints
-            partsToRemove.Add(1);
+            collisionGroups.Add(1);
             #endregion
 
             #endregion
@@ -120,7 +120,7 @@ namespace PlayObjects
 
             #endregion
             #region joints
-            partsToRemove.Add(1);
+            collisionGroups.Add(1);
             #endregion
 
             #endregion
@@ -157,7 +157,7 @@ namespace PlayObjects
 			jointTypes.Add(PhysicsJointType.NORM_JOINT);
             #endregion
 
-            outfit.Initialize(vertArrayArray, textImages[0], textImages[1], jointParts, jointLocs, jointTypes, masses, partsToRemove, 1f);
+            outfit.Initialize(vertArrayArray, textImages[0], textImages[1], jointParts, jointLocs, jointTypes, masses, collisionGroups, 1f);
         }
 	}
 }

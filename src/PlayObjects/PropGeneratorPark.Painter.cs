@@ -20,7 +20,7 @@ namespace PlayObjects
             List<int> bodyConnections = new List<int>();
             List<Vector2> jointLinkages = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
-            List<int> startingIndicies = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> masstypes = new List<MassTypes>();
 
             spriteCollections.Add(new List<SpriteInstance>());
@@ -33,7 +33,7 @@ namespace PlayObjects
             bodyCoordinates.Last().Last().Add(new Vector2(-27f, 4f));
             bodyCoordinates.Last().Last().Add(new Vector2(-43f, -279f));
             bodyCoordinates.Last().Last().Add(new Vector2(19f, -278f));
-            startingIndicies.Add(0);
+            collisionGroups.Add(0);
             bodyCoordinates.Add(new List<List<Vector2>>());
             spriteCollections.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet6", new Rectangle(776, 508, 216, 135), new Vector2(), .05f));
             spriteCollections.Last().Last().Origin = new Vector2(-62.39997f, 222.4003f);
@@ -43,7 +43,7 @@ namespace PlayObjects
             bodyCoordinates.Last().Last().Add(new Vector2(-8f, -271f));
             bodyCoordinates.Last().Last().Add(new Vector2(-25f, -244f));
             bodyCoordinates.Last().Last().Add(new Vector2(114f, -174f));
-            startingIndicies.Add(0);
+            collisionGroups.Add(0);
             bodyCoordinates.Add(new List<List<Vector2>>());
             spriteCollections.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet6", new Rectangle(620, 487, 150, 204), new Vector2(), .02f));
             spriteCollections.Last().Last().Origin = new Vector2(1.6f, 305.6006f);
@@ -53,7 +53,7 @@ namespace PlayObjects
             bodyCoordinates.Last().Last().Add(new Vector2(-29f, -253f));
             bodyCoordinates.Last().Last().Add(new Vector2(-48f, -379f));
             bodyCoordinates.Last().Last().Add(new Vector2(49f, -365f));
-            startingIndicies.Add(0);
+            collisionGroups.Add(0);
             bodyCoordinates.Add(new List<List<Vector2>>());
             spriteCollections.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet6", new Rectangle(691, 666, 322, 357), new Vector2(), .07999999f));
             spriteCollections.Last().Last().Origin = new Vector2(-288.0005f, 160f);
@@ -63,7 +63,7 @@ namespace PlayObjects
             bodyCoordinates.Last().Last().Add(new Vector2(145f, 1f));
             bodyCoordinates.Last().Last().Add(new Vector2(269f, -323f));
             bodyCoordinates.Last().Last().Add(new Vector2(284f, -319f));
-            startingIndicies.Add(1);
+            collisionGroups.Add(1);
             bodyCoordinates.Add(new List<List<Vector2>>());
             spriteCollections.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet6", new Rectangle(525, 828, 5, 6), new Vector2(), .08999999f));
             spriteCollections.Last().Last().Origin = Vector2.Zero;
@@ -73,7 +73,7 @@ namespace PlayObjects
             bodyCoordinates.Last().Last().Add(new Vector2(163f, -111f));
             bodyCoordinates.Last().Last().Add(new Vector2(170f, -126f));
             bodyCoordinates.Last().Last().Add(new Vector2(227f, -100f));
-            startingIndicies.Add(1);
+            collisionGroups.Add(1);
             bodyCoordinates.Add(new List<List<Vector2>>());
             spriteCollections.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet6", new Rectangle(509, 771, 176, 237), new Vector2(), .09999999f));
             spriteCollections.Last().Last().Origin = new Vector2(-198.4002f, 228.8003f);
@@ -83,7 +83,7 @@ namespace PlayObjects
             bodyCoordinates.Last().Last().Add(new Vector2(188f, -123f));
             bodyCoordinates.Last().Last().Add(new Vector2(164f, -137f));
             bodyCoordinates.Last().Last().Add(new Vector2(240f, -335f));
-            startingIndicies.Add(2);
+            collisionGroups.Add(2);
 
             spriteCollections.Add(new List<SpriteInstance>());
             spriteCollections.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet6Glow", new Rectangle(473, 457, 124, 312), new Vector2(), -.96f));
@@ -112,7 +112,7 @@ namespace PlayObjects
             jointLinkages.Add(new Vector2(185f, -106f));
             jointTypes.Add(PhysicsJointType.SOLID_JOINT);
 
-            outfit.Initialize(bodyCoordinates, spriteCollections[0], spriteCollections[1], bodyConnections, jointLinkages, jointTypes, masstypes, startingIndicies);
+            outfit.Initialize(bodyCoordinates, spriteCollections[0], spriteCollections[1], bodyConnections, jointLinkages, jointTypes, masstypes, collisionGroups);
         }
     }
 }

@@ -16,10 +16,10 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> verticesList = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> spriteInstanceList = new List<List<SpriteInstance>>();
-            List<int> spriteInstPNums = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> jointGluePoints = new List<Vector2>();
             List<PhysicsJointType> jointGluePointDataList = new List<PhysicsJointType>();
-            List<int> particleUpdaters = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> massTypeList = new List<MassTypes>();
 
             spriteInstanceList.Add(new List<SpriteInstance>());
@@ -34,7 +34,7 @@ namespace PlayObjects
             verticesList.Last().Last().Add(new Vector2(19, -2));
             verticesList.Last().Last().Add(new Vector2(42, -136));
             verticesList.Last().Last().Add(new Vector2(31, -302));
-            particleUpdaters.Add(new int());
+            collisionGroups.Add(new int());
 
             verticesList.Add(new List<List<Vector2>>());
             spriteInstanceList.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet5", new Rectangle(798, 565, 77, 181), Vector2.Zero, 0.06999999f));
@@ -45,7 +45,7 @@ namespace PlayObjects
             verticesList.Last().Last().Add(new Vector2(-16, -281));
             verticesList.Last().Last().Add(new Vector2(-10, -139));
             verticesList.Last().Last().Add(new Vector2(16, -137));
-            particleUpdaters.Add(new int());
+            collisionGroups.Add(new int());
 
             verticesList.Add(new List<List<Vector2>>());
             spriteInstanceList.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet5", new Rectangle(883, 377, 114, 160), Vector2.Zero, .03f));
@@ -59,23 +59,23 @@ namespace PlayObjects
             verticesList.Last().Last().Add(new Vector2(-48, -371));
             verticesList.Last().Last().Add(new Vector2(-34, -298));
             verticesList.Last().Last().Add(new Vector2(-15, -271));
-            particleUpdaters.Add(new int());
+            collisionGroups.Add(new int());
 
             spriteInstanceList.Add(new List<SpriteInstance>());
             spriteInstanceList.Last().Add(null);
             spriteInstanceList.Last().Add(null);
             spriteInstanceList.Last().Add(null);
-            spriteInstPNums.Add(0);
-            spriteInstPNums.Add(1);
+            connections.Add(0);
+            connections.Add(1);
             jointGluePoints.Add(new Vector2(1, -258));
             jointGluePointDataList.Add(PhysicsJointType.NORM_JOINT); 
-            spriteInstPNums.Add(0);
-            spriteInstPNums.Add(2);
+            connections.Add(0);
+            connections.Add(2);
             jointGluePoints.Add(new Vector2(-3, -296));
             jointGluePointDataList.Add(PhysicsJointType.NORM_JOINT); 
 
 
-            outfit.Initialize(verticesList, spriteInstanceList[0], spriteInstanceList[1], spriteInstPNums, jointGluePoints, jointGluePointDataList, massTypeList, particleUpdaters, 1f);
+            outfit.Initialize(verticesList, spriteInstanceList[0], spriteInstanceList[1], connections, jointGluePoints, jointGluePointDataList, massTypeList, collisionGroups, 1f);
         }
 
         /// <summary>
@@ -86,10 +86,10 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> verticesList = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> spriteInstanceList = new List<List<SpriteInstance>>();
-            List<int> spriteInstPNums = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> jointGluePoints = new List<Vector2>();
             List<PhysicsJointType> jointGluePointDataList = new List<PhysicsJointType>();
-            List<int> particleUpdaters = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> massTypeList = new List<MassTypes>();
 
             spriteInstanceList.Add(new List<SpriteInstance>());
@@ -106,14 +106,14 @@ namespace PlayObjects
             verticesList.Last().Last().Add(new Vector2(-176, -1041));
             verticesList.Last().Last().Add(new Vector2(260, -1041));
             verticesList.Last().Last().Add(new Vector2(327, -601));
-            particleUpdaters.Add(new int());
+            collisionGroups.Add(new int());
 
             spriteInstanceList.Add(new List<SpriteInstance>());
             spriteInstanceList.Last().Add(TextureContainer.GetSprite("images/spritesheets/upsellbearGlow", new Rectangle(4, 4, 611, 1021),
                 Vector2.Zero, -.99f));
             spriteInstanceList.Last().Last().Origin = new Vector2(-54.39999f, 476.8012f);
 
-            outfit.Initialize(verticesList, spriteInstanceList[0], spriteInstanceList[1], spriteInstPNums, jointGluePoints, jointGluePointDataList, massTypeList, particleUpdaters);
+            outfit.Initialize(verticesList, spriteInstanceList[0], spriteInstanceList[1], connections, jointGluePoints, jointGluePointDataList, massTypeList, collisionGroups);
         }
 
         /// <summary>
@@ -124,10 +124,10 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> verticesList = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> spriteInstanceList = new List<List<SpriteInstance>>();
-            List<int> spriteInstPNums = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> jointGluePoints = new List<Vector2>();
             List<PhysicsJointType> jointGluePointDataList = new List<PhysicsJointType>();
-            List<int> particleUpdaters = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> massTypeList = new List<MassTypes>();
 
             spriteInstanceList.Add(new List<SpriteInstance>());
@@ -141,12 +141,12 @@ namespace PlayObjects
             verticesList.Last().Last().Add(new Vector2(-207, -1));
             verticesList.Last().Last().Add(new Vector2(-213, -90));
             verticesList.Last().Last().Add(new Vector2(161, -94));
-            particleUpdaters.Add(new int());
+            collisionGroups.Add(new int());
 
             spriteInstanceList.Add(new List<SpriteInstance>());
             spriteInstanceList.Last().Add(null);
 
-            outfit.Initialize(verticesList, spriteInstanceList[0], spriteInstanceList[1], spriteInstPNums, jointGluePoints, jointGluePointDataList, massTypeList, particleUpdaters);
+            outfit.Initialize(verticesList, spriteInstanceList[0], spriteInstanceList[1], connections, jointGluePoints, jointGluePointDataList, massTypeList, collisionGroups);
         }
 
     }

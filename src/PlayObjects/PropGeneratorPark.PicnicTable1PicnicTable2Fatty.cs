@@ -11,7 +11,7 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> physCoordinates = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> animationFrames = new List<List<SpriteInstance>>();
-            List<int> spriteFrameOwners = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> animationOffsets = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
             List<int> integrityParts = new List<int>();
@@ -31,13 +31,13 @@ namespace PlayObjects
             integrityParts.Add(0);
             animationFrames.Add(new List<SpriteInstance>());//no post converging work so we must use dummy SpriteInstance
             animationFrames.Last().Add(null);
-            outfit.Initialize(physCoordinates, animationFrames[0], animationFrames[1], spriteFrameOwners, animationOffsets, jointTypes, massTypes, integrityParts, 1);
+            outfit.Initialize(physCoordinates, animationFrames[0], animationFrames[1], connections, animationOffsets, jointTypes, massTypes, integrityParts, 1);
         }
         public static void CreatePicnicTable2Fatty(PhysicsOutfit outfit)
         {
             List<List<List<Vector2>>> physCoordinates = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> animationFrames = new List<List<SpriteInstance>>();
-            List<int> spriteFrameOwners = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> animationOffsets = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
             List<int> integrityParts = new List<int>();
@@ -97,15 +97,15 @@ namespace PlayObjects
             animationFrames.Last().Last().Origin = new Vector2(-3552f / 60, 1862.4f / 12);
             animationFrames.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet2Glow", new Rectangle(470, 0, 150, 127), Vector2.Zero, .05f / 5f * 4 - 1));
             animationFrames.Last().Last().Origin = new Vector2(-3360f / 60, 3148.8f / 12);
-            spriteFrameOwners.Add(1);
-            spriteFrameOwners.Add(2);
+            connections.Add(1);
+            connections.Add(2);
             animationOffsets.Add(new Vector2(68, -88));            
             jointTypes.Add(PhysicsJointType.NORM_JOINT);
-            spriteFrameOwners.Add(2);
-            spriteFrameOwners.Add(3);
+            connections.Add(2);
+            connections.Add(3);
             animationOffsets.Add(new Vector2(61, -237));            
             jointTypes.Add(PhysicsJointType.NORM_JOINT);
-            outfit.Initialize(physCoordinates, animationFrames[0], animationFrames[1], spriteFrameOwners, animationOffsets, jointTypes, massTypes, integrityParts, 1);
+            outfit.Initialize(physCoordinates, animationFrames[0], animationFrames[1], connections, animationOffsets, jointTypes, massTypes, integrityParts, 1);
         }
     }
 }

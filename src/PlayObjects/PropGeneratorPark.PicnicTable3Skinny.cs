@@ -12,7 +12,7 @@ namespace PlayObjects
             List<List<List<Vector2>>> polyVertices = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> spriteInstances = new List<List<SpriteInstance>>();
             List<int> parentIndices = new List<int>();
-            List<Vector2> vector = new List<Vector2>();
+            List<Vector2> jointAnchors = new List<Vector2>();
             List<PhysicsJointType> physicsJointTypes = new List<PhysicsJointType>();
             List<int> bodyIndices = new List<int>();
             List<MassTypes> massTypes = new List<MassTypes>();
@@ -88,21 +88,21 @@ namespace PlayObjects
             spriteInstances.Last().Add(null);
             bodyIndices.Add(1);
             bodyIndices.Add(2);
-            vector.Add(new Vector2(-48f, -108f));
+            jointAnchors.Add(new Vector2(-48f, -108f));
             physicsJointTypes.Add(PhysicsJointType.NORM_JOINT);
             bodyIndices.Add(2);
             bodyIndices.Add(3);
-            vector.Add(new Vector2(-86f, -219f));
+            jointAnchors.Add(new Vector2(-86f, -219f));
             physicsJointTypes.Add(PhysicsJointType.NORM_JOINT);
             bodyIndices.Add(2);
             bodyIndices.Add(4);
-            vector.Add(new Vector2(-13f, -218f));
+            jointAnchors.Add(new Vector2(-13f, -218f));
             physicsJointTypes.Add(PhysicsJointType.NORM_JOINT);
             bodyIndices.Add(2);
             bodyIndices.Add(5);
-            vector.Add(new Vector2(-50f, -241f));
+            jointAnchors.Add(new Vector2(-50f, -241f));
             physicsJointTypes.Add(PhysicsJointType.NORM_JOINT);
-            outfit.Initialize(polyVertices, spriteInstances[0], spriteInstances[1], bodyIndices, vector, 
+            outfit.Initialize(polyVertices, spriteInstances[0], spriteInstances[1], bodyIndices, jointAnchors, 
                 physicsJointTypes, massTypes, parentIndices);
         }
     }

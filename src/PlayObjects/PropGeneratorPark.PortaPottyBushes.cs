@@ -14,7 +14,7 @@ namespace PlayObjects
         {
             var verticesCorrespondances = new List<List<List<Vector2>>>();
             var spriteInstances = new List<List<SpriteInstance>>();
-            var mainSpriteIndecies = new List<int>();
+            var connections = new List<int>();
             var positions = new List<Vector2>();
             var jointTypes = new List<PhysicsJointType>();
             var jointsConnectorIndex = new List<int>();
@@ -35,14 +35,14 @@ namespace PlayObjects
             jointsConnectorIndex.Add(0);
             spriteInstances.Add(new List<SpriteInstance>());
             spriteInstances.Last().Add(null);
-            outfit.Initialize(verticesCorrespondances, spriteInstances[0], spriteInstances[1], mainSpriteIndecies,
+            outfit.Initialize(verticesCorrespondances, spriteInstances[0], spriteInstances[1], connections,
                 positions, jointTypes, masses, jointsConnectorIndex, 1f);
         }
         public static void CreateBush1(PhysicsOutfit outfit)
         {
             var verticesCorrespondances = new List<List<List<Vector2>>>();
             var spriteInstances = new List<List<SpriteInstance>>();
-            var mainSpriteIndecies = new List<int>();
+            var connections = new List<int>();
             var positions = new List<Vector2>();
             var jointTypes = new List<PhysicsJointType>();
             var jointsConnectorIndex = new List<int>();
@@ -64,14 +64,14 @@ namespace PlayObjects
             jointsConnectorIndex.Add(0);
             spriteInstances.Add(new List<SpriteInstance>());
             spriteInstances.Last().Add(null);
-            outfit.Initialize(verticesCorrespondances, spriteInstances[0], spriteInstances[1], mainSpriteIndecies,
+            outfit.Initialize(verticesCorrespondances, spriteInstances[0], spriteInstances[1], connections,
                 positions, jointTypes, masses, jointsConnectorIndex, 1f);
         }
         public static void CreateBush2(PhysicsOutfit outfit)
         {
             var verticesCorrespondances = new List<List<List<Vector2>>>();
             var spriteInstances = new List<List<SpriteInstance>>();
-            var mainSpriteIndecies = new List<int>();
+            var connections = new List<int>();
             var positions = new List<Vector2>();
             var jointTypes = new List<PhysicsJointType>();
             var jointsConnectorIndex = new List<int>();
@@ -93,14 +93,14 @@ namespace PlayObjects
             jointsConnectorIndex.Add(0);
             spriteInstances.Add(new List<SpriteInstance>());
             spriteInstances.Last().Add(null);
-            outfit.Initialize(verticesCorrespondances, spriteInstances[0], spriteInstances[1], mainSpriteIndecies,
+            outfit.Initialize(verticesCorrespondances, spriteInstances[0], spriteInstances[1], connections,
                 positions, jointTypes, masses, jointsConnectorIndex, 1f);
         }
         public static void CreateBush3(PhysicsOutfit outfit)
         {
             var verticesCorrespondances = new List<List<List<Vector2>>>();
             var spriteInstances = new List<List<SpriteInstance>>();
-            var mainSpriteIndecies = new List<int>();
+            var connections = new List<int>();
             var positions = new List<Vector2>();
             var jointTypes = new List<PhysicsJointType>();
             var jointsConnectorIndex = new List<int>();
@@ -123,7 +123,7 @@ namespace PlayObjects
             jointsConnectorIndex.Add(0);
             spriteInstances.Add(new List<SpriteInstance>());
             spriteInstances.Last().Add(null);
-            outfit.Initialize(verticesCorrespondances, spriteInstances[0], spriteInstances[1], mainSpriteIndecies,
+            outfit.Initialize(verticesCorrespondances, spriteInstances[0], spriteInstances[1], connections,
                 positions, jointTypes, masses, jointsConnectorIndex, 1f);
         }
     }

@@ -14,7 +14,7 @@ namespace PlayObjects
             List<int> jointIndexes = new List<int>();
             List<Vector2> jointAnchors = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
-            List<int> zIndexes = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> massTypes = new List<MassTypes>();
 
             // spritesheet5.png, (714, 211, 300, 171)
@@ -27,13 +27,13 @@ namespace PlayObjects
             vertexLists.Last().Last().Add(new Vector2(-135f, -140f));
             vertexLists.Last().Last().Add(new Vector2(-138f, 2f));
             vertexLists.Last().Last().Add(new Vector2(134f, 0f));
-            zIndexes.Add(0);
+            collisionGroups.Add(0);
 
             // No sprite
             spriteGroups.Add(new List<SpriteInstance>());
             spriteGroups.Last().Add(null);
 
-            outfit.Initialize(vertexLists, spriteGroups[0], spriteGroups[1], jointIndexes, jointAnchors, jointTypes, massTypes, zIndexes, 1f);
+            outfit.Initialize(vertexLists, spriteGroups[0], spriteGroups[1], jointIndexes, jointAnchors, jointTypes, massTypes, collisionGroups, 1f);
         }
         public static void CreateFemRightBlue(PhysicsOutfit outfit)
         {
@@ -42,7 +42,7 @@ namespace PlayObjects
             List<int> jointIndexes = new List<int>();
             List<Vector2> jointAnchors = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
-            List<int> zIndexes = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> massTypes = new List<MassTypes>();
 
             // spritesheet5.png, (565, 7, 109, 322)
@@ -57,7 +57,7 @@ namespace PlayObjects
             vertexLists.Last().Last().Add(new Vector2(29f, 0f));
             vertexLists.Last().Last().Add(new Vector2(34f, -275f));
             vertexLists.Last().Last().Add(new Vector2(-7f, -301f));
-            zIndexes.Add(0);
+            collisionGroups.Add(0);
 
             // spritesheet5.png, (454, 11, 83, 160)
             vertexLists.Add(new List<List<Vector2>>());
@@ -70,7 +70,7 @@ namespace PlayObjects
             vertexLists.Last().Last().Add(new Vector2(11f, -133f));
             vertexLists.Last().Last().Add(new Vector2(41f, -145f));
             vertexLists.Last().Last().Add(new Vector2(3f, -282f));
-            zIndexes.Add(0);
+            collisionGroups.Add(0);
 
             // spritesheet5.png, (718, 788, 137, 177)
             vertexLists.Add(new List<List<Vector2>>());
@@ -84,7 +84,7 @@ namespace PlayObjects
             vertexLists.Last().Last().Add(new Vector2(-31f, -397f));
             vertexLists.Last().Last().Add(new Vector2(-56f, -373f));
             vertexLists.Last().Last().Add(new Vector2(-35f, -288f));
-            zIndexes.Add(0);
+            collisionGroups.Add(0);
 
             // No sprite, joints
             spriteGroups.Add(new List<SpriteInstance>());
@@ -104,7 +104,7 @@ namespace PlayObjects
             jointAnchors.Add(new Vector2(-16f, -299f));
             jointTypes.Add(PhysicsJointType.NORM_JOINT);
 
-            outfit.Initialize(vertexLists, spriteGroups[0], spriteGroups[1], jointIndexes, jointAnchors, jointTypes, massTypes, zIndexes, 1f);
+            outfit.Initialize(vertexLists, spriteGroups[0], spriteGroups[1], jointIndexes, jointAnchors, jointTypes, massTypes, collisionGroups, 1f);
         }
     }
 }

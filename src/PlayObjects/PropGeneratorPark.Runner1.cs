@@ -24,7 +24,7 @@ namespace PlayObjects
             // these are the 'normal' joints
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
 			
-			List<int> ballNum = new List<int>();
+			List<int> collisionGroups = new List<int>();
 
             List<MassTypes> masses = new List<MassTypes>();
 
@@ -45,7 +45,7 @@ namespace PlayObjects
             VertexSets.Last().Last().Add(new Vector2(80, -266));
             VertexSets.Last().Last().Add(new Vector2(51, -275));
             VertexSets.Last().Last().Add(new Vector2(-63, -178));
-			ballNum.Add(0);
+			collisionGroups.Add(0);
             
             VertexSets.Add(new List<List<Vector2>>());
             
@@ -60,7 +60,7 @@ namespace PlayObjects
             VertexSets.Last().Last().Add(new Vector2(79, -66));
             VertexSets.Last().Last().Add(new Vector2(111, -71));
             VertexSets.Last().Last().Add(new Vector2(91, -220));
-			ballNum.Add(0);
+			collisionGroups.Add(0);
             
 			VertexSets.Add(new List<List<Vector2>>());
 
@@ -76,7 +76,7 @@ namespace PlayObjects
             VertexSets.Last().Last().Add(new Vector2(68, -220));
             VertexSets.Last().Last().Add(new Vector2(138, -216));
             VertexSets.Last().Last().Add(new Vector2(174, -261));
-			ballNum.Add(0);
+			collisionGroups.Add(0);
             
 			VertexSets.Add(new List<List<Vector2>>());
 
@@ -92,7 +92,7 @@ namespace PlayObjects
             VertexSets.Last().Last().Add(new Vector2(-99, -229));
             VertexSets.Last().Last().Add(new Vector2(-85, -197));
             VertexSets.Last().Last().Add(new Vector2(39, -242));
-			ballNum.Add(0);
+			collisionGroups.Add(0);
             
             layers.Add(new List<SpriteInstance>());
 
@@ -128,7 +128,7 @@ namespace PlayObjects
             anchors.Add(new Vector2(35, -259));
             jointTypes.Add(PhysicsJointType.NORM_JOINT);
 			
-			outfit.Initialize(VertexSets, layers[0], layers[1], Indices, anchors, jointTypes, masses, ballNum, 1f);
+			outfit.Initialize(VertexSets, layers[0], layers[1], Indices, anchors, jointTypes, masses, collisionGroups, 1f);
         }
     }
 }

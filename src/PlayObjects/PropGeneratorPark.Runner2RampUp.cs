@@ -11,7 +11,7 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> polys = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> drawOrder = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<Vector2> anchors = new List<Vector2>();
             List<PhysicsJointType> joints = new List<PhysicsJointType>();
             List<int> corrBodies = new List<int>();
@@ -30,7 +30,7 @@ namespace PlayObjects
             polys.Last().Last().Add(new Vector2(111, -22));
             polys.Last().Last().Add(new Vector2(43, -311));
             polys.Last().Last().Add(new Vector2(-39, -308));
-            drawOrder.Add(0);
+            collisionGroups.Add(0);
 
             polys.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet5", new Rectangle(302, 663, 129, 168), new Vector2(), 0.05999999f));
@@ -43,7 +43,7 @@ namespace PlayObjects
             polys.Last().Last().Add(new Vector2(-43, -341));
             polys.Last().Last().Add(new Vector2(-21, -289));
             polys.Last().Last().Add(new Vector2(25, -288));
-            drawOrder.Add(0);
+            collisionGroups.Add(0);
 
             polys.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet5", new Rectangle(298, 847, 130, 158), new Vector2(), 0.07999999f));
@@ -56,7 +56,7 @@ namespace PlayObjects
             polys.Last().Last().Add(new Vector2(26, -179));
             polys.Last().Last().Add(new Vector2(91, -235));
             polys.Last().Last().Add(new Vector2(62f, -294f));
-            drawOrder.Add(0);
+            collisionGroups.Add(0);
 
             polys.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet5", new Rectangle(295, 538, 134, 132), new Vector2(), 0.04f));
@@ -69,7 +69,7 @@ namespace PlayObjects
             polys.Last().Last().Add(new Vector2(-5, -218));
             polys.Last().Last().Add(new Vector2(-26, -202));
             polys.Last().Last().Add(new Vector2(-87, -223));
-            drawOrder.Add(0);
+            collisionGroups.Add(0);
 
             sprites.Add(new List<SpriteInstance>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet5Glow", new Rectangle(448, 656, 264, 342), new Vector2(), -0.93f));
@@ -96,7 +96,7 @@ namespace PlayObjects
             anchors.Add(new Vector2(-36f, -277f));
             joints.Add(PhysicsJointType.NORM_JOINT);
 
-            outfit.Initialize(polys, sprites[0], sprites[1], corrBodies, anchors, joints, massTypes, drawOrder, 1.0f);
+            outfit.Initialize(polys, sprites[0], sprites[1], corrBodies, anchors, joints, massTypes, collisionGroups, 1.0f);
         }
 
 
@@ -105,7 +105,7 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> polys = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> drawOrder = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<Vector2> anchors = new List<Vector2>();
             List<PhysicsJointType> joints = new List<PhysicsJointType>();
             List<int> corrBodies = new List<int>();
@@ -121,12 +121,12 @@ namespace PlayObjects
             polys.Last().Last().Add(new Vector2(161, -179));
             polys.Last().Last().Add(new Vector2(-157, -3));
             polys.Last().Last().Add(new Vector2(161, -3));
-            drawOrder.Add(0);
+            collisionGroups.Add(0);
 
             sprites.Add(new List<SpriteInstance>());
             sprites.Last().Add(null);
 
-            outfit.Initialize(polys, sprites[0], sprites[1], corrBodies, anchors, joints, massTypes, drawOrder, 1.0f);
+            outfit.Initialize(polys, sprites[0], sprites[1], corrBodies, anchors, joints, massTypes, collisionGroups, 1.0f);
         }
 
     }

@@ -26,7 +26,7 @@ namespace PlayObjects
             List<Vector2> attach_point = new List<Vector2>();
             List<PhysicsJointType> joint_type = new List<PhysicsJointType>();
 
-            List<int> debug = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> mass = new List<MassTypes>();
 
             img.Add(new List<SpriteInstance>());
@@ -46,7 +46,7 @@ namespace PlayObjects
             joint_coords.Last().Last().Add(new Vector2(-134, -2));
             joint_coords.Last().Last().Add(new Vector2(52, 0));
 
-            debug.Add(0);
+            collisionGroups.Add(0);
             joint_coords.Add(new List<List<Vector2>>());
 
             img.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet5",
@@ -63,7 +63,7 @@ namespace PlayObjects
             joint_coords.Last().Last().Add(new Vector2(62, -33));
 
 
-            debug.Add(1);
+            collisionGroups.Add(1);
             joint_coords.Add(new List<List<Vector2>>());
 
             img.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet5",
@@ -78,7 +78,7 @@ namespace PlayObjects
             joint_coords.Last().Last().Add(new Vector2(-85, -320));
             joint_coords.Last().Last().Add(new Vector2(-61, -286));
             joint_coords.Last().Last().Add(new Vector2(-29, -294));
-            debug.Add(1);
+            collisionGroups.Add(1);
             
             joint_coords.Add(new List<List<Vector2>>());
 
@@ -93,7 +93,7 @@ namespace PlayObjects
             joint_coords.Last().Last().Add(new Vector2(-17, -308));
             joint_coords.Last().Last().Add(new Vector2(-42, -297));
             joint_coords.Last().Last().Add(new Vector2(47, -170));
-            debug.Add(1);
+            collisionGroups.Add(1);
             
             joint_coords.Add(new List<List<Vector2>>());
 
@@ -109,7 +109,7 @@ namespace PlayObjects
             joint_coords.Last().Last().Add(new Vector2(-178, -193));
             joint_coords.Last().Last().Add(new Vector2(-141, -180));
             joint_coords.Last().Last().Add(new Vector2(-68, -281));
-            debug.Add(1);
+            collisionGroups.Add(1);
 
             img.Add(new List<SpriteInstance>());
 
@@ -154,7 +154,7 @@ namespace PlayObjects
             joint_type.Add(PhysicsJointType.NORM_JOINT);
 
             outfit.Initialize(joint_coords, img[0], img[1],
-                joint_offset, attach_point, joint_type, mass, debug, 1);
+                joint_offset, attach_point, joint_type, mass, collisionGroups, 1);
            
         }    
 

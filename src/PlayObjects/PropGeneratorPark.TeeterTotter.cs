@@ -22,12 +22,12 @@ namespace PlayObjects
             List<List<List<Vector2>>> tptsets = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> tSprites = new List<List<SpriteInstance>>();
             tSprites.Add(new List<SpriteInstance>());
-            List<int> tvinds = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> tjoints = new List<Vector2>();
 
             List<PhysicsJointType> jtypes = new List<PhysicsJointType>();
-            List<MassTypes> jmassts = new List<MassTypes>();
-            List<int> tdepths = new List<int>();
+            List<MassTypes> massTypes = new List<MassTypes>();
+            List<int> collisionGroups = new List<int>();
             #endregion
 
             //Body Parts
@@ -36,39 +36,39 @@ namespace PlayObjects
             tSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet3", new Rectangle(806, 467, 122, 104),
                 Vector2.Zero, 0.01f));
             tSprites.Last().Last().Origin = new Vector2(0f, 41.59999f);
-            jmassts.Add(MassTypes.FLESH_MASS);
+            massTypes.Add(MassTypes.FLESH_MASS);
             
             tptsets.Last().Add(new List<Vector2>());
             tptsets.Last().Last().Add(new Vector2(-6f, -83f));
             tptsets.Last().Last().Add(new Vector2(-43f, -4f));
             tptsets.Last().Last().Add(new Vector2(45f, -5f));
-            tdepths.Add(0);
+            collisionGroups.Add(0);
 
             tptsets.Add(new List<List<Vector2>>());
             tSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet3", new Rectangle(7, 662, 424, 194),
                 Vector2.Zero, 0.02f));
             tSprites.Last().Last().Origin = new Vector2(-25.60001f, 89.59995f);
-            jmassts.Add(MassTypes.FLESH_MASS);
+            massTypes.Add(MassTypes.FLESH_MASS);
 
             tptsets.Last().Add(new List<Vector2>());
             tptsets.Last().Last().Add(new Vector2(211f, -176f));
             tptsets.Last().Last().Add(new Vector2(-177f, -20f));
             tptsets.Last().Last().Add(new Vector2(-167f, -4f));
             tptsets.Last().Last().Add(new Vector2(219f, -165f));
-            tdepths.Add(0);
+            collisionGroups.Add(0);
 
             tSprites.Add(new List<SpriteInstance>());
             tSprites.Last().Add(null);
             tSprites.Last().Add(null);
 
-            tvinds.Add(0);
-            tvinds.Add(1);
+            connections.Add(0);
+            connections.Add(1);
 
             tjoints.Add(new Vector2(-4f, -72f));
 
             jtypes.Add(PhysicsJointType.NORM_JOINT);
             
-            outfit.Initialize(tptsets, tSprites[0], tSprites[1], tvinds, tjoints, jtypes, jmassts, tdepths, 1f);
+            outfit.Initialize(tptsets, tSprites[0], tSprites[1], connections, tjoints, jtypes, massTypes, collisionGroups, 1f);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> fixtureVertices = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> spriteBatchAttachments = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> connectionPts = new List<Vector2>();
             List<PhysicsJointType> connectionTypes = new List<PhysicsJointType>();
             List<int> connectionIndex = new List<int>();
@@ -39,14 +39,14 @@ namespace PlayObjects
             sprites.Last().Last().Origin = new Vector2(0, 118.3999f);
             
 
-            outfit.Initialize(fixtureVertices, sprites[0], sprites[1], spriteBatchAttachments, connectionPts, connectionTypes, massTypes, connectionIndex);
+            outfit.Initialize(fixtureVertices, sprites[0], sprites[1], connections, connectionPts, connectionTypes, massTypes, connectionIndex);
         }
 
         public static void CreateBone(PhysicsOutfit outfit)
         {
             List<List<List<Vector2>>> fixtureVertices = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> spriteBatchAttachments = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> connectionPts = new List<Vector2>();
             List<PhysicsJointType> connectionTypes = new List<PhysicsJointType>();
             List<int> connectionIndex = new List<int>();
@@ -69,14 +69,14 @@ namespace PlayObjects
             sprites.Add(new List<SpriteInstance>());
             sprites.Last().Add(null);
 
-            outfit.Initialize(fixtureVertices, sprites[0], sprites[1], spriteBatchAttachments, connectionPts, connectionTypes, massTypes, connectionIndex, 1);
+            outfit.Initialize(fixtureVertices, sprites[0], sprites[1], connections, connectionPts, connectionTypes, massTypes, connectionIndex, 1);
         }
 
         public static void CreateGarbageBag1(PhysicsOutfit outfit)
         {
             List<List<List<Vector2>>> fixtureVertices = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> spriteBatchAttachments = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> connectionPts = new List<Vector2>();
             List<PhysicsJointType> connectionTypes = new List<PhysicsJointType>();
             List<int> connectionIndex = new List<int>();
@@ -101,14 +101,14 @@ namespace PlayObjects
             sprites.Add(new List<SpriteInstance>());
             sprites.Last().Add(null);
 
-            outfit.Initialize(fixtureVertices, sprites[0], sprites[1], spriteBatchAttachments, connectionPts, connectionTypes, massTypes, connectionIndex, 1);
+            outfit.Initialize(fixtureVertices, sprites[0], sprites[1], connections, connectionPts, connectionTypes, massTypes, connectionIndex, 1);
         }
 
         public static void CreateGarbageBag2(PhysicsOutfit outfit)
         {
             List<List<List<Vector2>>> fixtureVertices = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> spriteBatchAttachments = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> connectionPts = new List<Vector2>();
             List<PhysicsJointType> connectionTypes = new List<PhysicsJointType>();
             List<int> connectionIndex = new List<int>();
@@ -134,7 +134,7 @@ namespace PlayObjects
             sprites.Add(new List<SpriteInstance>());
             sprites.Last().Add(null);
 
-            outfit.Initialize(fixtureVertices, sprites[0], sprites[1], spriteBatchAttachments, connectionPts, connectionTypes, massTypes, connectionIndex, 1);
+            outfit.Initialize(fixtureVertices, sprites[0], sprites[1], connections, connectionPts, connectionTypes, massTypes, connectionIndex, 1);
         }
     }
 }

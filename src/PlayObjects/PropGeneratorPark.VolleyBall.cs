@@ -14,7 +14,7 @@ namespace PlayObjects
             List<int> Parents = new List<int>();
             List<Vector2> Points = new List<Vector2>();
             List<PhysicsJointType> Joints = new List<PhysicsJointType>();
-            List<int> ZOrders = new List<int>();
+            List<int> connections = new List<int>();
             List<MassTypes> Masses = new List<MassTypes>();
 
             //support start
@@ -185,32 +185,32 @@ namespace PlayObjects
             BackSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet7Glow", new Rectangle(27, 8, 140, 129), Vector2.Zero, -0.9f));
             BackSprites.Last().Last().Origin = new Vector2(-95.99995f, 371.2008f);
 
-            ZOrders.Add(1);
-            ZOrders.Add(2);
+            connections.Add(1);
+            connections.Add(2);
 
             Points.Add(new Vector2(-287, -261));
             Joints.Add(PhysicsJointType.NORM_JOINT);
 
-            ZOrders.Add(1);
-            ZOrders.Add(3);
+            connections.Add(1);
+            connections.Add(3);
 
             Points.Add(new Vector2(-277, -240));
             Joints.Add(PhysicsJointType.NORM_JOINT);
 
-            ZOrders.Add(4);
-            ZOrders.Add(5);
+            connections.Add(4);
+            connections.Add(5);
 
             Points.Add(new Vector2(311, -290));
             Joints.Add(PhysicsJointType.NORM_JOINT);
 
-            ZOrders.Add(4);
-            ZOrders.Add(6);
+            connections.Add(4);
+            connections.Add(6);
 
             Points.Add(new Vector2(281, -276));
             Joints.Add(PhysicsJointType.NORM_JOINT);
 
             //InputSprite End
-            outfit.Initialize(Shapes, BackSprites[0], BackSprites[1], ZOrders, Points, Joints, Masses, Parents);
+            outfit.Initialize(Shapes, BackSprites[0], BackSprites[1], connections, Points, Joints, Masses, Parents);
 
         }
     }
