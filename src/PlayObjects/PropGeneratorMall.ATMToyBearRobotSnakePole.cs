@@ -12,7 +12,7 @@ namespace PlayObjects
         {
             var pointsPerLimb = new List<List<List<Vector2>>>();
             var texLib = new List<List<SpriteInstance>>();
-            var pointsPerJoint = new List<int>();
+            var connections = new List<int>();
             var jointOffsets = new List<Vector2>();
             var jointType = new List<PhysicsJointType>();
             var limbParentIndices = new List<int>();
@@ -39,7 +39,7 @@ namespace PlayObjects
                 Vector2.Zero, -.99f));
             texLib.Last().Last().Origin = new Vector2(0.0f, 171.2001f);
 
-            outfit.Initialize(pointsPerLimb, texLib[0], texLib[1], pointsPerJoint, jointOffsets, jointType,
+            outfit.Initialize(pointsPerLimb, texLib[0], texLib[1], connections, jointOffsets, jointType,
                 elementMassTypes, limbParentIndices, scale: 1f);
         }
 
@@ -47,7 +47,7 @@ namespace PlayObjects
         {
             var pointsPerLimb = new List<List<List<Vector2>>>();
             var texLib = new List<List<SpriteInstance>>();
-            var pointsPerJoint = new List<int>();
+            var connections = new List<int>();
             var jointOffsets = new List<Vector2>();
             var jointType = new List<PhysicsJointType>();
             var limbParentIndices = new List<int>();
@@ -75,7 +75,7 @@ namespace PlayObjects
                 Vector2.Zero, -.99f));
             texLib.Last().Last().Origin = new Vector2(0.0f, 97.59995f);
 
-            outfit.Initialize(pointsPerLimb, texLib[0], texLib[1], pointsPerJoint, jointOffsets, jointType,
+            outfit.Initialize(pointsPerLimb, texLib[0], texLib[1], connections, jointOffsets, jointType,
                 elementMassTypes, limbParentIndices, scale: 1f);
         }
 
@@ -83,7 +83,7 @@ namespace PlayObjects
         {
             var pointsPerLimb = new List<List<List<Vector2>>>();
             var texLib = new List<List<SpriteInstance>>();
-            var pointsPerJoint = new List<int>();
+            var connections = new List<int>();
             var jointOffsets = new List<Vector2>();
             var jointType = new List<PhysicsJointType>();
             var limbParentIndices = new List<int>();
@@ -110,7 +110,7 @@ namespace PlayObjects
             texLib.Add(new List<SpriteInstance>());
             texLib.Last().Add(null);
 
-            outfit.Initialize(pointsPerLimb, texLib[0], texLib[1], pointsPerJoint, jointOffsets, jointType,
+            outfit.Initialize(pointsPerLimb, texLib[0], texLib[1], connections, jointOffsets, jointType,
                 elementMassTypes, limbParentIndices, scale: 1f);
         }
 
@@ -118,7 +118,7 @@ namespace PlayObjects
         {
             var pointsPerLimb = new List<List<List<Vector2>>>();
             var texLib = new List<List<SpriteInstance>>();
-            var pointsPerJoint = new List<int>();
+            var connections = new List<int>();
             var jointOffsets = new List<Vector2>();
             var jointType = new List<PhysicsJointType>();
             var limbParentIndices = new List<int>();
@@ -147,7 +147,7 @@ namespace PlayObjects
             texLib.Add(new List<SpriteInstance>());
             texLib.Last().Add(null);
 
-            outfit.Initialize(pointsPerLimb, texLib[0], texLib[1], pointsPerJoint, jointOffsets, jointType,
+            outfit.Initialize(pointsPerLimb, texLib[0], texLib[1], connections, jointOffsets, jointType,
                 elementMassTypes, limbParentIndices, scale: 1f);
         }
     }

@@ -12,7 +12,7 @@ namespace PlayObjects
 		{
 			List<List<List<Vector2>>> colliderEdges = new List<List<List<Vector2>>>();
 			List<List<SpriteInstance>> spritesPerStyle = new List<List<SpriteInstance>>();
-			List<int> innerLineChoice = new List<int>();
+			List<int> connections = new List<int>();
 			
 			List<Vector2> origins = new List<Vector2>();
 			List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
@@ -53,7 +53,7 @@ namespace PlayObjects
 			spritesPerStyle.Last().Add(null);
 			#endregion
 
-			outfit.Initialize(colliderEdges, spritesPerStyle.First(), spritesPerStyle.Last(), innerLineChoice,
+			outfit.Initialize(colliderEdges, spritesPerStyle.First(), spritesPerStyle.Last(), connections,
 				origins, jointTypes, massTypesIn, colliderStyleForPiece, 1f);
 		}
     }

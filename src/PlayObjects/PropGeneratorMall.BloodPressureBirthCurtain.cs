@@ -28,7 +28,7 @@ namespace PlayObjects
             List<int> organization = new List<int>();
             List<Vector2> centerAdjust = new List<Vector2>();
             List<PhysicsJointType> gluing = new List<PhysicsJointType>();
-            List<int> polies = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> masses = new List<MassTypes>();
 
             // Initialize lists.
@@ -42,7 +42,7 @@ namespace PlayObjects
             verts.Last().Last().Add(new Vector2(-65.0f, 1.0f));
             verts.Last().Last().Add(new Vector2(-64.0f, -101.0f));
             verts.Last().Last().Add(new Vector2(72.0f, -101.0f));
-            polies.Add(0);
+            collisionGroups.Add(0);
             verts.Add(new List<List<Vector2>>());
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet7", new Rectangle(775, 12, 222, 271), Vector2.Zero, 0.02f));
             textures.Last().Last().Origin = new Vector2(36.8f, 107.1999f);
@@ -52,7 +52,7 @@ namespace PlayObjects
             verts.Last().Last().Add(new Vector2(-71.0f, -104.0f));
             verts.Last().Last().Add(new Vector2(-11.0f, -230.0f));
             verts.Last().Last().Add(new Vector2(56.0f, -230.0f));
-            polies.Add(1);
+            collisionGroups.Add(1);
             verts.Add(new List<List<Vector2>>());
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet7", new Rectangle(728, 177, 4, 6), Vector2.Zero, 0.03f));
             textures.Last().Last().Origin = Vector2.Zero;
@@ -62,7 +62,7 @@ namespace PlayObjects
             verts.Last().Last().Add(new Vector2(-70.0f, 4.0f));
             verts.Last().Last().Add(new Vector2(-137.0f, 2.0f));
             verts.Last().Last().Add(new Vector2(-112.0f, -119.0f));
-            polies.Add(1);
+            collisionGroups.Add(1);
             verts.Add(new List<List<Vector2>>());
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet7", new Rectangle(705, 290, 133, 151), Vector2.Zero, 0.0f));
             textures.Last().Last().Origin = new Vector2(-1.6f, 268.8004f);
@@ -73,7 +73,7 @@ namespace PlayObjects
             verts.Last().Last().Add(new Vector2(-36.0f, -265.0f));
             verts.Last().Last().Add(new Vector2(-36.0f, -328.0f));
             verts.Last().Last().Add(new Vector2(49.0f, -327.0f));
-            polies.Add(1);
+            collisionGroups.Add(1);
             verts.Add(new List<List<Vector2>>());
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet7", new Rectangle(726, 455, 243, 83), Vector2.Zero, 0.04f));
             textures.Last().Last().Origin = new Vector2(52.79998f, 193.6002f);
@@ -83,7 +83,7 @@ namespace PlayObjects
             verts.Last().Last().Add(new Vector2(-130.0f, -172.0f));
             verts.Last().Last().Add(new Vector2(-138.0f, -214.0f));
             verts.Last().Last().Add(new Vector2(36.0f, -216.0f));
-            polies.Add(1);
+            collisionGroups.Add(1);
 
             // Add these bogus slots to even out the number of classifications such that we can avoid branching when filtering by mass.
             textures.Add(new List<SpriteInstance>());
@@ -108,7 +108,7 @@ namespace PlayObjects
             gluing.Add(PhysicsJointType.NORM_JOINT);
 
             // Done. Initialize the outfit.
-            outfit.Initialize(verts, textures[0], textures[1], organization, centerAdjust, gluing, masses, polies);
+            outfit.Initialize(verts, textures[0], textures[1], organization, centerAdjust, gluing, masses, collisionGroups);
         }
 
         /// <summary>
@@ -122,7 +122,7 @@ namespace PlayObjects
             List<int> organization = new List<int>();
             List<Vector2> centerAdjust = new List<Vector2>();
             List<PhysicsJointType> gluing = new List<PhysicsJointType>();
-            List<int> polies = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> masses = new List<MassTypes>();
 
             // Initialize lists.
@@ -137,14 +137,14 @@ namespace PlayObjects
             verts.Last().Last().Add(new Vector2(-173.0f, -8.0f));
             verts.Last().Last().Add(new Vector2(-37.0f, -148.0f));
             verts.Last().Last().Add(new Vector2(38.0f, -146.0f));
-            polies.Add(0);
+            collisionGroups.Add(0);
 
             // Add these bogus slots to even out the number of classifications such that we can avoid branching when filtering by mass.
             textures.Add(new List<SpriteInstance>());
             textures.Last().Add(null);
 
             // Done. Initialize the outfit.
-            outfit.Initialize(verts, textures[0], textures[1], organization, centerAdjust, gluing, masses, polies);
+            outfit.Initialize(verts, textures[0], textures[1], organization, centerAdjust, gluing, masses, collisionGroups);
         }
     }
 }

@@ -12,7 +12,7 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> verticies = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> zLayers = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> jointLocations = new List<Vector2>(); 
             List<PhysicsJointType> physTypesJoints = new List<PhysicsJointType>();
             List<int> jointConnections = new List<int>();
@@ -106,7 +106,7 @@ namespace PlayObjects
                 76, 78), Vector2.Zero, -0.95f));
             sprites.Last()[sprites.Last().Count - 1].Origin = new Vector2(-110.3999f, 224.0003f);
 
-            outfit.Initialize(verticies, sprites[0], sprites[1], zLayers,
+            outfit.Initialize(verticies, sprites[0], sprites[1], connections,
                 jointLocations, physTypesJoints, physMassTypes, jointConnections, 1);
         }
     }

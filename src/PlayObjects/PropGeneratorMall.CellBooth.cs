@@ -16,7 +16,7 @@ namespace PlayObjects {
         public static void CreateCellBooth(PhysicsOutfit outfit) {
             //Define the various 2D textures and the z-level
             List<List<SpriteInstance>> textures = new List<List<SpriteInstance>>();
-            List<int> textureZLayer = new List<int>();
+            List<int> collisionGroups = new List<int>();
 
             List<List<List<Vector2>>> meatParts = new List<List<List<Vector2>>>();
             List<MassTypes> massTypes = new List<MassTypes>();
@@ -37,7 +37,7 @@ namespace PlayObjects {
             meatParts.Last().Last().Add(new Vector2(-214, -239));
             meatParts.Last().Last().Add(new Vector2( 210, -238));
 
-            textureZLayer.Add(0);
+            collisionGroups.Add(0);
             #endregion Table structure
 
             #region Table leg
@@ -54,7 +54,7 @@ namespace PlayObjects {
             meatParts.Last().Last().Add(new Vector2(-117, -305));
             meatParts.Last().Last().Add(new Vector2(-113, -185));
 
-            textureZLayer.Add(0);
+            collisionGroups.Add(0);
             #endregion Table leg
 
             #region Table Brace
@@ -70,7 +70,7 @@ namespace PlayObjects {
             meatParts.Last().Last().Add(new Vector2( 115, -305));
             meatParts.Last().Last().Add(new Vector2( 209, -305));
             meatParts.Last().Last().Add(new Vector2( 211, -177));
-            textureZLayer.Add(0);
+            collisionGroups.Add(0);
             #endregion Table Brace
 
             #region Curved display
@@ -87,7 +87,7 @@ namespace PlayObjects {
             meatParts.Last().Last().Add(new Vector2(-60, -399));
             meatParts.Last().Last().Add(new Vector2( 29, -404));
 
-            textureZLayer.Add(0);
+            collisionGroups.Add(0);
             #endregion Curved display
 
             #region Hanging joints
@@ -103,7 +103,7 @@ namespace PlayObjects {
             meatParts.Last().Last().Add(new Vector2(-98, -241));
             meatParts.Last().Last().Add(new Vector2(-96, -272));
             meatParts.Last().Last().Add(new Vector2(-76, -274));
-            textureZLayer.Add(1);
+            collisionGroups.Add(1);
 
 
             meatParts.Add(new List<List<Vector2>>());
@@ -118,7 +118,7 @@ namespace PlayObjects {
             meatParts.Last().Last().Add(new Vector2(69, -242));
             meatParts.Last().Last().Add(new Vector2(68, -272));
             meatParts.Last().Last().Add(new Vector2(97, -272));
-            textureZLayer.Add(2);
+            collisionGroups.Add(2);
 
             meatParts.Add(new List<List<Vector2>>());
 
@@ -132,7 +132,7 @@ namespace PlayObjects {
             meatParts.Last().Last().Add(new Vector2(-144, -305));
             meatParts.Last().Last().Add(new Vector2(-145, -338));
             meatParts.Last().Last().Add(new Vector2(-120, -338));
-            textureZLayer.Add(3);
+            collisionGroups.Add(3);
 
             meatParts.Add(new List<List<Vector2>>());
 
@@ -146,7 +146,7 @@ namespace PlayObjects {
             meatParts.Last().Last().Add(new Vector2(171, -306));
             meatParts.Last().Last().Add(new Vector2(172, -337));
             meatParts.Last().Last().Add(new Vector2(193, -336));
-            textureZLayer.Add(4);
+            collisionGroups.Add(4);
 
             meatParts.Add(new List<List<Vector2>>());
 
@@ -161,7 +161,7 @@ namespace PlayObjects {
             meatParts.Last().Last().Add(new Vector2(-191, -340));
             meatParts.Last().Last().Add(new Vector2(-166, -342));
 
-            textureZLayer.Add(5);
+            collisionGroups.Add(5);
 
             meatParts.Add(new List<List<Vector2>>());
 
@@ -175,7 +175,7 @@ namespace PlayObjects {
             meatParts.Last().Last().Add(new Vector2(122, -308));
             meatParts.Last().Last().Add(new Vector2(122, -344));
             meatParts.Last().Last().Add(new Vector2(143, -343));
-            textureZLayer.Add(6);
+            collisionGroups.Add(6);
             #endregion Hanging joints
 
             #region Glows
@@ -262,7 +262,7 @@ namespace PlayObjects {
             #endregion Hang joints
 
             outfit.Initialize(meatParts, textures[0], textures[1], SJointIndex, SJointPoint,
-                SJointType, massTypes, textureZLayer);
+                SJointType, massTypes, collisionGroups);
 
             #endregion Joints
         }

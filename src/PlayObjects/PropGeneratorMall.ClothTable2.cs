@@ -11,8 +11,8 @@ namespace PlayObjects
         {
             var verticess = new List<List<List<Vector2>>>();
             var spritess = new List<List<SpriteInstance>>();
-            var drawOrders = new List<int>();
-            var drawOrderOffests = new List<Vector2>();
+            var connections = new List<int>();
+            var jointAnchors = new List<Vector2>();
             var jointTypes = new List<PhysicsJointType>();
             var jointsToNext = new List<int>();
             var masstypes = new List<MassTypes>();
@@ -97,7 +97,7 @@ namespace PlayObjects
             spritess.Last().Add(null);
             spritess.Last().Add(null);
 
-            outfit.Initialize(verticess, spritess[0], spritess[1], drawOrders, drawOrderOffests, jointTypes, masstypes, jointsToNext, 1f);
+            outfit.Initialize(verticess, spritess[0], spritess[1], connections, jointAnchors, jointTypes, masstypes, jointsToNext, 1f);
         }
     }
 }

@@ -12,8 +12,8 @@ namespace PlayObjects
 
             List<List<List<Vector2>>> coordinates = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> sleepyJoints = new List<int>();
-            List<Vector2> criticals = new List<Vector2>();
+            List<int> connections = new List<int>();
+            List<Vector2> jointAnchors = new List<Vector2>();
             List<PhysicsJointType> joints = new List<PhysicsJointType>();
             List<int> parents = new List<int>();
             List<MassTypes> masses = new List<MassTypes>();
@@ -97,7 +97,7 @@ namespace PlayObjects
             sprites.Last().Add(null);
             sprites.Last().Add(null);
             sprites.Last().Add(null);
-            outfit.Initialize(coordinates, sprites[0], sprites[1], sleepyJoints, criticals, joints, masses, parents, 1);
+            outfit.Initialize(coordinates, sprites[0], sprites[1], connections, jointAnchors, joints, masses, parents, 1);
         }
     }
 }

@@ -13,10 +13,10 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> physzOutfit = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> picsOutfit = new List<List<SpriteInstance>>();
-            List<int> jointToOutfit = new List<int>();
-            List<Vector2> pivotToOutfit = new List<Vector2>();
+            List<int> connections = new List<int>();
+            List<Vector2> jointAnchors = new List<Vector2>();
             List<PhysicsJointType> standToOutfit = new List<PhysicsJointType>();
-            List<int> bigThingsOutfit = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> massTypes = new List<MassTypes>();
 
             picsOutfit.Add(new List<SpriteInstance>());
@@ -30,7 +30,7 @@ namespace PlayObjects
             physzOutfit.Last().Last().Add(new Vector2(66, -205));
             physzOutfit.Last().Last().Add(new Vector2(60, -2));
             physzOutfit.Last().Last().Add(new Vector2(-70, -3));
-            bigThingsOutfit.Add(0);
+            collisionGroups.Add(0);
 
             physzOutfit.Add(new List<List<Vector2>>());
             picsOutfit.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet1", new Rectangle(532, 260, 105, 104), Vector2.Zero, .02f));
@@ -42,7 +42,7 @@ namespace PlayObjects
             physzOutfit.Last().Last().Add(new Vector2(-42, -284));
             physzOutfit.Last().Last().Add(new Vector2(-29, -285));
             physzOutfit.Last().Last().Add(new Vector2(31, -223));
-            bigThingsOutfit.Add(1);
+            collisionGroups.Add(1);
 
             physzOutfit.Add(new List<List<Vector2>>());
             picsOutfit.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet5", new Rectangle(684, 141, 116, 321), Vector2.Zero, .05999999f));
@@ -55,7 +55,7 @@ namespace PlayObjects
             physzOutfit.Last().Last().Add(new Vector2(142, -303));
             physzOutfit.Last().Last().Add(new Vector2(174, -304));
             physzOutfit.Last().Last().Add(new Vector2(199, -164));
-            bigThingsOutfit.Add(2);
+            collisionGroups.Add(2);
 
             physzOutfit.Add(new List<List<Vector2>>());
             picsOutfit.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet5", new Rectangle(584, 470, 166, 96), Vector2.Zero, .06999999f));
@@ -66,7 +66,7 @@ namespace PlayObjects
             physzOutfit.Last().Last().Add(new Vector2(160, -292));
             physzOutfit.Last().Last().Add(new Vector2(176, -267));
             physzOutfit.Last().Last().Add(new Vector2(69, -220));
-            bigThingsOutfit.Add(2);
+            collisionGroups.Add(2);
 
             physzOutfit.Add(new List<List<Vector2>>());
             picsOutfit.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet5", new Rectangle(690, 16, 106, 118), Vector2.Zero, .05f));
@@ -78,7 +78,7 @@ namespace PlayObjects
             physzOutfit.Last().Last().Add(new Vector2(113, -367));
             physzOutfit.Last().Last().Add(new Vector2(146, -389));
             physzOutfit.Last().Last().Add(new Vector2(187, -364));
-            bigThingsOutfit.Add(2);
+            collisionGroups.Add(2);
 
             picsOutfit.Add(new List<SpriteInstance>());
             picsOutfit.Last().Add(null);
@@ -86,16 +86,16 @@ namespace PlayObjects
             picsOutfit.Last().Add(null);
             picsOutfit.Last().Add(null);
             picsOutfit.Last().Add(null);
-            jointToOutfit.Add(2);
-            jointToOutfit.Add(3);
-            pivotToOutfit.Add(new Vector2(159, -270));
+            connections.Add(2);
+            connections.Add(3);
+            jointAnchors.Add(new Vector2(159, -270));
             standToOutfit.Add(PhysicsJointType.NORM_JOINT);
-            jointToOutfit.Add(2);
-            jointToOutfit.Add(4);
-            pivotToOutfit.Add(new Vector2(158, -303));
+            connections.Add(2);
+            connections.Add(4);
+            jointAnchors.Add(new Vector2(158, -303));
             standToOutfit.Add(PhysicsJointType.NORM_JOINT);
 
-            outfit.Initialize(physzOutfit, picsOutfit[0], picsOutfit[1], jointToOutfit, pivotToOutfit, standToOutfit, massTypes, bigThingsOutfit);
+            outfit.Initialize(physzOutfit, picsOutfit[0], picsOutfit[1], connections, jointAnchors, standToOutfit, massTypes, collisionGroups);
         }
     }
 }

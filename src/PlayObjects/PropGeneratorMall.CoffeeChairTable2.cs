@@ -16,7 +16,7 @@ namespace PlayObjects
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
 
             //dependent on physics model - labeled by body
-            List<int> roofIndex = new List<int>();
+            List<int> connections = new List<int>();
 
             //dependent on physics model - passed to physics system
             List<Vector2> anchors = new List<Vector2>();
@@ -151,7 +151,7 @@ namespace PlayObjects
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3glow", new Rectangle(398, 441, 81, 50), Vector2.Zero, -0.93f));
             sprites.Last().Last().Origin = new Vector2(75.19997f, 211.2002f);
 
-            outfit.Initialize(verts, sprites[0], sprites[1], roofIndex, anchors, jointTypes, bodyMass, parentBody, 1.0f);
+            outfit.Initialize(verts, sprites[0], sprites[1], connections, anchors, jointTypes, bodyMass, parentBody, 1.0f);
         }
     }
 }

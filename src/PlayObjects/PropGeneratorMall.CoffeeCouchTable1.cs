@@ -11,10 +11,10 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>>  Localvertices = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> localSprites = new List<List<SpriteInstance>>();
-            List<int> localTexCeleration = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> sourcePositions = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
-            List<int> jointGenealogies = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> massTypes = new List<MassTypes>();
 
 
@@ -33,7 +33,7 @@ namespace PlayObjects
             Localvertices.Last().Last().Add(new Vector2(-168, -123));
             Localvertices.Last().Last().Add(new Vector2(168, -123));
 
-            jointGenealogies.Add(0);
+            collisionGroups.Add(0);
 
 
             #endregion
@@ -57,7 +57,7 @@ namespace PlayObjects
             Localvertices.Last().Last().Add(new Vector2(-324, -2));
             Localvertices.Last().Last().Add(new Vector2(-345, -129));
             #endregion
-            jointGenealogies.Add(1);
+            collisionGroups.Add(1);
             #endregion
 
             #region MAKE Back seat back 
@@ -78,7 +78,7 @@ namespace PlayObjects
             Localvertices.Last().Last().Add(new Vector2(325, -4));
             #endregion
 
-            jointGenealogies.Add(2);
+            collisionGroups.Add(2);
 
 
             #endregion
@@ -88,7 +88,7 @@ namespace PlayObjects
             localSprites.Last().Add(null);
             localSprites.Last().Add(null);
             localSprites.Last().Add(null);
-            outfit.Initialize(Localvertices, localSprites[0] , localSprites[1] , localTexCeleration, sourcePositions, jointTypes, massTypes, jointGenealogies, 1f);
+            outfit.Initialize(Localvertices, localSprites[0] , localSprites[1] , connections, sourcePositions, jointTypes, massTypes, collisionGroups, 1f);
 
            
            

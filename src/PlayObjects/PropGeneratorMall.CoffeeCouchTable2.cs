@@ -12,7 +12,7 @@ namespace PlayObjects
         {
             var verticesList = new List<List<List<Vector2>>>();
             var spritesList = new List<List<SpriteInstance>>();
-            var chainsList = new List<int>();
+            var collisionGroups = new List<int>();
             var jointsList = new List<Vector2>();
             var jointTypesList = new List<PhysicsJointType>();
             var jointPartsList = new List<int>();
@@ -28,7 +28,7 @@ namespace PlayObjects
             verticesList.Last().Last().Add(new Vector2(-158, -4));
             verticesList.Last().Last().Add(new Vector2(-167, -126));
             verticesList.Last().Last().Add(new Vector2(172, -125));
-            chainsList.Add(0);
+            collisionGroups.Add(0);
 
 
 
@@ -43,7 +43,7 @@ namespace PlayObjects
             verticesList.Last().Last().Add(new Vector2(-328, -7));
             verticesList.Last().Last().Add(new Vector2(-341, -122));
             verticesList.Last().Last().Add(new Vector2(-339, -220));
-            chainsList.Add(1);
+            collisionGroups.Add(1);
 
 
             verticesList.Add(new List<List<Vector2>>());
@@ -57,7 +57,7 @@ namespace PlayObjects
 
             verticesList.Last().Last().Add(new Vector2(327, -216));
             verticesList.Last().Last().Add(new Vector2(321, -4));
-            chainsList.Add(2);
+            collisionGroups.Add(2);
 
 
             verticesList.Add(new List<List<Vector2>>());
@@ -69,7 +69,7 @@ namespace PlayObjects
             verticesList.Last().Last().Add(new Vector2(-26, -154));
             verticesList.Last().Last().Add(new Vector2(19, -151));
             verticesList.Last().Last().Add(new Vector2(24, -127));
-            chainsList.Add(3);
+            collisionGroups.Add(3);
 
 
             verticesList.Add(new List<List<Vector2>>());
@@ -81,7 +81,7 @@ namespace PlayObjects
             verticesList.Last().Last().Add(new Vector2(-151, -131));
             verticesList.Last().Last().Add(new Vector2(-153, -144));
             verticesList.Last().Last().Add(new Vector2(-94, -144));
-            chainsList.Add(3);
+            collisionGroups.Add(3);
 
 
             verticesList.Add(new List<List<Vector2>>());
@@ -93,7 +93,7 @@ namespace PlayObjects
             verticesList.Last().Last().Add(new Vector2(-148, -146));
             verticesList.Last().Last().Add(new Vector2(-153, -170));
             verticesList.Last().Last().Add(new Vector2(-103, -169));
-            chainsList.Add(4);
+            collisionGroups.Add(4);
 
 
             verticesList.Add(new List<List<Vector2>>());
@@ -105,7 +105,7 @@ namespace PlayObjects
             verticesList.Last().Last().Add(new Vector2(99, -133));
             verticesList.Last().Last().Add(new Vector2(99, -146));
             verticesList.Last().Last().Add(new Vector2(149, -145));
-            chainsList.Add(5);
+            collisionGroups.Add(5);
 
 
             verticesList.Add(new List<List<Vector2>>());
@@ -117,7 +117,7 @@ namespace PlayObjects
             verticesList.Last().Last().Add(new Vector2(97, -150));
             verticesList.Last().Last().Add(new Vector2(93, -173));
             verticesList.Last().Last().Add(new Vector2(146, -170));
-            chainsList.Add(6);
+            collisionGroups.Add(6);
 
 
 
@@ -134,7 +134,7 @@ namespace PlayObjects
             spritesList.Last().Last().Origin = new Vector2(-127.9999f, 137.5999f);
             spritesList.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3Glow", new Rectangle(400, 439, 80, 56), Vector2.Zero, -0.92f));
             spritesList.Last().Last().Origin = new Vector2(-121.5999f, 156.8f);
-            outfit.Initialize(verticesList, spritesList[0], spritesList[1], jointPartsList, jointsList, jointTypesList, locMassTypes, chainsList, 1f);
+            outfit.Initialize(verticesList, spritesList[0], spritesList[1], jointPartsList, jointsList, jointTypesList, locMassTypes, collisionGroups, 1f);
         }
     }
 }

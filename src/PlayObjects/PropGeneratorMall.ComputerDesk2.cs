@@ -16,7 +16,7 @@ namespace PlayObjects
             List<int> jointParts = new List<int>();
             List<Vector2> jointPartsConnectPoints = new List<Vector2>();
             List<PhysicsJointType> jointPartsTypes = new List<PhysicsJointType>();
-            List<int> jointBreakForces = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> mass = new List<MassTypes>();
 
             sprites.Add(new List<SpriteInstance>());
@@ -30,7 +30,7 @@ namespace PlayObjects
             parts.Last().Last().Add(new Vector2(-213, -2));
             parts.Last().Last().Add(new Vector2(-225, -203));
             parts.Last().Last().Add(new Vector2(211, -202));
-            jointBreakForces.Add(0);
+            collisionGroups.Add(0);
 
 
 
@@ -44,7 +44,7 @@ namespace PlayObjects
             parts.Last().Last().Add(new Vector2(-210, -206));
             parts.Last().Last().Add(new Vector2(-189, -284));
             parts.Last().Last().Add(new Vector2(-95, -285));
-            jointBreakForces.Add(1);
+            collisionGroups.Add(1);
 
 
 
@@ -58,7 +58,7 @@ namespace PlayObjects
             parts.Last().Last().Add(new Vector2(-61, -206));
             parts.Last().Last().Add(new Vector2(-38, -270));
             parts.Last().Last().Add(new Vector2(44, -270));
-            jointBreakForces.Add(2);
+            collisionGroups.Add(2);
 
 
 
@@ -72,7 +72,7 @@ namespace PlayObjects
             parts.Last().Last().Add(new Vector2(72, -206));
             parts.Last().Last().Add(new Vector2(89, -270));
             parts.Last().Last().Add(new Vector2(168, -270));
-            jointBreakForces.Add(3);
+            collisionGroups.Add(3);
 
 
 
@@ -83,7 +83,7 @@ namespace PlayObjects
             sprites.Last().Add(null);
 
             outfit.Initialize(parts, sprites[0], sprites[1],
-                                     jointParts, jointPartsConnectPoints, jointPartsTypes, mass, jointBreakForces, 1f);
+                                     jointParts, jointPartsConnectPoints, jointPartsTypes, mass, collisionGroups, 1f);
 
         }
     }

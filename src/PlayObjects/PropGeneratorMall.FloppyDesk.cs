@@ -21,7 +21,7 @@ namespace PlayObjects
             List<int> parentList = new List<int>();
             List<Vector2> relativePositions = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
-            List<int> materialLayers = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> massTypes = new List<MassTypes>();
 
             // 0: Monitor
@@ -37,7 +37,7 @@ namespace PlayObjects
             bodyShapes.Last().Last().Add(new Vector2(-87f, -206f));
             bodyShapes.Last().Last().Add(new Vector2(88f, -206f));
 
-            materialLayers.Add(0);
+            collisionGroups.Add(0);
 
             // 1: Screen
             bodyShapes.Add(new List<List<Vector2>>());
@@ -51,7 +51,7 @@ namespace PlayObjects
             bodyShapes.Last().Last().Add(new Vector2(-24f, -219f));
             bodyShapes.Last().Last().Add(new Vector2(24f, -219f));
 
-            materialLayers.Add(1);
+            collisionGroups.Add(1);
 
             // 2: Flicker
             bodyShapes.Add(new List<List<Vector2>>());
@@ -64,7 +64,7 @@ namespace PlayObjects
             bodyShapes.Last().Last().Add(new Vector2(-81f, -208f));
             bodyShapes.Last().Last().Add(new Vector2(-81f, -220f));
             bodyShapes.Last().Last().Add(new Vector2(-32f, -222f));
-            materialLayers.Add(2);
+            collisionGroups.Add(2);
 
             // 3: Bottom
             bodyShapes.Add(new List<List<Vector2>>());
@@ -77,7 +77,7 @@ namespace PlayObjects
             bodyShapes.Last().Last().Add(new Vector2(29.0f, -208.0f));
             bodyShapes.Last().Last().Add(new Vector2(30f, -221f));
             bodyShapes.Last().Last().Add(new Vector2(82f, -219f));
-            materialLayers.Add(3);
+            collisionGroups.Add(3);
 
             // 4: LeftLeg
             bodyShapes.Add(new List<List<Vector2>>());
@@ -90,7 +90,7 @@ namespace PlayObjects
             bodyShapes.Last().Last().Add(new Vector2(-53f, -227f));
             bodyShapes.Last().Last().Add(new Vector2(-53f, -238f));
             bodyShapes.Last().Last().Add(new Vector2(-4f, -236f));
-            materialLayers.Add(4);
+            collisionGroups.Add(4);
 
             // 5: RightLeg
             bodyShapes.Add(new List<List<Vector2>>());
@@ -104,7 +104,7 @@ namespace PlayObjects
             bodyShapes.Last().Last().Add(new Vector2(3f, -235f));
             bodyShapes.Last().Last().Add(new Vector2(52f, -232f));
 
-            materialLayers.Add(5);
+            collisionGroups.Add(5);
 
             // 6: Base
             bodyShapes.Add(new List<List<Vector2>>());
@@ -118,7 +118,7 @@ namespace PlayObjects
             bodyShapes.Last().Last().Add(new Vector2(-25f, -251f));
             bodyShapes.Last().Last().Add(new Vector2(25f, -248f));
 
-            materialLayers.Add(6);
+            collisionGroups.Add(6);
             
             // 0: Monitor
             bodySprites.Add(new List<SpriteInstance>());
@@ -148,7 +148,7 @@ namespace PlayObjects
             bodySprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet4Glow", new Rectangle(635, 830, 110, 73), Vector2.Zero, -0.93f));
             bodySprites.Last().Last().Origin = new Vector2(1.6f, 244.8004f);
             
-            outfit.Initialize(bodyShapes, bodySprites[0], bodySprites[1], parentList, relativePositions, jointTypes, massTypes, materialLayers, 1.0f);
+            outfit.Initialize(bodyShapes, bodySprites[0], bodySprites[1], parentList, relativePositions, jointTypes, massTypes, collisionGroups, 1.0f);
         }
     }
 }

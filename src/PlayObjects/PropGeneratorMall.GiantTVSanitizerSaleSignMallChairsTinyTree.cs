@@ -14,7 +14,7 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> boundaries = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> spriteIndices = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<Vector2> jointLocations = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
             List<int> jointIndices = new List<int>();
@@ -36,21 +36,21 @@ namespace PlayObjects
             boundaries.Last().Last().Add(new Vector2(-129.0f, -888.0f));
             boundaries.Last().Last().Add(new Vector2(151.0f, -897.0f));
 
-            spriteIndices.Add(0);
+            collisionGroups.Add(0);
             #endregion
 
             sprites.Add(new List<SpriteInstance>());
             sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/upsellbearGlow", new Rectangle(663, 67, 352, 959), new Vector2(), .01f - 1.0f));
             sprites.Last().Last().Origin = new Vector2(0.0f, 420.80102539062f);
 
-            outfit.Initialize(boundaries, sprites[0], sprites[1], jointIndices, jointLocations, jointTypes, boundaryMasses, spriteIndices);
+            outfit.Initialize(boundaries, sprites[0], sprites[1], jointIndices, jointLocations, jointTypes, boundaryMasses, collisionGroups);
         }
 
         static public void CreateSanitizer(PhysicsOutfit outfit)
         {
             List<List<List<Vector2>>> boundaries = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> spriteIndices = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<Vector2> jointLocations = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
             List<int> jointIndices = new List<int>();
@@ -72,21 +72,21 @@ namespace PlayObjects
             boundaries.Last().Last().Add(new Vector2(-37.0f, -1.0f));
             boundaries.Last().Last().Add(new Vector2(44.0f, -2.0f));
 
-            spriteIndices.Add(0);
+            collisionGroups.Add(0);
             #endregion
 
             sprites.Add(new List<SpriteInstance>());
             sprites.Last().Add(TextureContainer.GetSprite(@"images/spritesheets/mall/sheet1Glow", new Rectangle(6, 49, 138, 300), new Vector2(), .01f - 1.0f));
             sprites.Last().Last().Origin = new Vector2(1.6f, 135.99988f);
 
-            outfit.Initialize(boundaries, sprites[0], sprites[1], jointIndices, jointLocations, jointTypes, boundaryMasses, spriteIndices);
+            outfit.Initialize(boundaries, sprites[0], sprites[1], jointIndices, jointLocations, jointTypes, boundaryMasses, collisionGroups);
         }
 
         static public void CreateSaleSign(PhysicsOutfit outfit)
         {
             List<List<List<Vector2>>> boundaries = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> spriteIndices = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<Vector2> jointLocations = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
             List<int> jointIndices = new List<int>();
@@ -110,13 +110,13 @@ namespace PlayObjects
             boundaries.Last().Last().Add(new Vector2(-47.0f, -4.0f));
             boundaries.Last().Last().Add(new Vector2(42.0f, -1.0f));
 
-            spriteIndices.Add(0);
+            collisionGroups.Add(0);
             #endregion
 
             sprites.Add(new List<SpriteInstance>());
             sprites.Last().Add(null);
 
-            outfit.Initialize(boundaries, sprites[0], sprites[1], jointIndices, jointLocations, jointTypes, boundaryMasses, spriteIndices, 1f);
+            outfit.Initialize(boundaries, sprites[0], sprites[1], jointIndices, jointLocations, jointTypes, boundaryMasses, collisionGroups, 1f);
         }
 
 
@@ -124,7 +124,7 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> boundaries = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> spriteIndices = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<Vector2> jointLocations = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
             List<int> jointIndices = new List<int>();
@@ -146,20 +146,20 @@ namespace PlayObjects
             boundaries.Last().Last().Add(new Vector2(234.0f, -209.0f));
             boundaries.Last().Last().Add(new Vector2(-232.0f, -212.0f));
 
-            spriteIndices.Add(0);
+            collisionGroups.Add(0);
             #endregion
 
             sprites.Add(new List<SpriteInstance>());
             sprites.Last().Add(null);
 
-            outfit.Initialize(boundaries, sprites[0], sprites[1], jointIndices, jointLocations, jointTypes, boundaryMasses, spriteIndices, 1f);
+            outfit.Initialize(boundaries, sprites[0], sprites[1], jointIndices, jointLocations, jointTypes, boundaryMasses, collisionGroups, 1f);
         }
 
         static public void CreateTinyTree(PhysicsOutfit outfit)
         {
             List<List<List<Vector2>>> boundaries = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> spriteIndices = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<Vector2> jointLocations = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
             List<int> jointIndices = new List<int>();
@@ -185,13 +185,13 @@ namespace PlayObjects
             boundaries.Last().Last().Add(new Vector2(12.0f, -383.0f));
             boundaries.Last().Last().Add(new Vector2(-19.0f, -381.0f));
 
-            spriteIndices.Add(0);
+            collisionGroups.Add(0);
             #endregion
 
             sprites.Add(new List<SpriteInstance>());
             sprites.Last().Add(null);
 
-            outfit.Initialize(boundaries, sprites[0], sprites[1], jointIndices, jointLocations, jointTypes, boundaryMasses, spriteIndices, 1f);
+            outfit.Initialize(boundaries, sprites[0], sprites[1], jointIndices, jointLocations, jointTypes, boundaryMasses, collisionGroups, 1f);
         }
     }
 }

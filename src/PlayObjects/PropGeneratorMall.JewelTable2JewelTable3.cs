@@ -12,10 +12,10 @@ namespace PlayObjects
         {
             var bodyVertices = new List<List<List<Vector2>>>();
             var spriteInstanceLists = new List<List<SpriteInstance>>();
-            var bl = new List<int>();
-            var ap = new List<Vector2>();
+            var connections = new List<int>();
+            var jointAnchors = new List<Vector2>();
             var jointTypes = new List<PhysicsJointType>();
-            var bp = new List<int>();
+            var collisionGroups = new List<int>();
             var massTypes = new List<MassTypes>();
 
             spriteInstanceLists.Add(new List<SpriteInstance>());
@@ -28,7 +28,7 @@ namespace PlayObjects
             bodyVertices.Last().Last().Add(new Vector2(-85f, -271f));
             bodyVertices.Last().Last().Add(new Vector2(-80f, -4f));
             bodyVertices.Last().Last().Add(new Vector2(74f, -3f));
-            bp.Add(0);
+            collisionGroups.Add(0);
             
             bodyVertices.Add(new List<List<Vector2>>());
             spriteInstanceLists.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2", new Rectangle(597, 270, 142, 129), default(Vector2), 0.02f));
@@ -39,22 +39,22 @@ namespace PlayObjects
             bodyVertices.Last().Last().Add(new Vector2(-43f, -299f));
             bodyVertices.Last().Last().Add(new Vector2(-44f, -274f));
             bodyVertices.Last().Last().Add(new Vector2(59f, -273f));
-            bp.Add(1);
+            collisionGroups.Add(1);
             
             spriteInstanceLists.Add(new List<SpriteInstance>());
             spriteInstanceLists.Last().Add(null);
             spriteInstanceLists.Last().Add(null);
-            outfit.Initialize(bodyVertices, spriteInstanceLists[0], spriteInstanceLists[1], bl, ap, jointTypes, massTypes, bp, 1f);
+            outfit.Initialize(bodyVertices, spriteInstanceLists[0], spriteInstanceLists[1], connections, jointAnchors, jointTypes, massTypes, collisionGroups, 1f);
         }
 
         public static void CreateJewelTable3(PhysicsOutfit outfit)
         {
             var bodyVertices = new List<List<List<Vector2>>>();
             var spriteInstanceLists = new List<List<SpriteInstance>>();
-            var bl = new List<int>();
-            var ap = new List<Vector2>();
+            var connections = new List<int>();
+            var jointAnchors = new List<Vector2>();
             var jointTypes = new List<PhysicsJointType>();
-            var bp = new List<int>();
+            var collisionGroups = new List<int>();
             var massTypes = new List<MassTypes>();
 
             spriteInstanceLists.Add(new List<SpriteInstance>());
@@ -67,7 +67,7 @@ namespace PlayObjects
             bodyVertices.Last().Last().Add(new Vector2(76f, -276f));
             bodyVertices.Last().Last().Add(new Vector2(78f, -5f));
             bodyVertices.Last().Last().Add(new Vector2(-79f, -5f));
-            bp.Add(0);
+            collisionGroups.Add(0);
 
             bodyVertices.Add(new List<List<Vector2>>());
             spriteInstanceLists.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2", new Rectangle(362, 268, 56, 57), default(Vector2), 0.02f));
@@ -78,7 +78,7 @@ namespace PlayObjects
             bodyVertices.Last().Last().Add(new Vector2(-47f, -305f));
             bodyVertices.Last().Last().Add(new Vector2(-44f, -277f));
             bodyVertices.Last().Last().Add(new Vector2(-76f, -277f));
-            bp.Add(1);
+            collisionGroups.Add(1);
 
             bodyVertices.Add(new List<List<Vector2>>());
             spriteInstanceLists.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2", new Rectangle(417, 271, 47, 52), default(Vector2), 0.03f));
@@ -89,7 +89,7 @@ namespace PlayObjects
             bodyVertices.Last().Last().Add(new Vector2(-25f, -305f));
             bodyVertices.Last().Last().Add(new Vector2(7f, -308f));
             bodyVertices.Last().Last().Add(new Vector2(7f, -278f));
-            bp.Add(2);
+            collisionGroups.Add(2);
 
             bodyVertices.Add(new List<List<Vector2>>());
             spriteInstanceLists.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2", new Rectangle(466, 267, 49, 63), default(Vector2), 0.04f));
@@ -100,14 +100,14 @@ namespace PlayObjects
             bodyVertices.Last().Last().Add(new Vector2(27f, -315f));
             bodyVertices.Last().Last().Add(new Vector2(62f, -307f));
             bodyVertices.Last().Last().Add(new Vector2(58f, -279f));
-            bp.Add(3);
+            collisionGroups.Add(3);
 
             spriteInstanceLists.Add(new List<SpriteInstance>());
             spriteInstanceLists.Last().Add(null);
             spriteInstanceLists.Last().Add(null);
             spriteInstanceLists.Last().Add(null);
             spriteInstanceLists.Last().Add(null);
-            outfit.Initialize(bodyVertices, spriteInstanceLists[0], spriteInstanceLists[1], bl, ap, jointTypes, massTypes, bp, 1f);
+            outfit.Initialize(bodyVertices, spriteInstanceLists[0], spriteInstanceLists[1], connections, jointAnchors, jointTypes, massTypes, collisionGroups, 1f);
         }
     }
 }

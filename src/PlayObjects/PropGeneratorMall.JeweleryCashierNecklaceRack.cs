@@ -11,7 +11,7 @@ namespace PlayObjects
 		{
 			List<List<List<Vector2>>> terrainLines = new List<List<List<Vector2>>>();
 			List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-			List<int> terrainIndex = new List<int>();
+			List<int> collisionGroups = new List<int>();
 			List<Vector2> jointPositions = new List<Vector2>();
 			List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
 			List<int> jointIndex = new List<int>();
@@ -28,7 +28,7 @@ namespace PlayObjects
 			terrainLines.Last().Last().Add(new Vector2(81, -217));
 			terrainLines.Last().Last().Add(new Vector2(82, -2));
 			terrainLines.Last().Last().Add(new Vector2(-76, -4));
-			terrainIndex.Add(0);
+			collisionGroups.Add(0);
 			terrainLines.Add(new List<List<Vector2>>());
 			sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2", new Rectangle(898, 586, 113, 127), Vector2.Zero, 0.02f));
 			sprites.Last().Last().Origin = new Vector2(19.2f, 262.4004f);
@@ -39,7 +39,7 @@ namespace PlayObjects
 			terrainLines.Last().Last().Add(new Vector2(26, -224));
 			terrainLines.Last().Last().Add(new Vector2(28, -217));
 			terrainLines.Last().Last().Add(new Vector2(-67, -218));
-			terrainIndex.Add(1);
+			collisionGroups.Add(1);
 			terrainLines.Add(new List<List<Vector2>>());
 			sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2", new Rectangle(21, 625, 187, 64), Vector2.Zero, 0.08999999f));
 			sprites.Last().Last().Origin = new Vector2(-110.3999f, 254.4004f);
@@ -49,7 +49,7 @@ namespace PlayObjects
 			terrainLines.Last().Last().Add(new Vector2(181, -276));
 			terrainLines.Last().Last().Add(new Vector2(185, -251));
 			terrainLines.Last().Last().Add(new Vector2(37, -236));
-			terrainIndex.Add(2);
+			collisionGroups.Add(2);
 			terrainLines.Add(new List<List<Vector2>>());
 			sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2", new Rectangle(26, 694, 126, 322), Vector2.Zero, 0.07999999f));
 			sprites.Last().Last().Origin = new Vector2(-166.4001f, 158.4f);
@@ -60,7 +60,7 @@ namespace PlayObjects
 			terrainLines.Last().Last().Add(new Vector2(192, -9));
 			terrainLines.Last().Last().Add(new Vector2(211, -169));
 			terrainLines.Last().Last().Add(new Vector2(197, -309));
-			terrainIndex.Add(2);
+			collisionGroups.Add(2);
 			terrainLines.Add(new List<List<Vector2>>());
 			sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2", new Rectangle(213, 513, 109, 148), Vector2.Zero, 0.05999999f));
 			sprites.Last().Last().Origin = new Vector2(-153.6f, 344.0007f);
@@ -71,7 +71,7 @@ namespace PlayObjects
 			terrainLines.Last().Last().Add(new Vector2(148, -284));
 			terrainLines.Last().Last().Add(new Vector2(194, -285));
 			terrainLines.Last().Last().Add(new Vector2(197, -394));
-			terrainIndex.Add(2);
+			collisionGroups.Add(2);
 
 			sprites.Add(new List<SpriteInstance>());
 			sprites.Last().Add(null);
@@ -89,14 +89,14 @@ namespace PlayObjects
 			jointPositions.Add(new Vector2(174, -304));
 			jointTypes.Add(PhysicsJointType.NORM_JOINT);
 
-			outfit.Initialize(terrainLines, sprites[0], sprites[1], jointIndex, jointPositions, jointTypes, massTypes, terrainIndex, 1f);
+			outfit.Initialize(terrainLines, sprites[0], sprites[1], jointIndex, jointPositions, jointTypes, massTypes, collisionGroups, 1f);
 		}
 
 		public static void CreateNecklaceRack(PhysicsOutfit outfit)
 		{
 			List<List<List<Vector2>>> terrainLines = new List<List<List<Vector2>>>();
 			List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-			List<int> terrainIndex = new List<int>();
+			List<int> collisionGroups = new List<int>();
 			List<Vector2> jointPositions = new List<Vector2>();
 			List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
 			List<int> jointIndex = new List<int>();
@@ -114,12 +114,12 @@ namespace PlayObjects
 			terrainLines.Last().Last().Add(new Vector2(53, -251));
 			terrainLines.Last().Last().Add(new Vector2(47, -1));
 			terrainLines.Last().Last().Add(new Vector2(-50, 1));
-			terrainIndex.Add(0);
+			collisionGroups.Add(0);
 
 			sprites.Add(new List<SpriteInstance>());
 			sprites.Last().Add(null);
 
-			outfit.Initialize(terrainLines, sprites[0], sprites[1], jointIndex, jointPositions, jointTypes, massTypes, terrainIndex, 1f);
+			outfit.Initialize(terrainLines, sprites[0], sprites[1], jointIndex, jointPositions, jointTypes, massTypes, collisionGroups, 1f);
 		}
 	}
 }

@@ -13,7 +13,7 @@ namespace PlayObjects
             List<List<List<Vector2>>> verts = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
 
-            List<int> submeshDepths = new List<int>();
+            List<int> connections = new List<int>();
 
             List<Vector2> meshOrigins = new List<Vector2>();
             List<PhysicsJointType> joints = new List<PhysicsJointType>();
@@ -43,14 +43,14 @@ namespace PlayObjects
             sprites.Add(new List<SpriteInstance>());
             sprites.Last().Add(null);
 
-            outfit.Initialize(verts, sprites[0], sprites[1], submeshDepths, meshOrigins, joints, massTypes, parents, 1f);
+            outfit.Initialize(verts, sprites[0], sprites[1], connections, meshOrigins, joints, massTypes, parents, 1f);
         }
         public static void CreateBlockStack(PhysicsOutfit outfit)
         {
             List<List<List<Vector2>>> verts = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
 
-            List<int> submeshDepths = new List<int>();
+            List<int> connections = new List<int>();
 
             List<Vector2> meshOrigins = new List<Vector2>();
             List<PhysicsJointType> joints = new List<PhysicsJointType>();
@@ -136,7 +136,7 @@ namespace PlayObjects
             sprites.Last().Last().Origin = new Vector2(0, 201.6002f);
             sprites.Last().Add(null);
 
-            outfit.Initialize(verts, sprites[0], sprites[1], submeshDepths, meshOrigins, joints, massTypes, parents, 1f);
+            outfit.Initialize(verts, sprites[0], sprites[1], connections, meshOrigins, joints, massTypes, parents, 1f);
         }
     }
 }

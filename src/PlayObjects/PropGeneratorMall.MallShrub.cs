@@ -37,14 +37,14 @@ namespace PlayObjects
             List<MassTypes> massHolder = new List<MassTypes>();
             massHolder.Add(MassTypes.FLESH_MASS);
 
-            List<int> vertexCount = new List<int>();
-            vertexCount.Add(0);
+            List<int> collisionGroups = new List<int>();
+            collisionGroups.Add(0);
 
             spriteHolder.Add(new List<SpriteInstance>());
             currentSpriteHolder = spriteHolder[spriteHolder.Count - 1];
             currentSpriteHolder.Add(null);
 
-            outfit.Initialize(vertexHolder, spriteHolder[0], spriteHolder[1], jointNumHolder, jointPosHolder, jointTypeHolder, massHolder, vertexCount, 1.0f);
+            outfit.Initialize(vertexHolder, spriteHolder[0], spriteHolder[1], jointNumHolder, jointPosHolder, jointTypeHolder, massHolder, collisionGroups, 1.0f);
         }
     }
 }

@@ -13,17 +13,17 @@ namespace PlayObjects
             List<List<List<Vector2>>> vertices;
             List<List<SpriteInstance>> sprites;
             List<int> jointIndices;
-            List<Vector2> zeroPoints;
+            List<Vector2> jointAnchors;
             List<PhysicsJointType> jointTypes;
-            List<int> spriteOrder;
+            List<int> collisionGroups;
             List<MassTypes> massTypes;
 
             sprites = new List<List<SpriteInstance>>();
             vertices = new List<List<List<Vector2>>>();
             jointIndices = new List<int>();
-            zeroPoints = new List<Vector2>();
+            jointAnchors = new List<Vector2>();
             jointTypes = new List<PhysicsJointType>();
-            spriteOrder = new List<int>();
+            collisionGroups = new List<int>();
             massTypes = new List<MassTypes>();
 
             // Monitor
@@ -39,7 +39,7 @@ namespace PlayObjects
             vertices.Last().Last().Add(new Vector2(133f, -4f));
             vertices.Last().Last().Add(new Vector2(-136f, -5f));
 
-            spriteOrder.Add(0);
+            collisionGroups.Add(0);
 
             // Chair
             vertices.Add(new List<List<Vector2>>());
@@ -53,7 +53,7 @@ namespace PlayObjects
             vertices.Last().Last().Add(new Vector2(-151f, -4f));
             vertices.Last().Last().Add(new Vector2(-236f, -4f));
 
-            spriteOrder.Add(1);
+            collisionGroups.Add(1);
 
             // Desk
             vertices.Add(new List<List<Vector2>>());
@@ -67,7 +67,7 @@ namespace PlayObjects
             vertices.Last().Last().Add(new Vector2(-104f, -206f));
             vertices.Last().Last().Add(new Vector2(-137f, -207f));
 
-            spriteOrder.Add(2);
+            collisionGroups.Add(2);
 
             // Keyboard
             vertices.Add(new List<List<Vector2>>());
@@ -81,7 +81,7 @@ namespace PlayObjects
             vertices.Last().Last().Add(new Vector2(-95f, -333f));
             vertices.Last().Last().Add(new Vector2(78f, -337f));
 
-            spriteOrder.Add(3);
+            collisionGroups.Add(3);
 
             // Mouse
             vertices.Add(new List<List<Vector2>>());
@@ -95,7 +95,7 @@ namespace PlayObjects
             vertices.Last().Last().Add(new Vector2(97f, -225f));
             vertices.Last().Last().Add(new Vector2(126f, -225f));
 
-            spriteOrder.Add(4);
+            collisionGroups.Add(4);
 
             // Block Level Sprite
             sprites.Add(new List<SpriteInstance>());
@@ -112,10 +112,10 @@ namespace PlayObjects
                               sprites[0],
                               sprites[1],
                               jointIndices,
-                              zeroPoints,
+                              jointAnchors,
                               jointTypes,
                               massTypes,
-                              spriteOrder,
+                              collisionGroups,
                               1f);
         }
     }

@@ -12,10 +12,10 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> fixtures = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> sprites = new List<List<SpriteInstance>>();
-            List<int> spriteParent = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> localAnchors = new List<Vector2>();
             List<PhysicsJointType> jointDescs = new List<PhysicsJointType>();
-            List<int> fixtureParent = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> massTypes = new List<MassTypes>();
 
             // the "base" sprite
@@ -31,7 +31,7 @@ namespace PlayObjects
             fixtures.Last().Last().Add(new Vector2(59, -368));
             fixtures.Last().Last().Add(new Vector2(83, -366));
             fixtures.Last().Last().Add(new Vector2(83, -8));
-            fixtureParent.Add(0); // parent sprite index
+            collisionGroups.Add(0);
 
             fixtures.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet5",
@@ -44,7 +44,7 @@ namespace PlayObjects
             fixtures.Last().Last().Add(new Vector2(66, -58));
             fixtures.Last().Last().Add(new Vector2(78, 0));
             fixtures.Last().Last().Add(new Vector2(-86, -4));
-            fixtureParent.Add(0); 
+            collisionGroups.Add(0); 
 
             fixtures.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet5",
@@ -57,7 +57,7 @@ namespace PlayObjects
             fixtures.Last().Last().Add(new Vector2(69, -177));
             fixtures.Last().Last().Add(new Vector2(67, -153));
             fixtures.Last().Last().Add(new Vector2(-87, -156));
-            fixtureParent.Add(0);
+            collisionGroups.Add(0);
 
             fixtures.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet5",
@@ -70,7 +70,7 @@ namespace PlayObjects
             fixtures.Last().Last().Add(new Vector2(80, -292));
             fixtures.Last().Last().Add(new Vector2(73, -275));
             fixtures.Last().Last().Add(new Vector2(-84, -277));
-            fixtureParent.Add(0);
+            collisionGroups.Add(0);
 
             fixtures.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet5",
@@ -83,7 +83,7 @@ namespace PlayObjects
             fixtures.Last().Last().Add(new Vector2(-82, -302));
             fixtures.Last().Last().Add(new Vector2(-83, -390));
             fixtures.Last().Last().Add(new Vector2(-5, -388));
-            fixtureParent.Add(1);
+            collisionGroups.Add(1);
 
             fixtures.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet5",
@@ -96,7 +96,7 @@ namespace PlayObjects
             fixtures.Last().Last().Add(new Vector2(51, -299));
             fixtures.Last().Last().Add(new Vector2(51, -354));
             fixtures.Last().Last().Add(new Vector2(4, -354));
-            fixtureParent.Add(2);
+            collisionGroups.Add(2);
 
             fixtures.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet5",
@@ -109,7 +109,7 @@ namespace PlayObjects
             fixtures.Last().Last().Add(new Vector2(-80, -180));
             fixtures.Last().Last().Add(new Vector2(-82, -269));
             fixtures.Last().Last().Add(new Vector2(-11, -268));
-            fixtureParent.Add(3);
+            collisionGroups.Add(3);
 
             fixtures.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet5",
@@ -122,7 +122,7 @@ namespace PlayObjects
             fixtures.Last().Last().Add(new Vector2(51, -134));
             fixtures.Last().Last().Add(new Vector2(56, -61));
             fixtures.Last().Last().Add(new Vector2(-9, -63));
-            fixtureParent.Add(4);
+            collisionGroups.Add(4);
 
             fixtures.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet5",
@@ -135,7 +135,7 @@ namespace PlayObjects
             fixtures.Last().Last().Add(new Vector2(-23, -137));
             fixtures.Last().Last().Add(new Vector2(-19, -60));
             fixtures.Last().Last().Add(new Vector2(-89, -59));
-            fixtureParent.Add(5);
+            collisionGroups.Add(5);
 
             sprites.Add(new List<SpriteInstance>());
             sprites.Last().Add(null);
@@ -148,24 +148,24 @@ namespace PlayObjects
             sprites.Last().Add(null);
             sprites.Last().Add(null);
 
-            spriteParent.Add(0);
-            spriteParent.Add(1);
+            connections.Add(0);
+            connections.Add(1);
             localAnchors.Add(new Vector2(72, -27));
             jointDescs.Add(PhysicsJointType.SOLID_JOINT);
 
-            spriteParent.Add(0);
-            spriteParent.Add(2);
+            connections.Add(0);
+            connections.Add(2);
             localAnchors.Add(new Vector2(68, -167));
             jointDescs.Add(PhysicsJointType.SOLID_JOINT);
 
-            spriteParent.Add(0);
-            spriteParent.Add(3);
+            connections.Add(0);
+            connections.Add(3);
             localAnchors.Add(new Vector2(68, -285));
             jointDescs.Add(PhysicsJointType.SOLID_JOINT);
 
 
-            outfit.Initialize(fixtures, sprites[0], sprites[1], spriteParent, localAnchors,
-                jointDescs, massTypes, fixtureParent, 1.0f);
+            outfit.Initialize(fixtures, sprites[0], sprites[1], connections, localAnchors,
+                jointDescs, massTypes, collisionGroups, 1.0f);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace PlayObjects
             var jointPoints = new List<int>();
             var jointVecs = new List<Vector2>();
             var jointTypes = new List<PhysicsJointType>();
-            var zHandler = new List<int>();
+            var collisionGroups = new List<int>();
             var massType = new List<MassTypes>();
 
             sprs.Add(new List<SpriteInstance>());
@@ -30,7 +30,7 @@ namespace PlayObjects
             polys.Last().Last().Add(new Vector2(-66, -2));
             polys.Last().Last().Add(new Vector2(-74, -189));
             polys.Last().Last().Add(new Vector2(67, -189));
-            zHandler.Add(0);
+            collisionGroups.Add(0);
 
             polys.Add(new List<List<Vector2>>());
             sprs.Last().Add(Renderer.TextureContainer.GetSprite("images/spritesheets/mall/sheet1", new Rectangle(534, 262, 101, 100), Vector2.Zero, 0.02f));
@@ -42,7 +42,7 @@ namespace PlayObjects
             polys.Last().Last().Add(new Vector2(-42, -265));
             polys.Last().Last().Add(new Vector2(-29, -266));
             polys.Last().Last().Add(new Vector2(31, -205));
-            zHandler.Add(1);
+            collisionGroups.Add(1);
 
             polys.Add(new List<List<Vector2>>());
             sprs.Last().Add(Renderer.TextureContainer.GetSprite("images/spritesheets/mall/sheet5", new Rectangle(760, 653, 126, 305), Vector2.Zero, 0.05f));
@@ -53,7 +53,7 @@ namespace PlayObjects
             polys.Last().Last().Add(new Vector2(108, -1));
             polys.Last().Last().Add(new Vector2(119, -267));
             polys.Last().Last().Add(new Vector2(179, -285));
-            zHandler.Add(2);
+            collisionGroups.Add(2);
 
             polys.Add(new List<List<Vector2>>());
             sprs.Last().Add(Renderer.TextureContainer.GetSprite("images/spritesheets/mall/sheet5", new Rectangle(583, 568, 173, 102), Vector2.Zero, 0.05999999f));
@@ -64,7 +64,7 @@ namespace PlayObjects
             polys.Last().Last().Add(new Vector2(50, -200));
             polys.Last().Last().Add(new Vector2(38, -222));
             polys.Last().Last().Add(new Vector2(158, -276));
-            zHandler.Add(2);
+            collisionGroups.Add(2);
 
             polys.Add(new List<List<Vector2>>());
             sprs.Last().Add(Renderer.TextureContainer.GetSprite("images/spritesheets/mall/sheet5", new Rectangle(781, 492, 110, 160), Vector2.Zero, 0.03f));
@@ -77,7 +77,7 @@ namespace PlayObjects
             polys.Last().Last().Add(new Vector2(109, -386));
             polys.Last().Last().Add(new Vector2(154, -392));
             polys.Last().Last().Add(new Vector2(186, -348));
-            zHandler.Add(2);
+            collisionGroups.Add(2);
 
 
             sprs.Add(new List<SpriteInstance>());
@@ -96,7 +96,7 @@ namespace PlayObjects
             jointVecs.Add(new Vector2(155, -280));
             jointTypes.Add(PhysicsJointType.NORM_JOINT);
 
-            outfit.Initialize(polys, sprs[0], sprs[1], jointPoints, jointVecs, jointTypes, massType, zHandler);
+            outfit.Initialize(polys, sprs[0], sprs[1], jointPoints, jointVecs, jointTypes, massType, collisionGroups);
 
 
         }

@@ -12,10 +12,10 @@ namespace PlayObjects
         {
             List<List<List<Vector2>>> vertBlobs = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> originalSprites = new List<List<SpriteInstance>>();
-            List<int> originalDepths = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> stationaryLocations = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
-            List<int> pHashIndecies = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> massTypes = new List<MassTypes>();
 
             originalSprites.Add(new List<SpriteInstance>());
@@ -30,22 +30,22 @@ namespace PlayObjects
             vertBlobs.Last().Last().Add(new Vector2(42, -74));
             vertBlobs.Last().Last().Add(new Vector2(3, -75));
             vertBlobs.Last().Last().Add(new Vector2(-76, -28));
-            pHashIndecies.Add(0);
+            collisionGroups.Add(0);
 
             originalSprites.Add(new List<SpriteInstance>());
             originalSprites.Last().Add(null);
 
-            outfit.Initialize(vertBlobs,originalSprites[0],originalSprites[1],originalDepths, stationaryLocations,jointTypes, massTypes, pHashIndecies, 1.00f);
+            outfit.Initialize(vertBlobs,originalSprites[0],originalSprites[1],connections, stationaryLocations,jointTypes, massTypes, collisionGroups, 1.00f);
         }
 
         public static void CreatePearlNecklace(PhysicsOutfit outfit)
         {
             List<List<List<Vector2>>> vertBlobs = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> originalSprites = new List<List<SpriteInstance>>();
-            List<int> originalDepths = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> stationaryLocations = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
-            List<int> pHashIndecies = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> massTypes = new List<MassTypes>();
 
             originalSprites.Add(new List<SpriteInstance>());
@@ -58,7 +58,7 @@ namespace PlayObjects
             vertBlobs.Last().Last().Add(new Vector2(108, -272));
             vertBlobs.Last().Last().Add(new Vector2(105, -3));
             vertBlobs.Last().Last().Add(new Vector2(-110, -7));
-            pHashIndecies.Add(0);
+            collisionGroups.Add(0);
 
             vertBlobs.Add(new List<List<Vector2>>());
             originalSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2", new Rectangle(176, 681, 157, 160), Vector2.Zero, 0.020f));
@@ -70,24 +70,24 @@ namespace PlayObjects
             vertBlobs.Last().Last().Add(new Vector2(-24, -388));
             vertBlobs.Last().Last().Add(new Vector2(-59, -274));
             vertBlobs.Last().Last().Add(new Vector2(44, -274));
-            pHashIndecies.Add(1);
+            collisionGroups.Add(1);
 
             originalSprites.Add(new List<SpriteInstance>());
             originalSprites.Last().Add(null);
             originalSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2Glow", new Rectangle(176, 681, 157, 160), Vector2.Zero, -0.98f));
             originalSprites.Last().Last().Origin = new Vector2(-1.599998f, 329.6007f);
 
-            outfit.Initialize(vertBlobs, originalSprites[0], originalSprites[1], originalDepths, stationaryLocations, jointTypes, massTypes, pHashIndecies, 1.00f);
+            outfit.Initialize(vertBlobs, originalSprites[0], originalSprites[1], connections, stationaryLocations, jointTypes, massTypes, collisionGroups, 1.00f);
         }
 
         public static void CreateJewelTable1(PhysicsOutfit outfit)
         {
             List<List<List<Vector2>>> vertBlobs = new List<List<List<Vector2>>>();
             List<List<SpriteInstance>> originalSprites = new List<List<SpriteInstance>>();
-            List<int> originalDepths = new List<int>();
+            List<int> connections = new List<int>();
             List<Vector2> stationaryLocations = new List<Vector2>();
             List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
-            List<int> pHashIndecies = new List<int>();
+            List<int> collisionGroups = new List<int>();
             List<MassTypes> massTypes = new List<MassTypes>();
 
             originalSprites.Add(new List<SpriteInstance>());
@@ -100,7 +100,7 @@ namespace PlayObjects
             vertBlobs.Last().Last().Add(new Vector2(-69, -273));
             vertBlobs.Last().Last().Add(new Vector2(-70, -4));
             vertBlobs.Last().Last().Add(new Vector2(59, -4));
-            pHashIndecies.Add(0);
+            collisionGroups.Add(0);
 
             vertBlobs.Add(new List<List<Vector2>>());
             originalSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2", new Rectangle(527, 260, 72, 132), Vector2.Zero, 0.020f));
@@ -113,13 +113,13 @@ namespace PlayObjects
             vertBlobs.Last().Last().Add(new Vector2(44, -277));
             vertBlobs.Last().Add(new List<Vector2>());
             vertBlobs.Last().Last().Add(new Vector2(-153, 2));
-            pHashIndecies.Add(1);
+            collisionGroups.Add(1);
 
             originalSprites.Add(new List<SpriteInstance>());
             originalSprites.Last().Add(null);
             originalSprites.Last().Add(null);
 
-            outfit.Initialize(vertBlobs, originalSprites[0], originalSprites[1], originalDepths, stationaryLocations, jointTypes, massTypes, pHashIndecies, 1.00f);
+            outfit.Initialize(vertBlobs, originalSprites[0], originalSprites[1], connections, stationaryLocations, jointTypes, massTypes, collisionGroups, 1.00f);
         }
 
     }
