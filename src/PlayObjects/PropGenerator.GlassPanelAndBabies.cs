@@ -15,7 +15,7 @@ namespace PlayObjects
             x = 10;
             y = 890f;
 
-            var jointPoints = new List<List<List<Vector2>>>();
+            var vertices = new List<List<List<Vector2>>>();
 
             //body
             var sprites1 = new List<List<SpriteInstance>>();
@@ -26,7 +26,7 @@ namespace PlayObjects
             var types = new List<MassTypes>();
 
             sprites1.Add(new List<SpriteInstance>());
-            jointPoints.Add(new List<List<Vector2>>());
+            vertices.Add(new List<List<Vector2>>());
 
             //glass panel
             sprites1.Last().Add(TextureContainer.GetSprite("images/SpriteSheets/glassShards", new Rectangle(15, 4, 10, 239),
@@ -37,11 +37,11 @@ namespace PlayObjects
             sprites1.Last().Last().Color = new Color(56, 108, 255, 1);
             types.Add(MassTypes.FLESH_MASS);
 
-            jointPoints.Last().Add(new List<Vector2>()); //panel
-            jointPoints.Last().Last().Add(new Vector2(x / 2.0f, -y));
-            jointPoints.Last().Last().Add(new Vector2(-x / 2.0f, -y));
-            jointPoints.Last().Last().Add(new Vector2(-x / 2.0f, 0));
-            jointPoints.Last().Last().Add(new Vector2(x / 2.0f, 0));
+            vertices.Last().Add(new List<Vector2>()); //panel
+            vertices.Last().Last().Add(new Vector2(x / 2.0f, -y));
+            vertices.Last().Last().Add(new Vector2(-x / 2.0f, -y));
+            vertices.Last().Last().Add(new Vector2(-x / 2.0f, 0));
+            vertices.Last().Last().Add(new Vector2(x / 2.0f, 0));
             attachments.Add(0);
 
             //shadow
@@ -53,7 +53,7 @@ namespace PlayObjects
             sprites1.Last().Last().Origin = new Vector2(0, y / 2f + 10);
             sprites1.Last().Last().FlatColor = true;
 
-            outfit.Initialize(jointPoints, sprites1[0], sprites1[1], connections, jointLocations, jointTypes, types,
+            outfit.Initialize(vertices, sprites1[0], sprites1[1], connections, jointLocations, jointTypes, types,
                               attachments, 1);
         }
 
@@ -117,7 +117,7 @@ namespace PlayObjects
 
         public static void CreateSpecialBaby(PhysicsOutfit outfit, float scale)
         {
-            var jointPoints = new List<List<List<Vector2>>>();
+            var vertices = new List<List<List<Vector2>>>();
 
             //body
             var sprites1 = new List<List<SpriteInstance>>();
@@ -128,7 +128,7 @@ namespace PlayObjects
             var types = new List<MassTypes>();
 
             sprites1.Add(new List<SpriteInstance>());
-            jointPoints.Add(new List<List<Vector2>>());
+            vertices.Add(new List<List<Vector2>>());
 
             sprites1.Last().Add(TextureContainer.GetSprite("images/spritesheets/outfitpieces", new Rectangle(32, 782, 104, 118),
                                                            default(Vector2), .01f)); //torso
@@ -136,16 +136,16 @@ namespace PlayObjects
             sprites1.Last().Last().Origin = new Vector2(-3.2f, 4.8f);
             types.Add(MassTypes.FLESH_MASS);
 
-            jointPoints.Last().Add(new List<Vector2>()); //torso
-            jointPoints.Last().Last().Add(new Vector2(-43, -39));
-            jointPoints.Last().Last().Add(new Vector2(-29f, 13));
-            jointPoints.Last().Last().Add(new Vector2(9, 42));
-            jointPoints.Last().Last().Add(new Vector2(40, 19));
-            jointPoints.Last().Last().Add(new Vector2(-11, -50f));
+            vertices.Last().Add(new List<Vector2>()); //torso
+            vertices.Last().Last().Add(new Vector2(-43, -39));
+            vertices.Last().Last().Add(new Vector2(-29f, 13));
+            vertices.Last().Last().Add(new Vector2(9, 42));
+            vertices.Last().Last().Add(new Vector2(40, 19));
+            vertices.Last().Last().Add(new Vector2(-11, -50f));
 
             attachments.Add(0);
 
-            jointPoints.Add(new List<List<Vector2>>());
+            vertices.Add(new List<List<Vector2>>());
 
             sprites1.Last().Add(TextureContainer.GetSprite("images/spritesheets/outfitpieces", new Rectangle(39, 900, 98, 104),
                                                            default(Vector2), .02f));
@@ -153,39 +153,39 @@ namespace PlayObjects
             sprites1.Last().Last().Origin = new Vector2(0, 51.99999f * .8f);
             types.Add(MassTypes.FLESH_MASS);
 
-            jointPoints.Last().Add(new List<Vector2>());
-            jointPoints.Last().Last().Add(new Vector2(-35, -78));
-            jointPoints.Last().Last().Add(new Vector2(-32f, -27f));
-            jointPoints.Last().Last().Add(new Vector2(6, -8));
-            jointPoints.Last().Last().Add(new Vector2(39, -56));
-            jointPoints.Last().Last().Add(new Vector2(5f, -88));
+            vertices.Last().Add(new List<Vector2>());
+            vertices.Last().Last().Add(new Vector2(-35, -78));
+            vertices.Last().Last().Add(new Vector2(-32f, -27f));
+            vertices.Last().Last().Add(new Vector2(6, -8));
+            vertices.Last().Last().Add(new Vector2(39, -56));
+            vertices.Last().Last().Add(new Vector2(5f, -88));
             attachments.Add(0);
 
-            jointPoints.Add(new List<List<Vector2>>());
+            vertices.Add(new List<List<Vector2>>());
 
             sprites1.Last().Add(TextureContainer.GetSprite("images/spritesheets/outfitpieces",
                                                            new Rectangle(148, 788, 96, 100), default(Vector2), .03f));
             sprites1.Last().Last().Origin = new Vector2(-59.99999f * .8f, -8);
             types.Add(MassTypes.FLESH_MASS);
 
-            jointPoints.Last().Add(new List<Vector2>());
-            jointPoints.Last().Last().Add(new Vector2(18, 35));
-            jointPoints.Last().Last().Add(new Vector2(9, -26));
-            jointPoints.Last().Last().Add(new Vector2(77, -4));
-            jointPoints.Last().Last().Add(new Vector2(35, 45));
+            vertices.Last().Add(new List<Vector2>());
+            vertices.Last().Last().Add(new Vector2(18, 35));
+            vertices.Last().Last().Add(new Vector2(9, -26));
+            vertices.Last().Last().Add(new Vector2(77, -4));
+            vertices.Last().Last().Add(new Vector2(35, 45));
             attachments.Add(0);
 
-            jointPoints.Add(new List<List<Vector2>>());
+            vertices.Add(new List<List<Vector2>>());
 
             sprites1.Last().Add(TextureContainer.GetSprite("images/spritesheets/outfitpieces",
                                                            new Rectangle(136, 911, 105, 91), default(Vector2), .04f));
             sprites1.Last().Last().Origin = new Vector2(-12.8f, -3.2f);
             types.Add(MassTypes.FLESH_MASS);
 
-            jointPoints.Last().Add(new List<Vector2>());
-            jointPoints.Last().Last().Add(new Vector2(-30, -23));
-            jointPoints.Last().Last().Add(new Vector2(5, 24));
-            jointPoints.Last().Last().Add(new Vector2(46, -19));
+            vertices.Last().Add(new List<Vector2>());
+            vertices.Last().Last().Add(new Vector2(-30, -23));
+            vertices.Last().Last().Add(new Vector2(5, 24));
+            vertices.Last().Last().Add(new Vector2(46, -19));
 
             attachments.Add(0);
 
@@ -224,7 +224,7 @@ namespace PlayObjects
             //body
             jointTypes.Add(PhysicsJointType.FIRM_JOINT);
 
-            outfit.Initialize(jointPoints, sprites1[0], sprites1[1], connections, jointLocations, jointTypes, types, attachments,
+            outfit.Initialize(vertices, sprites1[0], sprites1[1], connections, jointLocations, jointTypes, types, attachments,
                               scale);
         }
     }

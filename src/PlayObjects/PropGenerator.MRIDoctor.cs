@@ -32,7 +32,7 @@ namespace PlayObjects
             //Second rigid body
             vertex_list.Add(new List<List<Vector2>>());
             sprite_list.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet2", new Rectangle(942, 820, 3, 4), Vector2.Zero, 0.02f));
-            sprite_list.Last().Last().Origin = Vector2.Zero;
+            sprite_list.Last().Last().Origin = new Vector2(0.0f, 0.0f);
             polygon_collider_mass_types.Add(MassTypes.FLESH_MASS);
 
             vertex_list.Last().Add(new List<Vector2>());
@@ -58,7 +58,7 @@ namespace PlayObjects
             //Fourth rigid body
             vertex_list.Add(new List<List<Vector2>>());
             sprite_list.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet2", new Rectangle(840, 237, 3, 4), Vector2.Zero, 0.05999999f));
-            sprite_list.Last().Last().Origin = Vector2.Zero;
+            sprite_list.Last().Last().Origin = new Vector2(0.0f, 0.0f);
             polygon_collider_mass_types.Add(MassTypes.FLESH_MASS);
 
             vertex_list.Last().Add(new List<Vector2>());

@@ -35,7 +35,7 @@ namespace PlayObjects
             collisionGroups.Add(0);
             vertForms.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet1", new Rectangle(137, 834, 5, 5), new Vector2(0), 0.02f));
-            sprites.Last().Last().Origin = Vector2.Zero;
+            sprites.Last().Last().Origin = new Vector2(0, 0);
             massTypes.Add(MassTypes.FLESH_MASS);
             vertForms.Last().Add(new List<Vector2>());
             vertForms.Last().Last().Add(new Vector2(-49, -205));
@@ -56,7 +56,7 @@ namespace PlayObjects
             collisionGroups.Add(1);
             vertForms.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet1", new Rectangle(535, 815, 4, 5), new Vector2(0), 0.08999999f));
-            sprites.Last().Last().Origin = Vector2.Zero;
+            sprites.Last().Last().Origin = new Vector2(0, 0);
             massTypes.Add(MassTypes.FLESH_MASS);
             vertForms.Last().Add(new List<Vector2>());
             vertForms.Last().Last().Add(new Vector2(67, -103));
@@ -93,7 +93,7 @@ namespace PlayObjects
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet1Glow", new Rectangle(415, 762, 193, 263), new Vector2(0), -0.92f));
             sprites.Last().Last().Origin = new Vector2(-28.8f, 116.7999f);
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet1Glow", new Rectangle(535, 815, 4, 5), new Vector2(0), -0.91f));
-            sprites.Last().Last().Origin = Vector2.Zero;
+            sprites.Last().Last().Origin = new Vector2(0, 0);
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet1Glow", new Rectangle(642, 881, 139, 134), new Vector2(0), -0.95f));
             sprites.Last().Last().Origin = new Vector2(-47.99999f, 232.0003f);
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet1Glow", new Rectangle(634, 750, 137, 133), new Vector2(0), -0.9f));

@@ -37,7 +37,7 @@ namespace PlayObjects
 			collisionGroups.Add(0);
 			verts.Add(new List<List<Vector2>>());
 			animations.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet1", new Rectangle(139, 862, 3, 2), Vector2.Zero, 0.02f));
-			animations.Last().Last().Origin = Vector2.Zero;
+			animations.Last().Last().Origin = new Vector2(0, 0);
 			massTypes.Add(MassTypes.FLESH_MASS);
 			verts.Last().Add(new List<Vector2>());
 			verts.Last().Last().Add(new Vector2(-82, -208));
@@ -59,7 +59,7 @@ namespace PlayObjects
 			collisionGroups.Add(1);
 			verts.Add(new List<List<Vector2>>());
 			animations.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet7", new Rectangle(539, 521, 3, 3), Vector2.Zero, 0.05999999f));
-			animations.Last().Last().Origin = Vector2.Zero;
+			animations.Last().Last().Origin = new Vector2(0, 0);
 			massTypes.Add(MassTypes.FLESH_MASS);
 			verts.Last().Add(new List<Vector2>());
 			verts.Last().Last().Add(new Vector2(85, -108));

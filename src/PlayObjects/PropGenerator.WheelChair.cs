@@ -57,7 +57,7 @@ namespace PlayObjects
             //Seat
             polygons.Add(new List<List<Vector2>>());
             dynamic.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet5", new Rectangle(445, 811, 7, 5), Vector2.Zero, .01f));
-            dynamic.Last().Last().Origin = Vector2.Zero;
+            dynamic.Last().Last().Origin = new Vector2(0, 0);
             masses.Add(MassTypes.FLESH_MASS);
 
             polygons.Last().Add(new List<Vector2>());
@@ -108,7 +108,7 @@ namespace PlayObjects
 
             //seat
             dynamic.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet5Glow", new Rectangle(445, 811, 7, 5), Vector2.Zero, -.99f));
-            dynamic.Last().Last().Origin = Vector2.Zero;
+            dynamic.Last().Last().Origin = new Vector2(0, 0);
 
             //handle
             dynamic.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet5Glow", new Rectangle(485, 792, 98, 162), Vector2.Zero, -.97f));
