@@ -66,7 +66,7 @@ namespace PlayObjects
             collisionGroups.Add(1);
             bodyCoordinates.Add(new List<List<Vector2>>());
             spriteCollections.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet6", new Rectangle(525, 828, 5, 6), new Vector2(), .08999999f));
-            spriteCollections.Last().Last().Origin = Vector2.Zero;
+            spriteCollections.Last().Last().Origin = new Vector2(0f, 0f);
             masstypes.Add(MassTypes.FLESH_MASS);
             bodyCoordinates.Last().Add(new List<Vector2>());
             bodyCoordinates.Last().Last().Add(new Vector2(199f, -93f));
@@ -95,7 +95,7 @@ namespace PlayObjects
             spriteCollections.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet6Glow", new Rectangle(691, 666, 322, 357), new Vector2(), -.92f));
             spriteCollections.Last().Last().Origin = new Vector2(-288.0005f, 160f);
             spriteCollections.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet6Glow", new Rectangle(525, 828, 5, 6), new Vector2(), -.91f));
-            spriteCollections.Last().Last().Origin = Vector2.Zero;
+            spriteCollections.Last().Last().Origin = new Vector2(0f, 0f);
             spriteCollections.Last().Add(TextureContainer.GetSprite("images/spritesheets/park/sheet6Glow", new Rectangle(509, 771, 176, 237), new Vector2(), -.9f));
             spriteCollections.Last().Last().Origin = new Vector2(-198.4002f, 228.8003f);
 
