@@ -45,7 +45,7 @@ namespace PlayObjects {
 
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet1",
                 new Rectangle(211, 690, 4, 4), Vector2.Zero, .02f));
-            textures.Last().Last().Origin = Vector2.Zero;
+            textures.Last().Last().Origin = new Vector2(0, 0);
             massTypes.Add(MassTypes.FLESH_MASS);
 
             meatParts.Last().Add(new List<Vector2>());
@@ -62,7 +62,7 @@ namespace PlayObjects {
 
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet1",
                 new Rectangle(283, 696, 3, 2), Vector2.Zero, .03f));
-            textures.Last().Last().Origin = Vector2.Zero;
+            textures.Last().Last().Origin = new Vector2(0, 0);
             massTypes.Add(MassTypes.FLESH_MASS);
 
             meatParts.Last().Add(new List<Vector2>());
@@ -186,11 +186,11 @@ namespace PlayObjects {
 
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet1Glow",
                 new Rectangle(211, 690, 4, 4), Vector2.Zero, -0.98f));
-            textures.Last().Last().Origin = Vector2.Zero;
+            textures.Last().Last().Origin = new Vector2(0, 0);
 
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet1Glow",
                 new Rectangle(283, 696, 3, 2), Vector2.Zero, -0.97f));
-            textures.Last().Last().Origin = Vector2.Zero;
+            textures.Last().Last().Origin = new Vector2(0, 0);
 
             textures.Last().Add(null);
             textures.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2Glow",

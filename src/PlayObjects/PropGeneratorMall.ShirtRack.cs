@@ -98,7 +98,7 @@ namespace PlayObjects
             groupIndices.Add(0);
             masses.Add(MassTypes.FLESH_MASS);
             fullSprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(289, 531, 4, 5), default(Vector2), 0.06999999f));
-            fullSprites.Last().Last().Origin = Vector2.Zero;
+            fullSprites.Last().Last().Origin = new Vector2(0, 0);
             fullVertices.Last().Add(new List<Vector2>());
             fullVertices.Last().Last().Add(new Vector2(-113f, -273f));
             fullVertices.Last().Last().Add(new Vector2(107f, -332f));

@@ -36,7 +36,7 @@ namespace PlayObjects
             fixtures.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet5",
                 new Rectangle(463, 367, 4, 5), Vector2.Zero, 0.020f));
-            sprites.Last().Last().Origin = Vector2.Zero;
+            sprites.Last().Last().Origin = new Vector2(0, 0);
             massTypes.Add(MassTypes.FLESH_MASS);
 
             fixtures.Last().Add(new List<Vector2>());
@@ -49,7 +49,7 @@ namespace PlayObjects
             fixtures.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet5",
                 new Rectangle(506, 291, 4, 5), Vector2.Zero, 0.030f));
-            sprites.Last().Last().Origin = Vector2.Zero;
+            sprites.Last().Last().Origin = new Vector2(0, 0);
             massTypes.Add(MassTypes.FLESH_MASS);
 
             fixtures.Last().Add(new List<Vector2>());
@@ -62,7 +62,7 @@ namespace PlayObjects
             fixtures.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet5",
                 new Rectangle(550, 277, 5, 3), Vector2.Zero, 0.040f));
-            sprites.Last().Last().Origin = Vector2.Zero;
+            sprites.Last().Last().Origin = new Vector2(0, 0);
             massTypes.Add(MassTypes.FLESH_MASS);
 
             fixtures.Last().Add(new List<Vector2>());

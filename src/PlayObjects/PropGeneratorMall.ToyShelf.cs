@@ -32,7 +32,7 @@ namespace PlayObjects
 
             vertices.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2", new Rectangle(87, 381, 5, 5), new Vector2(), 0.02f));
-            sprites.Last().Last().Origin = Vector2.Zero;
+            sprites.Last().Last().Origin = new Vector2(0, 0);
             masses.Add(MassTypes.FLESH_MASS);
 
             vertices.Last().Add(new List<Vector2>());
@@ -44,7 +44,7 @@ namespace PlayObjects
 
             vertices.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2", new Rectangle(106, 421, 4, 5), new Vector2(), 0.03f));
-            sprites.Last().Last().Origin = Vector2.Zero;
+            sprites.Last().Last().Origin = new Vector2(0, 0);
             masses.Add(MassTypes.FLESH_MASS);
 
             vertices.Last().Add(new List<Vector2>());
@@ -56,7 +56,7 @@ namespace PlayObjects
 
             vertices.Add(new List<List<Vector2>>());
             sprites.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet2", new Rectangle(66, 506, 3, 2), new Vector2(), 0.04f));
-            sprites.Last().Last().Origin = Vector2.Zero;
+            sprites.Last().Last().Origin = new Vector2(0, 0);
             masses.Add(MassTypes.FLESH_MASS);
 
             vertices.Last().Add(new List<Vector2>());

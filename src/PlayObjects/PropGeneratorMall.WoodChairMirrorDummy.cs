@@ -30,7 +30,7 @@ namespace PlayObjects
             verts.Add(new List<List<Vector2>>());                       //REAR ARM
             
             spritesRear.Last().Add(TextureContainer.GetSprite("images/spritesheets/mall/sheet3", new Rectangle(426, 281, 6, 3), new Vector2(), 0.02f));
-            spritesRear.Last().Last().Origin = Vector2.Zero;
+            spritesRear.Last().Last().Origin = new Vector2(0, 0);
             massTypes.Add(MassTypes.FLESH_MASS);
             
             verts.Last().Add(new List<Vector2>());
