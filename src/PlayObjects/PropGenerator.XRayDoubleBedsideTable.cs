@@ -38,7 +38,7 @@ namespace PlayObjects
             pics.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet6", new Rectangle(575, 4, 178, 252), default(Vector2), 0.02f));
             pics.Last().Last().Origin = new Vector2(-6.4f, 113.5999f);
             massTypes.Add(MassTypes.FLESH_MASS);
-            #region noodle outline
+            #region outline
             boundaries.Last().Add(new List<Vector2>());
             boundaries.Last().Last().Add(new Vector2(51f, -221f));
             boundaries.Last().Last().Add(new Vector2(-38f, -221f));
@@ -54,7 +54,7 @@ namespace PlayObjects
             pics.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet6", new Rectangle(575, 3, 181, 254), default(Vector2), 0.01f));
             pics.Last().Last().Origin = new Vector2(-11.2f, 232.0003f);
             massTypes.Add(MassTypes.FLESH_MASS);
-            #region noodle outline
+            #region outline
             boundaries.Last().Add(new List<Vector2>());
             boundaries.Last().Last().Add(new Vector2(59, -343f));
             boundaries.Last().Last().Add(new Vector2(-37, -348f));
@@ -111,7 +111,7 @@ namespace PlayObjects
             pics.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet6", new Rectangle(206, 798, 149, 208), default(Vector2), 0.01f));
             pics.Last().Last().Origin = new Vector2(0f, 92.79995f);
             massTypes.Add(MassTypes.FLESH_MASS);
-            #region noodle outline
+            #region outline
             boundaries.Last().Add(new List<Vector2>());
             boundaries.Last().Last().Add(new Vector2(66f, -186f));
             boundaries.Last().Last().Add(new Vector2(-65f, -187f));
@@ -125,7 +125,7 @@ namespace PlayObjects
             pics.Last().Add(TextureContainer.GetSprite("images/spritesheets/hospital/sheet6", new Rectangle(884, 857, 83, 98), default(Vector2), 0.02f));
             pics.Last().Last().Origin = new Vector2(-19.2f, 224.0003f);
             massTypes.Add(MassTypes.FLESH_MASS);
-            #region noodle outline
+            #region outline
             boundaries.Last().Add(new List<Vector2>());
             boundaries.Last().Last().Add(new Vector2(52f, -247f));
             boundaries.Last().Last().Add(new Vector2(-15f, -254f));
