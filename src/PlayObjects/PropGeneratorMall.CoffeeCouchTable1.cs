@@ -69,7 +69,7 @@ namespace PlayObjects
             massTypes.Add(MassTypes.FLESH_MASS);
             Localvertices.Last().Add((new List<Vector2>()));
 
-            #region bettter verts
+            #region verts
             Localvertices.Last().Last().Add(new Vector2( 185,  - 5));
             Localvertices.Last().Last().Add(new Vector2(184, -94));
             Localvertices.Last().Last().Add(new Vector2( 309, -213));
