@@ -15,7 +15,7 @@ namespace PlayObjects
             List<List<SpriteInstance>> picsOutfit = new List<List<SpriteInstance>>();
             List<int> connections = new List<int>();
             List<Vector2> jointAnchors = new List<Vector2>();
-            List<PhysicsJointType> standToOutfit = new List<PhysicsJointType>();
+            List<PhysicsJointType> jointTypes = new List<PhysicsJointType>();
             List<int> collisionGroups = new List<int>();
             List<MassTypes> massTypes = new List<MassTypes>();
 
@@ -89,13 +89,13 @@ namespace PlayObjects
             connections.Add(2);
             connections.Add(3);
             jointAnchors.Add(new Vector2(159, -270));
-            standToOutfit.Add(PhysicsJointType.NORM_JOINT);
+            jointTypes.Add(PhysicsJointType.NORM_JOINT);
             connections.Add(2);
             connections.Add(4);
             jointAnchors.Add(new Vector2(158, -303));
-            standToOutfit.Add(PhysicsJointType.NORM_JOINT);
+            jointTypes.Add(PhysicsJointType.NORM_JOINT);
 
-            outfit.Initialize(physzOutfit, picsOutfit[0], picsOutfit[1], connections, jointAnchors, standToOutfit, massTypes, collisionGroups);
+            outfit.Initialize(physzOutfit, picsOutfit[0], picsOutfit[1], connections, jointAnchors, jointTypes, massTypes, collisionGroups);
         }
     }
 }
